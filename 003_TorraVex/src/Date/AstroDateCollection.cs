@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace TorraVex.Date
+{
+    public class AstroDateCollection : List<AstroDate>
+    {
+    }
+}

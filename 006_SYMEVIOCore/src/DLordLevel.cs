@@ -1,0 +1,33 @@
+namespace SYMEVIOCore
+{
+    public enum DLordLevel
+    {
+        /// <summary>
+        /// Dasha lord levels from the top down; the order is significant.
+        /// </summary>
+        MD,
+        AD,
+        PD,
+        SD,
+        PrD
+    }
+
+    public enum DashasVarshphalMode
+    {
+        Normal,
+        VimshottariDasha,
+        VarshaDasha,
+        KalamritDasha,
+    }
+
+    public struct DashaResultProperties
+    {
+        public TorraVex.Degree PositionOfMoon;
+        public double DaysLater;
+        /// <summary>
+        /// The graha that starts the dasha sequence.
+        /// </summary>
+        public Planets BeginningGraha;
+        public int CurrentLineID;
+    }
+}

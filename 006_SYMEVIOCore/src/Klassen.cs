@@ -1,0 +1,524 @@
+using System;
+using System.Collections.Generic;
+
+namespace SYMEVIOCore
+{
+  /// <summary>
+  /// Eine Dashakombination aus Ereignis und Zeit (Zeit marks Neubeginn ab Pratyantaralord) 
+  /// </summary>
+  public class BTRTimeEventCombination
+  {
+    internal BTREventManager Manager;
+    internal int eventIndex;
+    internal int timeIndex;
+
+    internal DashaLords lordSequence;
+
+
+
+    /// <summary>
+    /// Der übergeordnete Eventmanager
+    /// </summary>
+    public BTREventManager Parent
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return Manager;
+      }
+    }
+
+    /// <summary>
+    /// Der BTREvent-Index
+    /// </summary>
+    public int EventIndex
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return eventIndex;
+      }
+    }
+    /// <summary>
+    /// Der BTREventTime-Index
+    /// </summary>
+    public int TimeIndex
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return timeIndex;
+      }
+    }
+
+    /// <summary>
+    /// Das dazugehörige Zeitereignis
+    /// </summary>
+    public TorraVex.Date.AstroDate Time
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This resolves through Ereignis, so both EventIndex and TimeIndex must still be valid in
+        // the manager's current lists. Removing items there shifts the indices and makes this
+        // throw or point at another entry.
+        return Ereignis.Items[TimeIndex].Time;
+      }
+    }
+
+    /// <summary>
+    /// Das BTREvent
+    /// </summary>
+    public BTREvent Ereignis
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // The pairing stores positions rather than references, so the result follows whatever
+        // Manager.Items holds at this index when it is read.
+        return Manager.Items[EventIndex];
+      }
+    }
+
+    /// <summary>
+    /// Berechnete Dasalords falls vorhanden
+    /// </summary>
+    public DashaLords Lords
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return lordSequence;
+      }
+      [System.Diagnostics.DebuggerStepThrough()]
+      set
+      {
+        // This stays null until lords have been computed for the pairing, so callers must check
+        // for null before using it.
+        lordSequence = value;
+      }
+    }
+  }
+
+  /// <summary>
+  /// Ein Dashalord: Besteht aus einem planeten ein ihm Zugeteilten Abschnitt
+  /// </summary>
+  public class DashaLord
+  {
+    internal Planets graha;
+    internal double balance;
+
+    /// <summary>
+    /// Der planet
+    /// </summary>
+    public Planets Graha
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return graha;
+      }
+    }
+
+    /// <summary>
+    /// Ist true wenn es sich um einen Pratyantar handelt
+    /// </summary>
+    public bool SecondHalf
+    {
+      get
+      {
+        return DashaQuarter >= 4;
+      }
+    }
+
+    /// <summary>
+    /// Der Anteil an
+    /// </summary>
+    public double Balance
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return balance;
+      }
+    }
+
+    /// <summary>
+    /// Return the Quarter of Phalita (0 to 7)
+    /// </summary>
+    public int DashaQuarter
+    {
+      get
+      {
+        double FullTime;
+        switch (Graha)
+        {
+          case Planets.lagna: FullTime = 1; break;
+          case Planets.Sun: FullTime = 6; break;
+          case Planets.Moon: FullTime = 10; break;
+          case Planets.Mars: FullTime = 7; break;
+          case Planets.Mercury: FullTime = 17; break;
+          case Planets.Jupiter: FullTime = 16; break;
+          case Planets.Venus: FullTime = 20; break;
+          case Planets.Saturn: FullTime = 19; break;
+          case Planets.Rahu: FullTime = 18; break;
+          case Planets.Ketu: FullTime = 7; break;
+          default: FullTime = 120; break;
+        }
+        if (SecondHalf)
+        {
+          return (int)((Balance + FullTime) / FullTime * 4 + 0.0001);
+        }
+        else
+        {
+          return (int)(Balance / FullTime * 4 + 0.0001);
+        }
+
+      }
+    }
+
+
+  }
+  /// <summary>
+  /// Klasse wird verwendet um anstatt einer Datenbankins nur eine Struktur auf Memory Basis zu haben.
+  /// </summary>
+  public partial class ClientDate
+  {
+    /// <summary>
+    /// This table is static, so it is shared by every ClientDate instance.
+    /// </summary>
+    internal static SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable datesTable;
+    internal TorraVex.Date.AstroDate date;
+
+    /// <summary>
+    /// Den Zeitpunkt: mit bezug auf die Ephemeriden Tabelle
+    /// </summary>
+    public TorraVex.Date.AstroDate Datum
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return date;
+      }
+      [System.Diagnostics.DebuggerStepThrough()]
+      set
+      {
+        // The accepted window is half-open: a date equal to StartDateJPers is kept, but a date
+        // equal to EndDateJpers is rejected. Both bounds are compared on JPersJetzt.
+        if (value.JPersJetzt >= StartDateJPers && value.JPersJetzt < EndDateJpers)
+        {
+          date = value;
+        }
+        else
+        {
+          // An out-of-range value is not thrown back to the caller. The stored date becomes
+          // AstroDate(0), so readers of Datum must be ready for that value instead of the one they
+          // assigned.
+          date = new TorraVex.Date.AstroDate(0);
+          // The exception is only written to the log, never thrown, and nothing is logged while
+          // RecalcOnReadOnlyDBMode is set.
+          if (!torraVex.Core.General.Clp.RecalcOnReadOnlyDBMode)
+            LogfileLib.MLogfile.LogException(new Exception(string.Format(@"Error in EPHE-File: The Date {0} is out of range (epehmeriden) !", value.Datum)));
+        }
+      }
+    }
+  }
+  /// <summary>
+  /// Beschreibt ein DashaNode
+  /// </summary>
+  public class DashaNode : TorraVex.IExtComparer<DashaNode, TorraVex.Date.AstroDate>
+  {
+    internal dalvinorDashas calculator;
+    internal DashaNode parent;
+    internal List<DashaNode> nodes;
+    internal Planets graha;
+    /// <summary>
+    /// Beginn des DashaNodes
+    /// </summary>
+    internal TorraVex.Date.AstroDate begin;
+    /// <summary>
+    /// Ende des DashaNodes ( nur für display edzweck)
+    /// </summary>
+    internal TorraVex.Date.AstroDate displayDate;
+    /// <summary>
+    /// Tatsächliche Dauer des DashaNodes
+    /// </summary>
+    internal double duration;
+    internal TimeSpan displayDuration;
+    /// <summary>
+    /// Tiefe des DashaNodes
+    /// </summary>
+    internal int level;
+    /// <summary>
+    /// Der zugehörige DashaCalculator
+    /// </summary>
+    public dalvinorDashas Calculator
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return calculator;
+      }
+    }
+
+    /// <summary>
+    /// Der übergeordnete DashaNode ( nicht null wenn Pratyantara)
+    /// </summary>
+    public DashaNode Parent
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return parent;
+      }
+    }
+
+    /// <summary>
+    /// Liste der DashaNodes (nicht null wenn Antaralevel)
+    /// </summary>
+    public List<DashaNode> Nodes
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return nodes;
+      }
+    }
+    /// <summary>
+    /// Der Planet
+    /// </summary>
+    public Planets Graha
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return graha;
+      }
+    }
+
+    /// <summary>
+    /// Beginn des DashaNodes
+    /// </summary>
+    public TorraVex.Date.AstroDate Begin
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return begin;
+      }
+    }
+
+    /// <summary>
+    /// Ende des DashaNodes
+    /// </summary>
+    public TorraVex.Date.AstroDate DisplayDate
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return displayDate;
+      }
+    }
+
+    /// <summary>
+    /// Die DashaDuration
+    /// </summary>
+    public double Duration
+    {
+      get
+      {
+        return duration;
+      }
+    }
+    /// <summary>
+    /// Die Display TimeSpan
+    /// </summary>
+    public TimeSpan DisplayDuration
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return displayDuration;
+      }
+    }
+    /// <summary>
+    /// Der echte DatumBereich
+    /// </summary>
+    public TorraVex.Date.AstroDateRange Range
+    {
+      get
+      {
+        // The end is computed from the exact Duration, not from displayDate. For example, a Begin
+        // of 2450000.0 with a Duration of 365.25 gives an end of 2450365.25, even when DisplayDate
+        // shows a different end.
+        return new TorraVex.Date.AstroDateRange(Begin, Begin.JPersJetzt + Duration);
+      }
+    }
+
+    /// <summary>
+    /// Der Darzustellende Datumsbereich
+    /// </summary>
+    public TorraVex.Date.AstroDateRange DisplayRange
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This range ends at displayDate, so it can differ from Range. Use Range for any
+        // calculation.
+        return new TorraVex.Date.AstroDateRange(Begin, DisplayDate);
+      }
+    }
+    /// <summary>
+    /// Tiefe des DashaNodes. Beginnt bei 1
+    /// </summary>
+    [System.ComponentModel.Description("Tiefe des DashaNodes. Beginnt bei 1")]
+    public int Level
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return level;
+      }
+    }
+  }
+
+  /// <summary>
+  /// Ein Feld von DashaLord
+  /// </summary>
+  public class DashaLords
+  {
+    internal DashaLord[] lords;
+    /// <summary>
+    /// Über den Index des DashaLords
+    /// </summary>
+    /// <param name="Index"></param>
+    /// <returns></returns>
+    public DashaLord this[int Index]
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // There is no bounds check here. An index outside the lords array throws
+        // IndexOutOfRangeException, and a null array throws NullReferenceException.
+        return lords[Index];
+      }
+    }
+
+    /// <summary>
+    /// Ein Feld von Dashalords
+    /// </summary>
+    public DashaLord[] Lords
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This returns the internal array itself, so changes made by callers affect this instance.
+        return lords;
+      }
+    }
+
+  }
+  /// <summary>
+  /// Strukture der Dashaplaneten 
+  /// </summary>
+  public struct DashaPlanetArray
+  {
+    internal Planets[] planets;
+
+    /// <summary>
+    /// Einen Stringkonvertierungsprozess 
+    /// </summary>
+    internal static TorraVex.ExtensionArray.ConvertToStringProc<Planets> converter;
+
+    /// <summary>
+    /// Eine Liste der Grahalords
+    /// </summary>
+    public Planets[] Lords
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This returns the internal array itself. Because the struct copies only the reference,
+        // copies of the struct share the same array.
+        return planets;
+      }
+    }
+
+  }
+
+  /// <summary>
+  /// Datenzugriff über MSSQLCE
+  /// </summary>
+  public class DataCmd
+  {
+    internal static DataCmd instance;
+
+    internal TorvoNo.SqlCeDataManager personenStore;
+    internal TorvoNo.SqlCeDataManager atlasStore;
+    internal TorvoNo.SqlCeDataManager stringsStore;
+    internal Atlas atlas;
+
+    /// <summary>
+    /// Bekommt eine Refernz auf diese Klasse
+    /// </summary>
+    public static DataCmd Item
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This returns null until the static instance has been assigned, so every data access goes
+        // through this single shared object.
+        return instance;
+      }
+    }
+    /// <summary>
+    /// Bekommt eine Referenz auf die Personendaten (Dashaliste, Planeten, Dashalords etc)
+    /// </summary>
+    public TorvoNo.SqlCeDataManager DataPersonen
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // Persons, atlas and strings are held in three separate stores, and each getter returns
+        // its own manager.
+        return personenStore;
+      }
+    }
+    /// <summary>
+    /// Bekommt eine Referenz auf die Atlasdaten (DST, Ortsbezeichungen etc.)
+    /// </summary>
+    public TorvoNo.SqlCeDataManager DataAtlas
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return atlasStore;
+      }
+    }
+    /// <summary>
+    /// Bekommt eine Referenz auf die Stringkonfiguration (HexaFortunaRules)
+    /// </summary>
+    public TorvoNo.SqlCeDataManager DataStrings 
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        return stringsStore;
+      }
+    }
+
+
+    /// <summary>
+    /// Bekommt eine Refernz auf die Ortsdaten (die gerade von der Datenbank eingelesen wurden)
+    /// </summary>
+    public Atlas Atlas
+    {
+      [System.Diagnostics.DebuggerStepThrough()]
+      get
+      {
+        // This returns the atlas currently loaded, not a fresh read from DataAtlas.
+        return atlas;
+      }
+    }
+  }
+}
