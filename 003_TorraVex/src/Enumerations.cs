@@ -49,7 +49,10 @@ namespace TorraVex
         NotSet = 0,
         MySql = 1,
         SqlServer = 2,
-        OleDB = 3
+        OleDB = 3,
+        SqlCe = 4,
+        None = NotSet,
+        MSSQL = SqlServer
     }
 
     #region Sql Filter Emuns

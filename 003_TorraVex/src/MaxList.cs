@@ -2,8 +2,6 @@ using System;
 
 namespace TorraVex
 {
-    public delegate T MaxListTestHandler<T>(T OldValue, T NewValue);
-
     public class MaxList<T>
     {
         private int _maxCount;

@@ -19,6 +19,14 @@ namespace TorraVex
 		}
 
 		/// <summary>
+		/// Only Min is compared, as in AstroDateRange.
+		/// </summary>
+		public int CompareTo(object o)
+		{
+			return _min.CompareTo(((Range<T>)o)._min);
+		}
+
+		/// <summary>
 		/// True when Item lies inside this range, ends included: [1,10] with [3,10] gives true.
 		/// </summary>
 		public bool IsIn(Range<T> Item)

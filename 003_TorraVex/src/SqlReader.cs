@@ -149,6 +149,7 @@ namespace TorraVex
             {
                 case SqlDatabaseType.MySql: sql = BuildMySqlSelect(sql); break;
                 case SqlDatabaseType.OleDB: sql = BuildOleDbSelect(sql); break;
+                case SqlDatabaseType.SqlCe:
                 case SqlDatabaseType.SqlServer: sql = BuildSqlServerSelect(sql); break;
             }
 

@@ -389,6 +389,7 @@ namespace TorraVex
                     return Date;
                 case SqlDatabaseType.OleDB:
                     return Date;
+                case SqlDatabaseType.SqlCe:
                 case SqlDatabaseType.SqlServer:
                     DateTime RangeMin = new DateTime(1753, 1, 1);
                     if (Date < RangeMin)

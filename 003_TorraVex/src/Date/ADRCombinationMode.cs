@@ -7,7 +7,10 @@ namespace TorraVex.Date
     public enum ADRCombinationMode : int
     {
         Combine = 0,
-        DontCombine = 1
+        DontCombine = 1,
+        Flatten = Combine,
+        FullContainingDates = 2,
+        ModeExcludeRanges = 3
     }
     #endregion
 }

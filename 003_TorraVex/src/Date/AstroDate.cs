@@ -278,6 +278,11 @@ namespace TorraVex.Date
                 Typ);
             }
 
+        public static AstroDate FromAstroDate(int AstroYear, int Month, int Day)
+        {
+            return FromAstroDate(AstroYear, Month, Day, 0.0);
+            }
+
         public static AstroDate FromAstroDate(int AstroYear, int Month, int Day, double Hour)
         {
             return AstroDate.FromDate(
@@ -375,11 +380,16 @@ namespace TorraVex.Date
         /// Passes Year to the ephemeris without conversion, so it must be an astronomical year. No
         /// range checks are done here.
         /// </summary>
+        public static bool CheckDate(int Year, int Month, int Day)
+        {
+            return CheckDate(Year, Month, Day, AstroDateCalendarType.Gregorian);
+            }
+
         public static bool CheckDate(int Year, int Month, int Day, AstroDateCalendarType Typ)
         {
             double Ret = 0;
             double T = 0;
-            return cChartLib.swDateEphem.DateToJD(Year, Month, Day, T, Typ, out Ret);
+            return swDateEphem.DateToJD(Year, Month, Day, T, Typ, out Ret);
         }
 
         public static AstroDate Min(AstroDate Value1, AstroDate Value2)
@@ -577,6 +587,11 @@ namespace TorraVex.Date
             return null;
             }
 
+        public string ToDateTimeString()
+        {
+            return this.ToDateTimeString(AstroDateFormatLevel.Shortest);
+            }
+
         public string ToDateTimeString(AstroDateFormatLevel FormatLevel)
         {
             // Uses the same format level for both the date part and the time part.
@@ -759,7 +774,7 @@ namespace TorraVex.Date
             // Hour must be in [0, 24). A value of exactly 24.0 throws and does not roll over.
             if (Hour < 0 || Hour >= 24) throw new AstroDateTimeOverflowException();
 
-            return cChartLib.swDateEphem.DateToJD(AstroYear, Month, Day, Hour, Typ, out JD);
+            return swDateEphem.DateToJD(AstroYear, Month, Day, Hour, Typ, out JD);
             }
 
         public static double ConvertDateToJD(AstroDateCalendarType Typ, int AstroYear, int Month, int Day, double Hour)
@@ -781,7 +796,7 @@ namespace TorraVex.Date
 
             if (JD < AstroDate.MinJDValue || JD > AstroDate.MaxJDValue) throw new AstroDateJulianDayOverflowException();
 
-            cChartLib.swDateEphem.JDToDate(JD, Typ, out AstroYear, out Month, out Day, out tmpH);
+            swDateEphem.JDToDate(JD, Typ, out AstroYear, out Month, out Day, out tmpH);
             Time = System.TimeSpan.FromHours(tmpH);
             }
         #endregion

@@ -51,6 +51,10 @@ namespace TorraVex.Xml
             _baseFolder = null;
             _cache = new HashRow(false);
         }// Constructor
+        public static string FindAttributeValue(XmlElement Element, string AttributeName)
+        {
+            return FindAttributeValue(Element, AttributeName, false);
+        }
         public static string FindAttributeValue(XmlElement Element, string AttributeName, bool Remove)
         {
             XmlAttribute AttrResult = FindAttribute(Element, AttributeName, Remove);
@@ -77,6 +81,10 @@ namespace TorraVex.Xml
                 return AttrResult.Value;
             }
             return Default;
+        }
+        public static int? FindAttributeValueInt(XmlElement Element, string AttributeName)
+        {
+            return FindAttributeValueInt(Element, AttributeName, false);
         }
         public static int? FindAttributeValueInt(XmlElement Element, string AttributeName, bool Remove)
         {
