@@ -7,6 +7,8 @@ namespace TorvoNo
 {
     public class SqlCeDataManager : TorraVex.BaseDataManager
     {
+        SqlCeConnection _con;
+
         /// <summary>
         /// The base class receives true and the connection string.
         /// </summary>
@@ -44,6 +46,9 @@ namespace TorvoNo
             cmd.CommandType = CommandType.Text;
             return cmd;
         }
+
+        protected override DbParameter GetParameter() { return new SqlCeParameter(); }
+        protected override DbDataAdapter GetAdapter() { return new SqlCeDataAdapter(); }
 
         protected override int FetchLastInsertID(DbCommand Cmd)
         {

@@ -27,14 +27,14 @@ namespace SYMEVIOCore
 {
     public class dalvinorDashas
     {
-        public DashasVarshphalMode Mode { get; set; } = DashasVarshphalMode.LocalClientStandardVersion;
+        public DashasVarshphalMode Mode { get => DashaMode; set => DashaMode = value; }
         /// <summary>
         /// Upper bound, in years, for the span of a dasha cycle. Period lengths and end dates are
         /// measured against this constant.
         /// </summary>
         public const double MaxDashaYears = 120;
 
-        internal DashasVarshphalMode DashaMode;
+        internal DashasVarshphalMode DashaMode = DashasVarshphalMode.LocalClientStandardVersion;
         internal TorraVex.Date.DatePosition BirthDatePosition;
         internal TorraVex.Date.AstroDate StartDate;
         internal TorraVex.Date.AstroDate EndDate;
@@ -52,58 +52,90 @@ namespace SYMEVIOCore
         internal TorraVex.Date.AstroDate CurrentDate;
         internal double TotalDays = 0;
 
-        public TorraVex.Date.DatePosition BirthPos { get; }
+        public TorraVex.Date.DatePosition BirthPos => BirthDatePosition;
 
-        public TorraVex.Date.AstroDate MinDate { get; }
+        public TorraVex.Date.AstroDate MinDate => StartDate;
 
-        public TorraVex.Date.AstroDate MaxDate { get; }
+        public TorraVex.Date.AstroDate MaxDate => EndDate;
 
-        public int MaxLevel { get; }
+        public int MaxLevel => MaxDashaLevel;
 
         /// <summary>
         /// Defaults to zero, which means no shift is applied to dasha dates.
         /// </summary>
-        public double DaysShiftLater { get; } = 0;
+        public double DaysShiftLater => DaysShift;
+
+        public dalvinorDashas(DatePosition Birth) : this(Birth, Birth, DashasVarshphalMode.None) { }
+        public dalvinorDashas(DatePosition DasaPos, DatePosition Birth, DashasVarshphalMode Mode) : this(DasaPos, Birth, Mode, DasaPos.Date, null) { }
+        public dalvinorDashas(DatePosition DasaPos, DatePosition Birth, DashasVarshphalMode Mode, AstroDate MinDate, AstroDate? MaxDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The root node; its nodes are the maha dashas.
+        /// </summary>
+        public DashaNode GetMahaDashas() { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// Opens, level by level, the nodes whose distance to Date is below the level's distance.
+        /// </summary>
+        public void CalcLinesNearDateRec(AstroDate Date, List<DashaNode> Nodes, long[] Distances) { throw new NotImplementedException(); }
+
+        public static long[] CreateDistance(int Div, bool Equal) { throw new NotImplementedException(); }
     }
 
     public partial class dalvinorGraha : IComparable
     {
 
         internal Planets PlanetType;
-        public Planets Typ { get; }
+        public Planets Typ => PlanetType;
 
         internal GenderType Sex;
-        public GenderType Gender { get; }
+        public GenderType Gender => Sex;
 
         internal int RashiIndex;
-        public int Rashi { get; }
+        public int Rashi => RashiIndex;
 
         internal int BhavaIndex;
-        public int Bhava { get; }
+        public int Bhava => BhavaIndex;
 
         internal TorraVex.Degree LongitudeValue;
-        public TorraVex.Degree Longitude { get; }
+        public TorraVex.Degree Longitude => LongitudeValue;
+
+        public int CompareTo(object obj)
+        {
+            return this.PlanetType.CompareTo(((dalvinorGraha)obj).PlanetType);
+        }
+
+        /// <summary>
+        /// The graha's place in the given varga chart.
+        /// </summary>
+        public typJyoVargaData Amsha(KundaliType Typ)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <summary>
         /// Defaults to Hinter until a calculation assigns a different orientation.
         /// </summary>
         internal RaisingMode PositionOrientation = RaisingMode.Hinter;
-        public RaisingMode GrahaPositionOrientation { get; } = RaisingMode.Hinter;
+        public RaisingMode GrahaPositionOrientation => PositionOrientation;
 
         internal bool NearSun = false;
-        public bool MoonNearToSun { get; }
+        public bool MoonNearToSun => NearSun;
 
         internal GrahaNature NatureValue;
 
         internal GrahaNature NaturalNatureValue;
-        public GrahaNature Nature { get; }
-        public GrahaNature NaturalNature { get; }
+        public GrahaNature Nature => NatureValue;
+        public GrahaNature NaturalNature => NaturalNatureValue;
 
         internal GrahaMotion MotionState;
-        public GrahaMotion Motion { get; }
+        public GrahaMotion Motion => MotionState;
 
         internal Pakshbal PakshbalValue;
-        public Pakshbal Pakshbal { get; }
+        public Pakshbal Pakshbal => PakshbalValue;
 
         internal RaashiType NavamshSign;
 
@@ -112,172 +144,172 @@ namespace SYMEVIOCore
         /// used as the unset default for such flags.
         /// </summary>
         internal char NavamshFlag;
-        public RaashiType NavamshRaashi { get; }
+        public RaashiType NavamshRaashi => NavamshSign;
 
-        public char NavamshVargottama { get; }
+        public char NavamshVargottama => NavamshFlag;
 
         internal RaashiType ShashtiamshSign;
 
         internal char ShashtiamshFlag;
-        public RaashiType ShashtiamshRaashi { get; }
+        public RaashiType ShashtiamshRaashi => ShashtiamshSign;
 
-        public char ShashtiamshVargottama { get; }
+        public char ShashtiamshVargottama => ShashtiamshFlag;
 
         internal Planets NakLordPlanet;
-        public Planets NakshatraLord { get; }
+        public Planets NakshatraLord => NakLordPlanet;
 
         internal NakshatraType NakshatraValue;
-        public NakshatraType Nakshatra { get; }
+        public NakshatraType Nakshatra => NakshatraValue;
 
         internal byte PaadaNumber;
-        public byte NakPaada { get; }
+        public byte NakPaada => PaadaNumber;
 
         internal GrahaNakDosha NakDoshaValue;
-        public GrahaNakDosha NakDosha { get; }
+        public GrahaNakDosha NakDosha => NakDoshaValue;
 
 
         internal bool OwnNakshatra;
-        public bool IsOwnNak { get; }
+        public bool IsOwnNak => OwnNakshatra;
 
         /// <summary>
         /// Na is the default for a graha that has been given no chara karaka role.
         /// </summary>
         internal CharaKarak KarakValue = CharaKarak.Na;
-        public CharaKarak CharaKarak { get; } = CharaKarak.Na;
+        public CharaKarak CharaKarak => KarakValue;
 
         internal Avastha3 Avastha3Value;
-        public Avastha3 AV3 { get; }
+        public Avastha3 AV3 => Avastha3Value;
 
         internal Avastha5 Avastha5Value;
-        public Avastha5 AV5 { get; }
+        public Avastha5 AV5 => Avastha5Value;
 
         /// <summary>
         /// Always allocated with exactly seven signed entries. Indexing code must stay within 0..6.
         /// </summary>
         internal sbyte[] Av6Values = new sbyte[7];
-        public sbyte[] Av6 { get; }
+        public sbyte[] Av6 => Av6Values;
 
         internal Avastha9 Avastha9Value;
-        public Avastha9 AV9 { get; }
+        public Avastha9 AV9 => Avastha9Value;
 
         internal GrahaDignity DignityValue;
-        public GrahaDignity Dignity { get; }
+        public GrahaDignity Dignity => DignityValue;
 
         /// <summary>
         /// Stays null until friendships are computed. Readers must handle null as well as an empty
         /// array.
         /// </summary>
         internal GrahaFriendship[] FriendshipValues = null;
-        public GrahaFriendship[] Friendships { get; } = null;
+        public GrahaFriendship[] Friendships => FriendshipValues;
 
         internal int NeechBhangCount = 0;
-        public int NeechBhangYog { get; } = 0;
+        public int NeechBhangYog => NeechBhangCount;
 
         internal bool Avastha9KopaFlag = false;
-        public bool Avastha9Kopa { get; }
+        public bool Avastha9Kopa => Avastha9KopaFlag;
 
         internal bool Avastha9VikalFlag = false;
-        public bool Avastha9Vikal { get; }
+        public bool Avastha9Vikal => Avastha9VikalFlag;
 
         internal Avastha12 Avastha12Value;
-        public Avastha12 AV12 { get; }
+        public Avastha12 AV12 => Avastha12Value;
 
         internal Avastha12SubState Avastha12State;
-        public Avastha12SubState AV12SubState { get; }
+        public Avastha12SubState AV12SubState => Avastha12State;
 
         internal PosNeg Avastha12EffectValue = PosNeg.Effect;
-        public PosNeg AV12Effect { get; } = PosNeg.Effect;
+        public PosNeg AV12Effect => Avastha12EffectValue;
 
         internal GrahaShashtiamshItem ShashtiamshItemValue;
-        public GrahaShashtiamshItem Shashtiamsh { get; }
+        public GrahaShashtiamshItem Shashtiamsh => ShashtiamshItemValue;
 
         internal Planets TrimshamshaPlanet;
-        public Planets Trimshamsha { get; }
+        public Planets Trimshamsha => TrimshamshaPlanet;
 
         internal byte RekhaCount;
-        public byte Rekhas { get; }
+        public byte Rekhas => RekhaCount;
 
 
         internal double RashmiValue;
-        public double Rashmi { get; }
+        public double Rashmi => RashmiValue;
 
         internal RaisingMode RashmiOrientation;
-        public RaisingMode RashmiRaising { get; }
+        public RaisingMode RashmiRaising => RashmiOrientation;
 
         internal typShadbalDetails ShadbalValue;
-        public typShadbalDetails Shadbal { get; }
+        public typShadbalDetails Shadbal => ShadbalValue;
 
         internal GrahaWar WarValue;
-        public GrahaWar Yudhdh { get; }
+        public GrahaWar Yudhdh => WarValue;
 
         internal Planets WarWinnerPlanet;
-        public Planets YuddhaGraha { get; }
+        public Planets YuddhaGraha => WarWinnerPlanet;
 
         internal double TotalBala;
-        public double TVB { get; }
+        public double TVB => TotalBala;
 
         internal string LordshipDescription;
-        public string fnL { get; }
+        public string fnL => LordshipDescription;
 
         internal int MarakValue;
-        public int Marak { get; }
+        public int Marak => MarakValue;
 
         internal double ArgalaValue;
-        public double Argala { get; } = 0;
+        public double Argala => ArgalaValue;
 
         /// <summary>
         /// Starts as an empty string rather than null, so text can be appended or compared without
         /// a null check.
         /// </summary>
         internal string YogaLordshipText = string.Empty;
-        public string DashvargaYogasBhavaLordship { get; } = string.Empty;
+        public string DashvargaYogasBhavaLordship => YogaLordshipText;
 
         internal byte GoodVargaCount = 0;
-        public byte DashvargaYogaGoodVargas { get; } = 0;
+        public byte DashvargaYogaGoodVargas => GoodVargaCount;
 
         internal bool YogaCancelFlag = false;
-        public bool DashvargaYogaCancel { get; } = false;
+        public bool DashvargaYogaCancel => YogaCancelFlag;
 
         /// <summary>
         /// Null until a cancellation reason is recorded. This differs from the empty-string default
         /// used by the other text fields.
         /// </summary>
         internal string YogaCancelText = null;
-        public string DashvargaYogaCancelReason { get; } = null;
+        public string DashvargaYogaCancelReason => YogaCancelText;
 
 
         internal byte VargottamaCountValue = 0;
-        public byte VargottamasCount { get; } = 0;
+        public byte VargottamasCount => VargottamaCountValue;
 
         /// <summary>
         /// '\0' is the default and means no extra flag has been recorded.
         /// </summary>
         internal char VargottamaExtraFlag = '\0';
-        public char VargottamasExtra { get; } = '\0';
+        public char VargottamasExtra => VargottamaExtraFlag;
 
         internal sbyte IshtaValue = 0;
-        public sbyte Ishta { get; } = 0;
+        public sbyte Ishta => IshtaValue;
 
         internal sbyte KashtaValue = 0;
-        public sbyte Kashta { get; } = 0;
+        public sbyte Kashta => KashtaValue;
 
         internal byte SandhiValue = 0;
-        public byte SandhiStage { get; } = 0;
+        public byte SandhiStage => SandhiValue;
 
         internal string MadhyaClosenessText = string.Empty;
-        public string ClosenessToMadhya { get; } = string.Empty;
+        public string ClosenessToMadhya => MadhyaClosenessText;
 
         internal typJyoVargaData[] AmshaValues;
-        public typJyoVargaData[] Amshas { get; }
+        public typJyoVargaData[] Amshas => AmshaValues;
 
         internal int[] LordshipValues;
-        public int[] LKLordships { get; }
+        public int[] LKLordships => LordshipValues;
 
         /// <summary>
         /// Invalid is the default and marks that no dispositor has been set.
         /// </summary>
         internal Planets DispositorPlanet = Planets.Invalid;
-        public Planets Dispositor { get; } = Planets.Invalid;
+        public Planets Dispositor => DispositorPlanet;
 
     } // class dalvinorGraha
 
@@ -299,32 +331,32 @@ namespace SYMEVIOCore
         /// Stays null until results are assigned. Code reading it must check for null first.
         /// </summary>
         internal dalvinorResults ResultValues = null;
-        public dalvinorResults Results { get; } = null;
+        public dalvinorResults Results => ResultValues;
 
         internal KundaliResults AstroResults = new KundaliResults();
-        public KundaliResults Astro { get; } = new KundaliResults();
+        public KundaliResults Astro => AstroResults;
 
         internal DatePosition BirthPosition = new DatePosition();
-        public DatePosition PosData { get; } = new DatePosition();
+        public DatePosition PosData => BirthPosition;
 
         internal DashaResultProperties DashaPropertiesData = new DashaResultProperties();
-        public DashaResultProperties DashaProperties { get; } = new DashaResultProperties();
+        public DashaResultProperties DashaProperties => DashaPropertiesData;
 
         internal dalvinorGraha[] GrahaList = null;
-        public dalvinorGraha[] Grahas { get; } = null;
+        public dalvinorGraha[] Grahas => GrahaList;
 
         internal BhavaData[] BhavaList = null;
-        public BhavaData[] Bhavas { get; } = null;
+        public BhavaData[] Bhavas => BhavaList;
 
         internal RaashiData[] RaashiList = null;
-        public RaashiData[] Raashis { get; } = null;
+        public RaashiData[] Raashis => RaashiList;
 
         /// <summary>
         /// Nullable on purpose. Null means no lagna was supplied in advance, and that must be
         /// checked before reading the value.
         /// </summary>
         internal Degree? PredefinedLagnaValue;
-        public Degree? PredefinedLagna { get; }
+        public Degree? PredefinedLagna => PredefinedLagnaValue;
 
         internal int SwarankValue = 0;
 
@@ -347,13 +379,29 @@ namespace SYMEVIOCore
 
         public dalvinorGraha Moon { get; }
 
-        public int Swarank { get; }
+        public int Swarank => SwarankValue;
 
         internal PlanetChartState FirstPoint { get; }
 
         internal PlanetChartState SecondPoint { get; }
 
         internal PlanetChartState ThirdPoint { get; }
+
+        internal dalvinorKundali(DatePosition Position)
+        {
+            throw new NotImplementedException();
+        }
+
+        public MuhurtaResultSet CalcMuhurta(dalvinorKundali Natal) { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// The time range around the chart's date in which the lagna stays in the same amsha.
+        /// </summary>
+        public AstroDateRange GetCachedAmshaBeginEnd(KundaliType Typ) { throw new NotImplementedException(); }
+
+        public static DashaLords GetDashasRunning(DatePosition Birth) { throw new NotImplementedException(); }
+
+        public static DashaLords GetBTRDashasRunning(DatePosition Birth, TimeSet Now) { throw new NotImplementedException(); }
     } // class dalvinorKundali
 
 
@@ -368,38 +416,50 @@ namespace SYMEVIOCore
         {
             Primary = 0,
             Overlay = 1,
-            Gochar = 2
+            Gochar = 2,
+            Dasha = 3,
+            Normal = Primary,
+            NativeView = Primary,
+            Copied = Overlay,
+            LastGochar = Gochar,
+            SecondaryView = Gochar
         } // enum ViewType
 
 
 
-        /// <summary>
-        /// Null until a client birth position is assigned to the view.
-        /// </summary>
-        internal DatePosition ClientBirthPosition = null;
-        public DatePosition ClientBirth { get; }
+        internal DatePosition ClientBirthPosition;
+        public DatePosition ClientBirth => ClientBirthPosition;
 
         internal dalvinorKundali KundaliSource;
-        public dalvinorKundali Kundali { get; }
+        public dalvinorKundali Kundali => KundaliSource;
 
         internal dalvinorKundaliDataView.ViewType ViewKind;
-        public dalvinorKundaliDataView.ViewType ViewTyp { get; set; }
+        public dalvinorKundaliDataView.ViewType ViewTyp { get => ViewKind; set => ViewKind = value; }
 
 
         internal dalvinorUIObjectCollection ItemCollection;
-        public dalvinorUIObjectCollection Items { get; }
+        public dalvinorUIObjectCollection Items => ItemCollection;
 
         internal KundaliType KundaliKind;
-        public KundaliType KundaliTyp { get; set; }
+        public KundaliType KundaliTyp { get => KundaliKind; set => KundaliKind = value; }
 
         internal TorraVex.Degree FirstCuspValue;
-        public TorraVex.Degree FirstCusp { get; }
+        public TorraVex.Degree FirstCusp => FirstCuspValue;
 
         internal orbCircle BhavaCircle;
-        public orbCircle Bhavas { get; }
+        public orbCircle Bhavas => BhavaCircle;
 
         internal orbCircle RaashiCircle;
-        public orbCircle Raashis { get; }
+        public orbCircle Raashis => RaashiCircle;
+
+        public dalvinorKundaliDataView(DatePosition ClientBirth, dalvinorKundali Kundali, KTyp Typ)
+        {
+            throw new NotImplementedException();
+        }
+
+        public dalvinorKundaliDataView CopyAsOverlayByRaashi(Degree FirstCusp) { throw new NotImplementedException(); }
+
+        public dalvinorKundaliDataView CopyAsOverlayByBhava(Degree FirstCusp, int Rotation) { throw new NotImplementedException(); }
 
     } // class dalvinorKundaliDataView
 
@@ -413,28 +473,37 @@ namespace SYMEVIOCore
 
         public bool IsDisplayingSpecialBhavas { get; } = false;
 
+        public dalvinorUIObjectCollection CollectUIObjects(bool Sort) { throw new NotImplementedException(); }
+
+        public dalvinorKundaliDataView GetPrimaryView() { throw new NotImplementedException(); }
+
+        public dalvinorKundaliDataView Find(dalvinorKundaliDataView.ViewType Typ)
+        {
+            return Find(v => v.ViewTyp == Typ);
+        }
+
     } // class dalvinorKundaliDataViewCollection
 
     public partial class dalvinorUIObject : IComparable
     {
         internal string DisplayText;
-        public string Text { get; }
+        public string Text => DisplayText;
 
         internal string TitleValue;
-        public string Title { get; } = null;
+        public string Title => TitleValue;
 
         internal GrahaDignity DignityValue;
-        public GrahaDignity Dignity { get; } = GrahaDignity.Normal;
+        public GrahaDignity Dignity => DignityValue;
 
         internal dalvinorKundaliDataView ParentView;
-        public dalvinorKundaliDataView Parent { get; }
+        public dalvinorKundaliDataView Parent => ParentView;
 
         internal dalvinorGraha GrahaValue;
-        public dalvinorGraha Graha { get; }
+        public dalvinorGraha Graha => GrahaValue;
 
 
         internal symevioClientItem ClientValue;
-        public symevioClientItem Client { get; set; } = null;
+        public symevioClientItem Client { get => ClientValue; set => ClientValue = value; }
 
         /// <summary>
         /// Public mutable field, so layout code can change the rectangle in place without going
@@ -448,12 +517,26 @@ namespace SYMEVIOCore
         public bool Visible = true;
 
         internal Degree PositionValue;
-        public Degree Position { get; set; }
+        public Degree Position { get => PositionValue; set => PositionValue = value; }
 
         /// <summary>
         /// Fixed spacing of 8 units, used alongside Block for the layout of display items.
         /// </summary>
         private int Spacing { get; } = 8;
+
+        public dalvinorUIObject(dalvinorKundaliDataView Parent, string Text, string Title, Degree Position, GrahaDignity Dignity)
+        {
+            this.ParentView = Parent;
+            this.DisplayText = Text;
+            this.TitleValue = Title;
+            this.PositionValue = Position;
+            this.DignityValue = Dignity;
+        }
+
+        public int CompareTo(object obj)
+        {
+            return this.PositionValue.FloatDeg.CompareTo(((dalvinorUIObject)obj).PositionValue.FloatDeg);
+        }
 
     } // class dalvinorUIObject
 
@@ -467,15 +550,20 @@ namespace SYMEVIOCore
         /// The wording is German, matching the other descriptions here.
         /// </summary>
         [System.ComponentModel.Description("Typ der Finsterniss (Sonne oder Mond)")]
-        public EclipseTyp Typ { get; }
+        public EclipseTyp Typ => EclipseKind;
 
         internal swEphem.se_EclipseCodes GlobalStyleValue;
         [System.ComponentModel.Description("Stärke der Finsternis global berechnet (maximum)")]
-        public swEphem.se_EclipseCodes StyleGlobal { get; }
+        public swEphem.se_EclipseCodes StyleGlobal => GlobalStyleValue;
 
         internal swEphem.se_EclipseCodes LocalStyleValue;
         [System.ComponentModel.Description("Stärke der Finsternis bezogen auf den lokalen Ort")]
-        public swEphem.se_EclipseCodes StyleLocalArea { get; }
+        public swEphem.se_EclipseCodes StyleLocalArea => LocalStyleValue;
+
+        public int CompareTo(object obj)
+        {
+            return this.GetTimeOfMaximumEclipse().CompareTo(((BaseEclipse)obj).GetTimeOfMaximumEclipse());
+        }
 
     } // class BaseEclipse
 
@@ -496,13 +584,36 @@ namespace SYMEVIOCore
         public int UniqueId { get; } = ++InstanceCounter;
 
         internal TorraVex.Date.TimeSet TimeValue;
-        public TorraVex.Date.TimeSet Time { get; }
+        public TorraVex.Date.TimeSet Time => TimeValue;
 
         /// <summary>
         /// This table is static, so every BTREvent instance reads and writes the same table.
         /// </summary>
         internal static SYMEVIOCore.DataSets.DBDefinitions.tblbtrDataTable EventTable;
+
+        internal SYMEVIOCore.DataSets.DBDefinitions.tblbtrRow RowValue;
+        public SYMEVIOCore.DataSets.DBDefinitions.tblbtrRow Row => RowValue;
+
+        internal List<BTREventTime> TimeItems = new List<BTREventTime>();
+        /// <summary>
+        /// The times of the event, one for each birth time of the manager.
+        /// </summary>
+        public List<BTREventTime> Items => TimeItems;
+
+        public int CompareTo(object obj)
+        {
+            return this.TimeValue.LocalDate.CompareTo(((BTREvent)obj).TimeValue.LocalDate);
+        }
+
+        public void Save(SqlWriteMode Mode) { throw new NotImplementedException(); }
+        public static BTREvent FromValues(int? ID, int ClientID, AstroDate Date, float TimeZone, byte DST, string Description) { throw new NotImplementedException(); }
+        public static void Delete(int ID) { throw new NotImplementedException(); }
     } // class BTREvent
+
+    public class BTREventTime
+    {
+        public AstroDate Time { get; internal set; }
+    }
 
     /// <summary>
     /// Carries the single event that changed, so handlers do not need to search the collection.
@@ -510,7 +621,7 @@ namespace SYMEVIOCore
     public class BTREventChangedEventArgs : EventArgs
     {
         internal BTREvent ChangedEvent;
-        public BTREvent Event { get; }
+        public BTREvent Event => ChangedEvent;
 
     } // class BTREventChangedEventArgs
 
@@ -518,39 +629,39 @@ namespace SYMEVIOCore
     public class BTREventManager
     {
         internal int DatesCountValue = 0;
-        public int DatesCount { get; } = 0;
+        public int DatesCount => DatesCountValue;
 
         internal BTREventCollection EventCollection;
-        public BTREventCollection Ereignisse { get; }
+        public BTREventCollection Ereignisse => EventCollection;
 
         internal AstroDate[] BirthTimeValues = null;
-        public AstroDate[] BirthTimes { get; } = null;
+        public AstroDate[] BirthTimes => BirthTimeValues;
 
         internal AstroDateRange TotalRangeValue;
-        public AstroDateRange TotalBirthTimeRange { get; }
+        public AstroDateRange TotalBirthTimeRange => TotalRangeValue;
 
         /// <summary>
         /// Two-dimensional grid of time and event combinations. It stays null until it is
         /// allocated, so callers must check for null first.
         /// </summary>
         internal BTRTimeEventCombination[,] CombinationGrid = null;
-        public BTRTimeEventCombination[,] TimeEventCombinations { get; } = null;
+        public BTRTimeEventCombination[,] TimeEventCombinations => CombinationGrid;
 
         /// <summary>
         /// Keyed by name. A dictionary key is unique, so adding a second range under an existing
         /// name throws.
         /// </summary>
         internal Dictionary<string, AstroDateRange> RangeByName = null;
-        internal Dictionary<string, AstroDateRange> RangeLookup { get; } = null;
+        internal Dictionary<string, AstroDateRange> RangeLookup => RangeByName;
 
         internal int ClientIdValue = 0;
-        public int ClientId { get; } = 0;
+        public int ClientId => ClientIdValue;
 
         internal string ClientNameValue = string.Empty;
-        public string ClientName { get; } = string.Empty;
+        public string ClientName => ClientNameValue;
 
         internal ZonePosition ClientZonePosition;
-        public ZonePosition ClientPos { get; }
+        public ZonePosition ClientPos => ClientZonePosition;
 
         internal EventHandler EventsChangedHandler;
 
@@ -560,16 +671,31 @@ namespace SYMEVIOCore
         /// </summary>
         public event EventHandler EventsChanged;
 
+        public BTREventManager(int ClientID, string ClientName, ZonePosition Pos, int TestKundalis)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Add(BTREvent Event) { throw new NotImplementedException(); }
+        public void Remove(BTREvent Event) { throw new NotImplementedException(); }
+        public void Replace(BTREvent NewEvent, BTREvent OldEvent) { throw new NotImplementedException(); }
+        public void SetBirthTimes(AstroDateRange Range) { throw new NotImplementedException(); }
+
+        internal void OnEventsChanged()
+        {
+            EventsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
 
     } // class BTREventManager
 
     public class BTRSimpleEvent
     {
         internal TimeSet EventTime;
-        public TimeSet Time { get; }
+        public TimeSet Time => EventTime;
 
         internal string EventDescription = null;
-        public string Description { get; } = null;
+        public string Description => EventDescription;
 
     } // class BTRSimpleEvent
 }

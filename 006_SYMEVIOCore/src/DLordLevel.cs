@@ -18,6 +18,15 @@ namespace SYMEVIOCore
         VimshottariDasha,
         VarshaDasha,
         KalamritDasha,
+        None = Normal,
+        LocalClientStandardVersion = Normal,
+        // The three Varshphal modes of the dasha window, in the order of its mode list (1 to 3)
+        VarshProgress = VimshottariDasha,
+        Fixed = VarshaDasha,
+        Tajika = KalamritDasha,
+        Yearly = VimshottariDasha,
+        Varsha = VarshaDasha,
+        Kalamrit = KalamritDasha,
     }
 
     public struct DashaResultProperties

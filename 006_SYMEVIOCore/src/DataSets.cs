@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DeployLX.Licensing.v4;
 using TorraVex.Date;
-using System.Data.SqlServerCe;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using TorraVex;
@@ -337,6 +336,7 @@ namespace SYMEVIOCore
         /// </summary>
         Negative
                                             , Positive
+                                            , Effect
     }
 
     /// <summary>
@@ -350,6 +350,7 @@ namespace SYMEVIOCore
         None
                                                 , Raising
                                                     , Falling
+                                                    , Hinter
     }
 
     /// <summary>
@@ -360,7 +361,8 @@ namespace SYMEVIOCore
         /// <summary>
         /// Ashvini is 1, so the 27 members run from 1 to 27 and 0 names no nakshatra.
         /// </summary>
-        Ashvini = 1, Bharani, Krittikaa, Rohini, Mrigashiraa, Aardraa, Punarvasu, Pushya, Aashleshaa, Magha, PuurvaPhalguni, UttaraPhalguni, Hasta, Chitraa, Svaati, Vishaakhaa, Anuraadhaa, Jyeshthaa, Muula, PuurvaAshaadhaa, UttaraAshaadhaa, Shravana, Dhanisthaa, Shatabhishaa, PuurvaBhadrapadaa, UttaraBhadrapadaa, Revati
+        Ashvini = 1, Bharani, Krittikaa, Rohini, Mrigashiraa, Aardraa, Punarvasu, Pushya, Aashleshaa, Magha, PuurvaPhalguni, UttaraPhalguni, Hasta, Chitraa, Svaati, Vishaakhaa, Anuraadhaa, Jyeshthaa, Muula, PuurvaAshaadhaa, UttaraAshaadhaa, Shravana, Dhanisthaa, Shatabhishaa, PuurvaBhadrapadaa, UttaraBhadrapadaa, Revati,
+        Ashwaini = Ashvini, Krittika = Krittikaa, Mrigashirsha = Mrigashiraa, Ardra = Aardraa, Ashlesha = Aashleshaa, PurvaPhalguni = PuurvaPhalguni, Chitra = Chitraa, Svati = Svaati, Vishakha = Vishaakhaa, Anuradha = Anuraadhaa, Jyeshtha = Jyeshthaa, Mula = Muula, PurvaAshadha = PuurvaAshaadhaa, UttaraAshadha = UttaraAshaadhaa, Dhanishtha = Dhanisthaa, Shatabhisha = Shatabhishaa, PurvaBhadra = PuurvaBhadrapadaa, UttaraBhadra = UttaraBhadrapadaa
     }
 
     /// <summary>
@@ -423,7 +425,16 @@ namespace SYMEVIOCore
         kMr,
         kYg,
         kAp,
-        Maandi
+        Maandi,
+        Munth,
+        Contra,
+        Ascendant = Lagna,
+        Mond = Moon,
+        Nothing = NA,
+        /// <summary>
+        /// No graha, e.g. no dispositor set.
+        /// </summary>
+        Invalid = -1
     }
 
     /// <summary>
@@ -540,7 +551,7 @@ namespace SYMEVIOCore
 
 
     /// <summary>
-    /// Types is a static array that stays null until something assigns it.
+    /// Types lists every chart kind, in menu order.
     /// </summary>
     public static class KundaliTypes
     {
@@ -549,14 +560,21 @@ namespace SYMEVIOCore
             Amsh,
             Extra,
             Insert,
-            Rotated
+            Rotated,
+            Amshas = Amsh,
+            Additional = Extra
         }
 
         /// <summary>
         /// Equal matches the EqualHouses chart kind; Nonequal covers the other house systems.
         /// </summary>
         public enum HouseTyp { Normal, Equal, Nonequal };
-        public static KundaliType[] Types;
+        public static KundaliType[] Types = KundaliType.CreateTypes();
+
+        public static KundaliType Find(KTyp ID)
+        {
+            return Array.Find(Types, t => t.ID == ID);
+        }
     }
 
 
@@ -574,6 +592,10 @@ namespace SYMEVIOCore
         public static Planets[] BhavaKaraka;
         public static string[,] lstLSHIPS;
         public static string[,] FriendshipTable;
+        /// <summary>
+        /// Per bhava (1 to 12): [Nr, 0] the lord, [Nr, 1] the graha placed in the bhava.
+        /// </summary>
+        public static Planets[,] CBLst;
     }
 
     public static class Initialization
@@ -582,6 +604,18 @@ namespace SYMEVIOCore
         /// Internal configuration text, shared process-wide.
         /// </summary>
         internal static string ConfigText;
+
+        /// <summary>
+        /// Opens the databases; false when they can't be opened.
+        /// </summary>
+        public static bool Init(string StartDirectory) { throw new NotImplementedException(); }
+
+        public static void DeInit() { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// The folder of the user's userdata.sdf.
+        /// </summary>
+        public static string GetDataPath() { throw new NotImplementedException(); }
     }
 
     public class RisingTimeCache

@@ -1,5 +1,4 @@
 using TorraVex.Date;
-using TorraVex.Math;
 using TorraVex;
 
 namespace SYMEVIOCore

@@ -8,6 +8,7 @@ namespace SYMEVIOCore
         /// <summary>
         /// Client items default to Unknown rather than to Neutral (0).
         /// </summary>
-        Unknown
+        Unknown,
+        Undefined = Unknown
     }
 }

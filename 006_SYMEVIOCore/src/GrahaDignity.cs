@@ -15,6 +15,19 @@ namespace SYMEVIOCore
         GoodFriend = 6,
         OwnRaashi = 7,
         MoolaTrikona = 8,
-        Exaltation = 9
+        Exaltation = 9,
+        Normal = None,
+        DebilitatedEnemy = Debilitation,
+        // German names of the dignity scale, as the chart colours use them
+        Moorchana = Debilitation,
+        Parajata = GreatEnemy,
+        Feindlich = Enemy,
+        Freund = Friend,
+        Sakha = Friend,
+        Mitra = GoodFriend,
+        Gopura = OwnRaashi,
+        Moolakona = MoolaTrikona,
+        Himmelskammer = Exaltation,
+        HeimlichFreund = 10
     }
 }

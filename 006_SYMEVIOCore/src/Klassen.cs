@@ -76,7 +76,7 @@ namespace SYMEVIOCore
       {
         // The pairing stores positions rather than references, so the result follows whatever
         // Manager.Items holds at this index when it is read.
-        return Manager.Items[EventIndex];
+        return Manager.Ereignisse[EventIndex];
       }
     }
 
@@ -97,6 +97,15 @@ namespace SYMEVIOCore
         // for null before using it.
         lordSequence = value;
       }
+    }
+
+    /// <summary>
+    /// Computes the dasha lords of the combination when they are still missing; gives the range
+    /// of the dasha of level Col that holds the time.
+    /// </summary>
+    public TorraVex.Date.AstroDateRange EnsureLordRange(int Col)
+    {
+      throw new NotImplementedException();
     }
   }
 
@@ -153,7 +162,7 @@ namespace SYMEVIOCore
         double FullTime;
         switch (Graha)
         {
-          case Planets.lagna: FullTime = 1; break;
+          case Planets.Lagna: FullTime = 1; break;
           case Planets.Sun: FullTime = 6; break;
           case Planets.Moon: FullTime = 10; break;
           case Planets.Mars: FullTime = 7; break;
@@ -189,6 +198,24 @@ namespace SYMEVIOCore
     /// </summary>
     internal static SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable datesTable;
     internal TorraVex.Date.AstroDate date;
+    internal SYMEVIOCore.DataSets.DBDefinitions.tbldatesRow row;
+
+    /// <summary>
+    /// JD window of the ephemeris files (1800-01-01 to 2400-01-01).
+    /// </summary>
+    public static double StartDateJPers = 2378496.5;
+    public static double EndDateJpers = 2597641.5;
+
+    public SYMEVIOCore.DataSets.DBDefinitions.tbldatesRow Row { get { return row; } }
+
+    public void Save(TorraVex.SqlWriteMode Mode) { throw new NotImplementedException(); }
+    public static SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable FromClient(int ClientID) { throw new NotImplementedException(); }
+    public static ClientDate FromClientBirthdate(int ClientID) { throw new NotImplementedException(); }
+    public static ClientDate FromDateID(int DateID) { throw new NotImplementedException(); }
+    public static ClientDate FromValues(int ClientID, TorraVex.Date.AstroDate Datum, byte IsBirth) { return FromValues(ClientID, Datum, IsBirth, null); }
+    public static ClientDate FromValues(int ClientID, TorraVex.Date.AstroDate Datum, int IsBirth, string Description) { throw new NotImplementedException(); }
+    public static void Delete(int DateID) { throw new NotImplementedException(); }
+    public static void SetAsClientBirthDate(int ClientID, int DateID) { throw new NotImplementedException(); }
 
     /// <summary>
     /// Den Zeitpunkt: mit bezug auf die Ephemeriden Tabelle
@@ -204,8 +231,8 @@ namespace SYMEVIOCore
       set
       {
         // The accepted window is half-open: a date equal to StartDateJPers is kept, but a date
-        // equal to EndDateJpers is rejected. Both bounds are compared on JPersJetzt.
-        if (value.JPersJetzt >= StartDateJPers && value.JPersJetzt < EndDateJpers)
+        // equal to EndDateJpers is rejected. Both bounds are compared on JD.
+        if (value.JD >= StartDateJPers && value.JD < EndDateJpers)
         {
           date = value;
         }
@@ -218,7 +245,7 @@ namespace SYMEVIOCore
           // The exception is only written to the log, never thrown, and nothing is logged while
           // RecalcOnReadOnlyDBMode is set.
           if (!torraVex.Core.General.Clp.RecalcOnReadOnlyDBMode)
-            LogfileLib.MLogfile.LogException(new Exception(string.Format(@"Error in EPHE-File: The Date {0} is out of range (epehmeriden) !", value.Datum)));
+            LogfileLib.MLogfile.LogException(new Exception(string.Format(@"Error in EPHE-File: The Date {0} is out of range (epehmeriden) !", value.ToDateTimeString())));
         }
       }
     }
@@ -249,6 +276,17 @@ namespace SYMEVIOCore
     /// Tiefe des DashaNodes
     /// </summary>
     internal int level;
+
+    /// <summary>
+    /// 0 when the date lies in the node's range (begin included, end excluded), -1 when the node
+    /// lies before the date, 1 when after it.
+    /// </summary>
+    public int Compare(DashaNode x, TorraVex.Date.AstroDate y)
+    {
+      if (y < x.Begin)
+        return 1;
+      return y < x.Range.End ? 0 : -1;
+    }
     /// <summary>
     /// Der zugehörige DashaCalculator
     /// </summary>
@@ -351,13 +389,29 @@ namespace SYMEVIOCore
         // The end is computed from the exact Duration, not from displayDate. For example, a Begin
         // of 2450000.0 with a Duration of 365.25 gives an end of 2450365.25, even when DisplayDate
         // shows a different end.
-        return new TorraVex.Date.AstroDateRange(Begin, Begin.JPersJetzt + Duration);
+        return new TorraVex.Date.AstroDateRange(Begin, new TorraVex.Date.AstroDate(Begin.JD + Duration));
       }
     }
 
     /// <summary>
     /// Der Darzustellende Datumsbereich
     /// </summary>
+    public void Open() { throw new NotImplementedException(); }
+    public void Close() { throw new NotImplementedException(); }
+    public void OpenLevel(int Level) { throw new NotImplementedException(); }
+    public void OpenDateRange(TorraVex.Date.AstroDate Begin, TorraVex.Date.AstroDate End, int Level) { throw new NotImplementedException(); }
+    /// <summary>
+    /// Opens the path down to the deepest node holding Date and returns that node; the opened
+    /// nodes are added to Path when it is given.
+    /// </summary>
+    public DashaNode OpenDate(TorraVex.Date.AstroDate Date, List<DashaNode> Path) { throw new NotImplementedException(); }
+    public DashaNode FindNearestDate(TorraVex.Date.AstroDate Date, bool Open, bool Deepest) { throw new NotImplementedException(); }
+    public DashaNode FindGrahaCombinationRec(Planets[] Lords, int Level) { throw new NotImplementedException(); }
+    public List<DashaNode> FlattenTree(int FromLevel) { return FlattenTree(FromLevel, int.MaxValue, true); }
+    public List<DashaNode> FlattenTree(int FromLevel, int ToLevel) { return FlattenTree(FromLevel, ToLevel, true); }
+    public List<DashaNode> FlattenTree(int FromLevel, int ToLevel, bool OpenedOnly) { throw new NotImplementedException(); }
+    public string GetLords(TorraVex.Date.AstroDate Birth) { throw new NotImplementedException(); }
+
     public TorraVex.Date.AstroDateRange DisplayRange
     {
       [System.Diagnostics.DebuggerStepThrough()]
@@ -417,6 +471,25 @@ namespace SYMEVIOCore
       }
     }
 
+    /// <summary>
+    /// The index of the lord that is Graha, or null when none is.
+    /// </summary>
+    public int? GetGrahaIndex(Planets Graha)
+    {
+      int i = Array.FindIndex(lords, l => l.Graha == Graha);
+      return i < 0 ? (int?)null : i;
+    }
+
+    /// <summary>
+    /// The lords from the maha dasha down to index Level, e.g. "5-2-9": equal for the same dasha.
+    /// </summary>
+    public string GetSignature(int Level)
+    {
+      string[] s = new string[Level + 1];
+      for (int i = 0; i <= Level; i++)
+        s[i] = ((int)lords[i].Graha).ToString();
+      return string.Join("-", s);
+    }
   }
   /// <summary>
   /// Strukture der Dashaplaneten 
@@ -520,5 +593,19 @@ namespace SYMEVIOCore
         return atlas;
       }
     }
+
+    public System.Data.DataTable readClients(int NodeID, string NameFilter, string OrderField) { throw new NotImplementedException(); }
+    public System.Data.DataTable readLastClients() { throw new NotImplementedException(); }
+    public void SaveLastClients(int ClientID) { throw new NotImplementedException(); }
+    public int insertClient(int? NodeID, string LastName, string FirstName, int Swarank, int Gender, int Marital, string Occupation, int BtSource, int BtRely) { throw new NotImplementedException(); }
+    public void deleteClient(int ClientID) { throw new NotImplementedException(); }
+    public void moveClient(int ClientID, int NodeID) { throw new NotImplementedException(); }
+    public System.Data.DataTable readClientNodes() { throw new NotImplementedException(); }
+    public int insertClientNode(int ParentID, string Caption, string Description) { throw new NotImplementedException(); }
+    public void renameClientNode(int NodeID, string Caption) { throw new NotImplementedException(); }
+    public void moveClientNode(int NodeID, int NewParentID) { throw new NotImplementedException(); }
+    public void deleteClientNode(int NodeID) { throw new NotImplementedException(); }
+    public string readClientNotizen(int ClientID) { throw new NotImplementedException(); }
+    public void setClientNotizen(int ClientID, string Text) { throw new NotImplementedException(); }
   }
 }

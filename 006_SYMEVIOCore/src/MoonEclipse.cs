@@ -15,5 +15,10 @@ namespace SYMEVIOCore
         public MoonEclipseTimes Times { get { return this.MoonTimesData; } }
 
         public MoonEclipseAttr Attr { get { return this.MoonAttrData; } }
+
+        public override AstroDate GetTimeOfMaximumEclipse()
+        {
+            return this.MoonTimesData.TimeOfMaximumEclipse;
+        }
     }
 }

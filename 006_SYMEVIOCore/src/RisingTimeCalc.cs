@@ -28,5 +28,10 @@ namespace SYMEVIOCore
         public AstroDate DateTime { get { return this.DateTimeValue; } }
 
         public bool IsSunSet { get { return this.SunSetFlag; } }
+
+        public int CompareTo(object obj)
+        {
+            return this.DateTimeValue.CompareTo(((RisingTimeItem)obj).DateTimeValue);
+        }
     }
 }

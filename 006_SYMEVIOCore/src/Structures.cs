@@ -42,7 +42,9 @@ namespace SYMEVIOCore
 		/// Birth links the client object to natal data and Gochar to transit data; the order fixes
 		/// their underlying values as 0 and 1.
 		/// </summary>
-		Birth, Gochar
+		Birth, Gochar,
+		BirthChart = Birth, Radix = Birth, Kundali = Birth, Primary = Birth, NONE = Birth, Daivadnya = Birth, SriLalKitab12 = Birth, sitWhiteList = Birth,
+		Secondary = Gochar
 	}
 
 	/// <summary>

@@ -39,5 +39,10 @@ namespace SYMEVIOCore
 
         [System.ComponentModel.Description("Eigenschaften der Finsternis beim lokalen Ort")]
         public SolEclipseAttr AttrLocalArea { get { return this.AttrLocalAreaValue; } }
+
+        public override AstroDate GetTimeOfMaximumEclipse()
+        {
+            return this.TimesGlobalValue.TimeOfMaximumEclipse;
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TorraVex;
 using TorraVex.Date;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using TorvoNo;
 
@@ -55,9 +54,9 @@ namespace SYMEVIOCore
     public class dalvinorTithis : List<TithiItem>
     {
         /// <summary>
-        /// The range is created with a title when the collection is built, so it is never null.
+        /// The Tithi-Marana range; null until the tithis are calculated.
         /// </summary>
-        internal AstroDateRange MaranaRange = new AstroDateRange() { Title = "Tithi-Marana Range" };
+        internal AstroDateRange MaranaRange;
         internal float MaranaValue;
         internal byte MaranaFlags;
     }
@@ -94,9 +93,9 @@ namespace SYMEVIOCore
         /// <summary>
         /// Longitude and latitude start as zero Degree values, not null.
         /// </summary>
-        internal Degree Longitude = new Degree("0.0")
+        internal Degree Longitude = new Degree(0.0)
         ;
-        internal Degree Latitude = new Degree("0.0")
+        internal Degree Latitude = new Degree(0.0)
         ;
         internal double Speed = 0.0;
         internal int Strength = 0;

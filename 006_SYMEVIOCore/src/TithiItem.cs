@@ -18,5 +18,10 @@ namespace SYMEVIOCore
         /// of 0 gives 0.
         /// </summary>
         public int Nr { get { return ((this.RealNrValue - 1) % 15) + 1; } }
+
+        public int CompareTo(object obj)
+        {
+            return this.RangeValue.CompareTo(((TithiItem)obj).RangeValue);
+        }
     }
 }

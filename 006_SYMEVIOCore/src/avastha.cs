@@ -8,6 +8,7 @@ namespace SYMEVIOCore
         Awake = 0,
         Sleep,
         Dream,
+        NA = -1,
     }
 
     public enum Avastha5
@@ -17,6 +18,7 @@ namespace SYMEVIOCore
         Yuva,
         Vriddha,
         Mrita,
+        NA = -1,
     }
 
     /// <summary>
@@ -43,6 +45,7 @@ namespace SYMEVIOCore
         Svastha,
         Muulatrikona,
         Diepta,
+        NA = -1,
     }
 
     /// <summary>

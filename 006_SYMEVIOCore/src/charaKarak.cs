@@ -1,14 +1,15 @@
 using System.Windows.Forms;
 using SYMEVIOCore;
-using SYMEVIOCore.DataSets.DBDefinitions;
+using static SYMEVIOCore.DataSets.DBDefinitions;
 
 namespace SYMEVIOCore
 {
     public enum CharaKarak
     {
         /// <summary>
-        /// Starts at 1.
+        /// Na (0) means no chara karaka; the karakas start at 1.
         /// </summary>
+        Na = 0,
         Atma = 0x1,
         Amatya,
         Bhratru,

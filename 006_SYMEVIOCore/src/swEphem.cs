@@ -1,13 +1,18 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Text;
+
+[assembly: InternalsVisibleTo("SYMEVIO.Tests")]
 
 namespace SYMEVIOCore
 {
 	/// <summary>
 	/// P/Invoke declarations for the Swiss Ephemeris library. The library keeps its ephemeris path,
 	/// sidereal mode and topocentric position as process-wide state. Calls from several threads can
-	/// therefore change each other's results.
+	/// therefore change each other's results. Every error argument is an output buffer: pass a
+	/// StringBuilder(256) or null. Functions that return char* write their text into the
+	/// StringBuilder passed to them; read the text there, not through the returned IntPtr.
 	/// </summary>
 	public static class swEphem
 	{
@@ -17,14 +22,14 @@ namespace SYMEVIOCore
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_calc")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int Calc(double tjd, int planet, int flags, double[] result, string error);
+		internal static extern int Calc(double tjd, int planet, int flags, double[] result, StringBuilder error);
 
 		/// <summary>
 		/// Same as Calc, but takes a Universal Time Julian day; the library adds delta T itself.
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_calc_ut")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int CalcUt(double tjdUt, int planet, int flags, double[] result, string error);
+		internal static extern int CalcUt(double tjdUt, int planet, int flags, double[] result, StringBuilder error);
 
 		/// <summary>
 		/// Frees the library's open files and state. Path, sidereal mode and topocentric settings
@@ -32,38 +37,38 @@ namespace SYMEVIOCore
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_close")]
-		private static extern void Close();
+		internal static extern void Close();
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_cotrans")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void CoTrans(ref double source, ref double target, double obliquity);
+		internal static extern void CoTrans(double[] source, double[] target, double obliquity);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_cotrans_sp")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void CoTransSp(ref double source, ref double target, double obliquity);
+		internal static extern void CoTransSp(double[] source, double[] target, double obliquity);
 
 		/// <summary>
 		/// Centiseconds of arc: 1 degree is 360000, so a full circle is 129,600,000.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_csnorm")]
-		private static extern int CsNorm(int centisec);
+		internal static extern int CsNorm(int centisec);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_csroundsec")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int CsRoundSec(int centisec);
+		internal static extern int CsRoundSec(int centisec);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_cs2degstr")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void Cs2DegStr(int centisec, ref string text);
+		internal static extern IntPtr Cs2DegStr(int centisec, StringBuilder text);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_cs2lonlatstr")]
-		private static extern string Cs2LonLatStr(int centisec, string plusChar, string minusChar, string text);
+		internal static extern IntPtr Cs2LonLatStr(int centisec, byte plusChar, byte minusChar, StringBuilder text);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_cs2timestr")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern string Cs2TimeStr(int centisec, int separator, int suppressZero, ref string text);
+		internal static extern IntPtr Cs2TimeStr(int centisec, int separator, int suppressZero, StringBuilder text);
 
 		/// <summary>
 		/// The library numbers days from 0 for Monday to 6 for Sunday, while System.DayOfWeek has 0
@@ -71,36 +76,36 @@ namespace SYMEVIOCore
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_day_of_week")]
-		private static extern int DayOfWeek(ref double julianDay);
+		internal static extern int DayOfWeek(double julianDay);
 
 		/// <summary>
 		/// The result lies in [0, 360), so -30 becomes 330.
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_degnorm")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern double DegNorm(double degrees);
+		internal static extern double DegNorm(double degrees);
 
 		/// <summary>
 		/// Returns delta T in days: ephemeris time = UT + DeltaT(UT).
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_deltat")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern double DeltaT(double tjd);
+		internal static extern double DeltaT(double tjd);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_difcsn")]
-		private static extern int DifCsN(int first, int second);
+		internal static extern int DifCsN(int first, int second);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_difcs2n")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int DifCs2N(int first, int second);
+		internal static extern int DifCs2N(int first, int second);
 
 		/// <summary>
 		/// Returns first - second normalised to [0, 360): DifDegN(350, 10) is 340.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_difdegn")]
-		private static extern double DifDegN(double first, double second);
+		internal static extern double DifDegN(double first, double second);
 
 		/// <summary>
 		/// Returns the signed difference in [-180, 180): DifDeg2N(350, 10) is -20 and DifDeg2N(10,
@@ -108,43 +113,47 @@ namespace SYMEVIOCore
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_difdeg2n")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern double DifDeg2N(double first, double second);
+		internal static extern double DifDeg2N(double first, double second);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_d2l")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int D2L(double value);
+		internal static extern int D2L(double value);
 
+		/// <summary>
+		/// star is read and overwritten with the full star name, so it needs room for 513 characters.
+		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_fixstar")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int FixStar(ref string star, double tjd, int flags, ref double result, ref string error);
+		internal static extern int FixStar(StringBuilder star, double tjd, int flags, double[] result, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_fixstar_ut")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int FixStarUt(ref string star, double tjdUt, int flags, ref double result, ref string error);
+		internal static extern int FixStarUt(StringBuilder star, double tjdUt, int flags, double[] result, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_get_planet_name")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern string GetPlanetName(int planet, string name);
+		internal static extern IntPtr GetPlanetName(int planet, StringBuilder name);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_get_tid_acc")]
-		private static extern double GetTidAcc(double value);
+		internal static extern double GetTidAcc();
 
 		/// <summary>
 		/// cusps is read from index 1 to 12, with index 0 unused, and needs 37 entries for
-		/// Gauquelin sectors. ascmc needs ten entries, indexed by se_HousePoints.
+		/// Gauquelin sectors. ascmc needs ten entries, indexed by se_HousePoints. houseSystem is the
+		/// letter code, e.g. (int)'P' for Placidus.
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_houses")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int Houses(double tjdUt, double latitude, double longitude, char houseSystem, double[] cusps, double[] ascmc);
+		internal static extern int Houses(double tjdUt, double latitude, double longitude, int houseSystem, double[] cusps, double[] ascmc);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_houses_ex")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int HousesEx(double tjdUt, int flags, double latitude, double longitude, char houseSystem, double[] cusps, double[] ascmc);
+		internal static extern int HousesEx(double tjdUt, int flags, double latitude, double longitude, int houseSystem, double[] cusps, double[] ascmc);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_houses_armc")]
-		private static extern int HousesArmc(double armc, double latitude, double obliquity, char houseSystem, double cusps, double ascmc);
+		internal static extern int HousesArmc(double armc, double latitude, double obliquity, int houseSystem, double[] cusps, double[] ascmc);
 
 		/// <summary>
 		/// Returns a fractional house number from 1 up to 13, so 3.5 is halfway through the third
@@ -152,41 +161,41 @@ namespace SYMEVIOCore
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_house_pos")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern double HousePos(double armc, double latitude, double obliquity, char houseSystem, ref double position, ref string error);
+		internal static extern double HousePos(double armc, double latitude, double obliquity, int houseSystem, double[] position, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_time_equ")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int TimeEqu(double tjd, ref double equation, string error);
+		internal static extern int TimeEqu(double tjd, ref double equation, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_set_ephe_path")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void SetEphePath(string path);
+		internal static extern void SetEphePath(string path);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_set_jpl_file")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void SetJplFile(string fileName);
+		internal static extern void SetJplFile(string fileName);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_set_tid_acc")]
-		private static extern void SetTidAcc(double value);
+		internal static extern void SetTidAcc(double value);
 
 		/// <summary>
 		/// These values count only for calculations made with SEFLG_TOPOCTR.
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_set_topo")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern void SetTopo(double longitude, double latitude, double altitude);
+		internal static extern void SetTopo(double longitude, double latitude, double altitude);
 
 		/// <summary>
 		/// Returns sidereal time in hours, from 0 to 24.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_sidtime")]
-		private static extern double SidTime(double tjdUt);
+		internal static extern double SidTime(double tjdUt);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_sidtime0")]
-		private static extern int SidTime0(double tjdUt, double obliquity, double nutation);
+		internal static extern double SidTime0(double tjdUt, double obliquity, double nutation);
 
 		/// <summary>
 		/// Sets the mode used by GetAyanamsa and by every later SEFLG_SIDEREAL calculation. t0 and
@@ -194,7 +203,7 @@ namespace SYMEVIOCore
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_set_sid_mode")]
-		private static extern void SetSidMode(swEphem.se_SiderealMode mode, double t0, double ayanamsaT0);
+		internal static extern void SetSidMode(swEphem.se_SiderealMode mode, double t0, double ayanamsaT0);
 
 		/// <summary>
 		/// Sidereal longitude = tropical longitude - ayanamsa. With an ayanamsa of 24 degrees, a
@@ -202,23 +211,23 @@ namespace SYMEVIOCore
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_get_ayanamsa")]
-		private static extern double GetAyanamsa(double tjd);
+		internal static extern double GetAyanamsa(double tjd);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_get_ayanamsa_ut")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern double GetAyanamsaUt(double tjdUt);
+		internal static extern double GetAyanamsaUt(double tjdUt);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_sol_eclipse_where")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int SolEclipseWhere(double tjdUt, int flags, double[] geoPos, double[] attributes, string error);
+		internal static extern int SolEclipseWhere(double tjdUt, int flags, double[] geoPos, double[] attributes, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_sol_eclipse_how")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int SolEclipseHow(double tjdUt, int flags, double[] geoPos, double[] attributes, string error);
+		internal static extern int SolEclipseHow(double tjdUt, int flags, double[] geoPos, double[] attributes, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_sol_eclipse_when_loc")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int SolEclipseWhenLoc(double tjdStart, int flags, double[] geoPos, double[] times, double[] attributes, bool backward, string error);
+		internal static extern int SolEclipseWhenLoc(double tjdStart, int flags, double[] geoPos, double[] times, double[] attributes, bool backward, StringBuilder error);
 
 		/// <summary>
 		/// times receives ten Julian days, the first being the time of maximum eclipse. With
@@ -226,35 +235,35 @@ namespace SYMEVIOCore
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_sol_eclipse_when_glob")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int SolEclipseWhenGlob(double tjdStart, int flags, int eclipseType, double[] times, bool backward, string error);
+		internal static extern int SolEclipseWhenGlob(double tjdStart, int flags, int eclipseType, double[] times, bool backward, StringBuilder error);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_lun_eclipse_how")]
-		private static extern int LunEclipseHow(double tjdUt, int flags, double[] geoPos, double[] attributes, string error);
+		internal static extern int LunEclipseHow(double tjdUt, int flags, double[] geoPos, double[] attributes, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_lun_eclipse_when")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int LunEclipseWhen(double tjdStart, int flags, int eclipseType, double[] times, bool backward, string error);
+		internal static extern int LunEclipseWhen(double tjdStart, int flags, int eclipseType, double[] times, bool backward, StringBuilder error);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_pheno")]
-		private static extern int Pheno(double tjd, int planet, int flags, double[] attributes, string error);
+		internal static extern int Pheno(double tjd, int planet, int flags, double[] attributes, StringBuilder error);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_pheno_ut")]
-		private static extern int PhenoUt(double tjdUt, int planet, int flags, double[] attributes, string error);
+		internal static extern int PhenoUt(double tjdUt, int planet, int flags, double[] attributes, StringBuilder error);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_refrac")]
-		private static extern double Refrac(double altitude, double pressure, double temperature, int calcFlag);
+		internal static extern double Refrac(double altitude, double pressure, double temperature, int calcFlag);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_azalt")]
-		private static extern void AzAlt(double tjdUt, int calcFlag, ref double geoPos, double pressure, double temperature, ref double input, ref double output);
+		internal static extern void AzAlt(double tjdUt, int calcFlag, double[] geoPos, double pressure, double temperature, double[] input, double[] output);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_azalt_rev")]
-		private static extern void AzAltRev(double tjdUt, int calcFlag, ref double geoPos, ref double input, ref double output);
+		internal static extern void AzAltRev(double tjdUt, int calcFlag, double[] geoPos, double[] input, double[] output);
 
 		/// <summary>
 		/// riseSetMode combines one se_RiseTrans event with its SE_BIT_ options. geoPos holds
@@ -262,15 +271,15 @@ namespace SYMEVIOCore
 		/// </summary>
 		[DllImport("swedll32.dll", EntryPoint = "swe_rise_trans")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int RiseTrans(double tjdUt, int planet, string starName, int ephemerisFlag, int riseSetMode, double[] geoPos, double pressure, double temperature, ref double time, string error);
+		internal static extern int RiseTrans(double tjdUt, int planet, string starName, int ephemerisFlag, int riseSetMode, double[] geoPos, double pressure, double temperature, ref double time, StringBuilder error);
 
 		[DllImport("swedll32.dll", EntryPoint = "swe_nod_aps")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static extern int NodAps(double tjd, int planet, int flags, int method, ref double ascendingNode, double descendingNode, double perihelion, ref double aphelion, string error);
+		internal static extern int NodAps(double tjd, int planet, int flags, int method, double[] ascendingNode, double[] descendingNode, double[] perihelion, double[] aphelion, StringBuilder error);
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[DllImport("swedll32.dll", EntryPoint = "swe_nod_aps_ut")]
-		private static extern int NodApsUt(double tjdUt, int planet, int flags, int method, ref double ascendingNode, double descendingNode, ref double perihelion, double aphelion, string error);
+		internal static extern int NodApsUt(double tjdUt, int planet, int flags, int method, double[] ascendingNode, double[] descendingNode, double[] perihelion, double[] aphelion, StringBuilder error);
 
 		/// <summary>
 		/// Matches se_Planets.VESTA. PlanetCount matches NPLANETS, one past the last numbered body.

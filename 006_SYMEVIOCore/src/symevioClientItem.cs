@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using SYMEVIOCore.DataSets.DBDefinitions;
+using static SYMEVIOCore.DataSets.DBDefinitions;
 using TorraVex.Date;
 using System.Collections.Generic;
 
@@ -8,7 +8,7 @@ namespace SYMEVIOCore
 {
     public partial class symevioClientItem : IComparable
     {
-        public enum ViewMode { Birthday = 0, Varshphal = 1 }
+        public enum ViewMode { Birthday = 0, Varshphal = 1, Natal = Birthday, Radix = Birthday }
 
         protected symevioClientDataItem _gocharData;
         protected int _swarank = 0;
@@ -114,7 +114,7 @@ namespace SYMEVIOCore
                 // Moves the annual-chart Julian day by the birth year minus the annual-chart year,
                 // divided by 365.25 days. For a 1980 birth and a 2020 chart this is -40 / 365.25,
                 // about -0.11 days. Throws if either data item is null.
-                return new AstroDate(this._varshBirthData.DatumUhrzeit.JulianDay + (1.0 / 365.25) * (this._originalBirthData.DatumUhrzeit.Year - this._varshBirthData.DatumUhrzeit.Year), DateType.Julian);
+                return new AstroDate(this._varshBirthData.PlaceLocal.Date.JD + (1.0 / 365.25) * (this._originalBirthData.PlaceLocal.Date.AstroYear - this._varshBirthData.PlaceLocal.Date.AstroYear));
             }
         }
 
@@ -125,12 +125,12 @@ namespace SYMEVIOCore
                 // This is the birth year plus VarshphalYear, minus the annual-chart year. For a
                 // 1980 birth, VarshphalYear 41 and a 2020 chart, num is 1, which shifts the date
                 // by 1/365.25 days (about 3.9 minutes).
-                double num = (this._originalBirthData.DatumUhrzeit.Year + this.VarshphalYearValue) - this._varshBirthData.DatumUhrzeit.Year;
-                return new AstroDate(this._varshBirthData.DatumUhrzeit.JulianDay + ((1.0 / 365.25) * num), DateType.Julian);
+                double num = (this._originalBirthData.PlaceLocal.Date.AstroYear + this.VarshphalYearValue) - this._varshBirthData.PlaceLocal.Date.AstroYear;
+                return new AstroDate(this._varshBirthData.PlaceLocal.Date.JD + ((1.0 / 365.25) * num));
             }
         }
 
-        public DatePosition FirstVarshphalDPosLocal { get { return new DatePosition(this.FirstVarshphalDateLocal, this._varshBirthData.Position); } }
+        public DatePosition FirstVarshphalDPosLocal { get { return this._varshBirthData.PlaceLocal.GetZonePosition().GetDatePosition(this.FirstVarshphalDateLocal); } }
 
         public int VarshphalYear
         {
@@ -175,6 +175,61 @@ namespace SYMEVIOCore
         }
 
         public ViewMode Mode { get { return this.CurrentViewMode; } set { this.CurrentViewMode = value; } }
+
+        /// <summary>
+        /// Sorted by last name, first name, then client id.
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            symevioClientItem o = (symevioClientItem)obj;
+            int i = string.Compare(this.LastNameText, o.LastNameText, StringComparison.CurrentCultureIgnoreCase);
+            if (i == 0)
+                i = string.Compare(this.FirstNameText, o.FirstNameText, StringComparison.CurrentCultureIgnoreCase);
+            return i != 0 ? i : this._clientID.CompareTo(o._clientID);
+        }
+
+        public dalvinorKundali GetKundali(symevioClientDataItemType Typ)
+        {
+            return Typ == symevioClientDataItemType.Gochar ? this.GocharData.Kundali : this.BirthData.Kundali;
+        }
+
+        public static symevioClientItem FromID(int ClientID)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static symevioClientItem GetAdmin()
+        {
+            throw new NotImplementedException();
+        }
+
+        public static symevioClientItem LoadFromConfig(TorraVex.Xml.SettingsItem Item)
+        {
+            throw new NotImplementedException();
+        }
+
+        public virtual TorraVex.Xml.SettingsItem SaveSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public virtual symevioClientItem Copy(bool NewWindow)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetGocharPosition(ClientPosition Position)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The raashi of the Munth (Muntha) for the varshphal year; null if there is none.
+        /// </summary>
+        public int? CalcMunthaRaashi()
+        {
+            throw new NotImplementedException();
+        }
     }
 
 }

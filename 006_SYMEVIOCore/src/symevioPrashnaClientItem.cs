@@ -1,5 +1,6 @@
 using System.Windows.Forms;
-using SYMEVIOCore.DataSets.DBDefinitions;
+using static SYMEVIOCore.DataSets.DBDefinitions;
+using System;
 using TorraVex.Date;
 
 namespace SYMEVIOCore
@@ -9,6 +10,16 @@ namespace SYMEVIOCore
         internal PrashnaItem CurrentPrashna;
 
         public PrashnaItem Prashna { get { return this.CurrentPrashna; } }
+
+        public symevioPrashnaClientItem(PrashnaItem Prashna)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static new symevioPrashnaClientItem LoadFromConfig(TorraVex.Xml.SettingsItem Item)
+        {
+            throw new NotImplementedException();
+        }
 
         public override string DisplayName
         {

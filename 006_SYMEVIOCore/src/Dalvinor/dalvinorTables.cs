@@ -31,5 +31,15 @@ namespace SYMEVIOCore.Dalvinor
 
 			public byte Wirksam;
 		}
+
+		public static HoraTableEntry[] CalcHoraTable(dalvinorKundali Kundali)
+		{
+			throw new System.NotImplementedException();
+		}
+
+		public static TrimshamshTableEntry[] CalcTrimshamshTable(dalvinorKundali Kundali)
+		{
+			throw new System.NotImplementedException();
+		}
 	}
 }

@@ -1,6 +1,4 @@
-using TorraVex.Database;
 using SYMEVIOCore.Dalvinor;
-using System.Data.SqlServerCe;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 

@@ -44,5 +44,17 @@ namespace SYMEVIOCore.Scoring
         public double RelativeAbsMinValue { get { return this.AbsMinValue; } }
 
         public double RelativeAbsMaxValue { get { return this.AbsMaxValue; } }
+
+        public ScoringCache(DatePosition Pos, AstroDateRange Range, NakshatraType MoonNakshatra, int MoonRashi)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        /// <summary>
+        /// The result for Date, calculated and stored when not yet there (IsNew tells which).
+        /// </summary>
+        public ScoringResultItem CalcAndInsertResults(AstroDate Date, ref bool IsNew) { throw new System.NotImplementedException(); }
+
+        public void CalcExtrema() { throw new System.NotImplementedException(); }
     }
 }

@@ -19,6 +19,11 @@ namespace SYMEVIOCore.Scoring
         public string Name { get { return this.NameText; } }
 
         public string ShortName { get { return this.ShortNameText; } }
+
+        public int CompareTo(object obj)
+        {
+            return this.YogaTypeValue.CompareTo(((MuhurtaYoga)obj).YogaTypeValue);
+        }
     }
 
     public class MuhurtaYogas : List<MuhurtaYoga>
@@ -63,6 +68,24 @@ namespace SYMEVIOCore.Scoring
         {
             // Returns the first match, or null when no yoga with that id is in the list.
             get { return this.FirstOrDefault(c => c.Id == ID); }
+        }
+
+        /// <summary>
+        /// True when both lists hold the same yogas, whatever their order.
+        /// </summary>
+        public bool IsSameContent(MuhurtaYogas Other)
+        {
+            return Other != null && this.Select(y => y.Id).OrderBy(i => i).SequenceEqual(Other.Select(y => y.Id).OrderBy(i => i));
+        }
+
+        public override string ToString()
+        {
+            return string.Join(", ", this.Select(y => y.Name));
+        }
+
+        public string ToShortString()
+        {
+            return string.Join(" ", this.Select(y => y.ShortName));
         }
     }
 }

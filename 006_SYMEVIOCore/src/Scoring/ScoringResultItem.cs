@@ -22,6 +22,11 @@ namespace SYMEVIOCore.Scoring
             MuhurtaYogas = 9,
             Karana = 10,
             Yoga = 11,
+            Tara = Random,
+            KundaliPoints = Kundali,
+            KundaliBar = KundaliLevel,
+            Weekday = Vara,
+            MuhurtaYoga = MuhurtaYogas,
         }
 
         /// <summary>

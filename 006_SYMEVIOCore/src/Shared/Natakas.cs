@@ -1,7 +1,5 @@
 using TorraVex.Date;
-using TorraVex.Math;
 using SYMEVIOCore.Dalvinor;
-using SYMEVIOCore.Properties;
 
 namespace SYMEVIOCore.Shared
 {
