@@ -12,7 +12,11 @@ namespace VelteVo
         Index,
         Text,
         GetValueFunction,
-        IdentifiedStringWithID
+        IdentifiedStringWithID,
+        /// <summary>
+        /// Swarank-Einträge sind IdentifiedItem&lt;int&gt; mit der Swarank-ID als Value
+        /// </summary>
+        SwarankIDs = IdentifiedStringWithID
     }
 
     public enum DataCtrlItemType

@@ -9,7 +9,7 @@ namespace VelteVo
         /// Values is split on '*', so "a*b" gives two items; a null Values throws before EndUpdate
         /// is reached.
         /// </summary>
-        public static void FillComboBoxWithValues(ComboBox Ctrl, string Values, int? SelectIndex, string NullValue)
+        public static void FillComboBoxWithValues(ComboBox Ctrl, string Values, int? SelectIndex, string NullValue = null)
         {
             Ctrl.BeginUpdate();
 

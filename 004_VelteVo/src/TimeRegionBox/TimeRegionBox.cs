@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TorraVex;
 using TorraVex.Date;
-using TorraVex.Const;
 using System.Collections.Generic;
 using System.Collections;
 
@@ -20,13 +19,15 @@ namespace VelteVo.TimeRegionBox
         {
             Top,
             Middle,
-            Bottom
+            Bottom,
+            Start = Top
         }
         public enum eDrawType
         {
             Full,
             Bar,
-            Line
+            Line,
+            Regions
         }
 
         /// <summary>
@@ -425,6 +426,7 @@ namespace VelteVo.TimeRegionBox
                     penLine.Dispose();
                     break;
                 case eDrawType.Full:
+                case eDrawType.Regions:
                     break;
             }
 
@@ -443,7 +445,7 @@ namespace VelteVo.TimeRegionBox
             if (_drawTimeLines)
             {
                 DateTimeInterval interval = default(DateTimeInterval);
-                List<AstroDate> timePoints = _totalRange.GetTimePoints(ref interval);
+                List<AstroDate> timePoints = _totalRange.GetTimePoints(out interval);
 
                 Rectangle rect = new Rectangle(0, 0, Width, Height);
                 Pen penPance = new Pen(Color.FromArgb(100, 0, 0, 0), 1);
@@ -472,19 +474,19 @@ namespace VelteVo.TimeRegionBox
                     // Other intervals draw the line without a label.
                     switch (interval)
                     {
-                        case DateTimeInterval.Year:
+                        case DateTimeInterval.Years:
                             text = a.AstroYear.ToString();
                             break;
-                        case DateTimeInterval.Month:
+                        case DateTimeInterval.Months:
                             text = a.Month.ToString();
                             break;
-                        case DateTimeInterval.Day:
+                        case DateTimeInterval.Days:
                             text = a.Day.ToString();
                             break;
-                        case DateTimeInterval.Hour:
+                        case DateTimeInterval.Hours:
                             text = a.Hour.ToString();
                             break;
-                        case DateTimeInterval.Minute:
+                        case DateTimeInterval.Minutes:
                             text = a.Minute.ToString();
                             break;
                         default:
@@ -563,6 +565,15 @@ namespace VelteVo.TimeRegionBox
                         brushCol = Color.SandyBrown;
                         penCol = Color.SaddleBrown;
                         break;
+                    case TimeRegionBoxItem.ColorMode.OneBrushFade:
+                        // The border is the fill colour, faded.
+                        brushCol = item.ColBrush;
+                        penCol = Color.FromArgb(item.ColBrush.A / 2, item.ColBrush);
+                        break;
+                    case TimeRegionBoxItem.ColorMode.AllBordersFade:
+                        brushCol = item.ColBrush;
+                        penCol = Color.FromArgb(80, Color.Black);
+                        break;
                     default:
                         // Zero and negative values both get the red colors.
                         brushCol = item.Value > 0 ? Color.LightGreen : Color.Tomato;
@@ -573,7 +584,7 @@ namespace VelteVo.TimeRegionBox
                 Rectangle drawingRect;
                 // Skipped items leave lastBound unchanged, so the next line connects to the last
                 // item that was drawn.
-                if (GetRectOfTimeBoxItem(rect, item, (drawType == eDrawType.Full), out drawingRect))
+                if (GetRectOfTimeBoxItem(rect, item, (drawType == eDrawType.Full || drawType == eDrawType.Regions), out drawingRect))
                 {
                     Rectangle prevRect = Rectangle.Empty;
                     if (!lastBound[item.Group].IsEmpty)
@@ -598,6 +609,12 @@ namespace VelteVo.TimeRegionBox
                         case eDrawType.Bar:
                             Graph.FillRectangle(brush, drawingRect);
                             Graph.DrawRectangle(pen, drawingRect);
+                            break;
+                        case eDrawType.Regions:
+                            // Full height, divided only by the segment borders left and right.
+                            Graph.FillRectangle(brush, drawingRect);
+                            Graph.DrawLine(pen, drawingRect.Left, 0, drawingRect.Left, Height);
+                            Graph.DrawLine(pen, drawingRect.Right, 0, drawingRect.Right, Height);
                             break;
                         case eDrawType.Line:
                             GetRelevantLineFromRect(drawingRect, _zeroLine, out lineP1, out lineP2);

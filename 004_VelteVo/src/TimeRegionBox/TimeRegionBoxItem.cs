@@ -23,7 +23,19 @@ namespace VelteVo.TimeRegionBox
             /// </summary>
             RedGreen = 1,
             Blue = 2,
-            Brown = 3
+            Brown = 3,
+            /// <summary>
+            /// Füllfarbe ColBrush, Rand in derselben Farbe verblasst
+            /// </summary>
+            OneBrushFade = 4,
+            /// <summary>
+            /// Füllfarbe ColBrush (leer: keine), alle Ränder verblasst grau
+            /// </summary>
+            AllBordersFade = 5,
+            /// <summary>
+            /// ColBrush und ColPen wie bei Custom
+            /// </summary>
+            BrushAndPen = Custom
         }
 
 

@@ -26,7 +26,9 @@ namespace VelteVo.Timeline
         {
             BeforeBackground,
             BeforeText,
-            AfterAll
+            AfterAll,
+            BeforeAll = BeforeBackground,
+            BackPre = BeforeBackground
         }
 
         private Rectangle _rect;

@@ -52,7 +52,8 @@ namespace VelteVo.Timeline
         public enum RowTyp
         {
             Header,
-            Score
+            Score,
+            Description = Header
         }
 
         private int _index;
