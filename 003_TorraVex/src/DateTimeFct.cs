@@ -5,7 +5,7 @@ namespace TorraVex
 {
 	public static class DateTimeFct
 	{
-		public enum HoursToFormattedTextType { Hours = 0, HoursAndMinutes, HoursMinutesSeconds }
+		public enum HoursToFormattedTextType { Hours = 0, HoursAndMinutes, HoursMinutesSeconds, WithHours = HoursAndMinutes, Standard = HoursAndMinutes }
 
 		#region Zeitangaben
 

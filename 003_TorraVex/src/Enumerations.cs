@@ -157,7 +157,10 @@ namespace TorraVex
         /// <summary>
         /// A string Array: comparison of items a & c with "IN"
         /// </summary>
-        InStringArray = 23
+        InStringArray = 23,
+        EQUAL = Double,
+        LIKE_String = String,
+        IN_Int = InIntArray
     }
 
     
@@ -180,7 +183,8 @@ namespace TorraVex
         LikeBeginEnd = 7,
         Soundex = 8,
         GreaterEquals = 9,
-        SmallerEquals = 10
+        SmallerEquals = 10,
+        PERCENT = LikeEnd
     }
 
     /// <summary>
@@ -237,7 +241,8 @@ namespace TorraVex
         AstroDate = 7,
         Degree = 8,
         Geography = 9,
-        NString = 10
+        NString = 10,
+        Integer = Int32
     }
 
     #region enumerations

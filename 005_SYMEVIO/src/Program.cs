@@ -93,7 +93,7 @@ namespace SYMEVIO
 
             Dat.Data = DataCmd.Item.DataPersonen;
             Dat.DefaultDatabaseType = SqlDatabaseType.MSSQL;
-            GDB.TblGrahaDates.Data = DataCmd.Item.DataAtlas;
+            SYMEVIOCore.GDB.TblGrahaDates.Data = DataCmd.Item.DataAtlas;
 
             SplashForm.SetStatus(Lang.StartingApplication);
 

@@ -12,7 +12,11 @@ namespace TorraVex.Date
         {
             Shortest,
             Mid,
-            Full
+            Full,
+            // Names the program uses for the three levels
+            Short = Shortest, Small = Shortest, Compact = Shortest, Date = Shortest, Standard = Shortest, Normal = Shortest,
+            Medium = Mid, MediumFormat = Mid, ShowSeconds = Mid, FullTimeSeconds = Mid, LowSeconds = Mid, ddmmyyyyHHmmss = Mid, Sonstige = Mid, MinutesOfEachHour = Mid,
+            Long = Full, LongFormat = Full, NameDateTime = Full, AstroWithTime = Full
         }
 
         /// <summary>

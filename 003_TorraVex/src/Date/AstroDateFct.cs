@@ -4,12 +4,12 @@ namespace TorraVex.Date
 {
 	public static class AstroDateFct
 	{
-		public static int GetAgeEx(AstroDate Geburtsdatum)
+		public static int GetAgeEx(this AstroDate Geburtsdatum)
 		{
 			return GetAgeEx(Geburtsdatum, AstroDate.FromDateTime(DateTime.Now));
 		}
 
-		public static int GetAgeEx(AstroDate Geburtsdatum, AstroDate Heute)
+		public static int GetAgeEx(this AstroDate Geburtsdatum, AstroDate Heute)
 		{
 			// A JD of 0 marks an unknown date and gives age 0.
 			if (Geburtsdatum.JD == 0) return 0; // 0 = unbekannt

@@ -8,6 +8,7 @@ namespace SYMEVIO.BTR
 		None,
 		Unsure,
 		Excluded,
+		NotSelected = None,
 	}
 
 	/// <summary>

@@ -88,6 +88,14 @@ namespace SYMEVIO.Code
 		/// Allgemeines Neu-Zeichnen
 		/// </summary>
 		Repaint,
+		// Names the parts use for the first or full load of a client, which the layouts announce
+		// as ClientChanged
+		Initiate = ClientChanged,
+		ClientLoaded = ClientChanged,
+		Initialize = ClientChanged,
+		Completely = ClientChanged,
+		Full = ClientChanged,
+		ClientInfo = ClientChanged,
 	}
 
 
@@ -151,6 +159,10 @@ namespace SYMEVIO.Code
 		MoveFolder       = 4,
 		CreateClient     = 8,
 		All              = 15,
+		// Names the client tree uses
+		EditFolderItem   = MoveFolder,
+		WriteFolder      = EditChildFolders,
+		EditFolder       = CreateClient,
 	}
 
 	public enum symevioClientNodeType
@@ -158,8 +170,39 @@ namespace SYMEVIO.Code
 		Normal,
 		LastClients,
 		All,
+		Special,
 	}
 
-	public delegate void symevioLayoutApplyView ();
 	public delegate void symevioLayoutInitFunction ();
+
+	/// <summary>
+	/// Type codes of the layout settings (SettingsItem.Typ).
+	/// </summary>
+	public enum SettingsArgTypes
+	{
+		PartInfo = 2,
+		Klient = 3,
+		KlientID = 4,
+		KlientConfig = 5,
+		KlientConfigPrashna = 6,
+	}
+
+	/// <summary>
+	/// Codes of the settings a layout keeps for itself.
+	/// </summary>
+	public enum SettingsCodes
+	{
+		BirthDateRange = 7,
+	}
+
+	/// <summary>
+	/// Type codes of the window-state settings; symevioWindow.SaveSettings writes 1 for a window.
+	/// </summary>
+	public static class SettingsItemType
+	{
+		public const int LastWindows = 0;
+		public const int Window = 1;
+		public const int Layout = (int)SettingsArgTypes.PartInfo;
+		public const int Client = (int)SettingsArgTypes.Klient;
+	}
 }

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
-using TorraVex.Linear;
-using TorraVex.ResHelper;
 using SYMEVIOCore;
 using TorraVex;
 using TorraVex.Date;
 using Infragistics.Win.UltraWinTree;
-using LanmeVel.Util;
 
 namespace SYMEVIO.Code
 {

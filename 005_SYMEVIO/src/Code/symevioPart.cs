@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using SYMEVIOCore;
 using SYMEVIO.Components;
-using VelteVo.CWControls;
 
 namespace SYMEVIO.Code 
 {

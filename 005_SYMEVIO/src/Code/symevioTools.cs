@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using TorraVex;
 using TorraVex.Date;
 using SYMEVIOCore;
-using TorraVex.Colors;
 using SYMEVIO.Layouts;
 
 namespace SYMEVIO.Code
@@ -163,7 +162,7 @@ namespace SYMEVIO.Code
         public static void DisplayClientPositionsInMenu (symevioClientItem Client, ToolStripItemCollection Menu, EventHandler EventProc)
         {
             ToolStripItem tsi;
-            DataSets.DBDefinitions.tblpositionsDataTable positions;
+            SYMEVIOCore.DataSets.DBDefinitions.tblpositionsDataTable positions;
 
             Menu.Clear();
 
@@ -172,7 +171,7 @@ namespace SYMEVIO.Code
 
             // first add client places, than the link for place editing
             positions = ClientPosition.FromClient (Client.ClientID);
-            foreach (DataSets.DBDefinitions.tblpositionsRow Row in positions)
+            foreach (SYMEVIOCore.DataSets.DBDefinitions.tblpositionsRow Row in positions)
             {
                 tsi = new ToolStripMenuItem (Row.country + ", " + Row.city);
                 tsi.Tag = Row.posid;

@@ -41,7 +41,7 @@ namespace SYMEVIO.Controls
             Updating = false;
         }
 
-        public bool StartEdit(Point? Location, string Caption)
+        public bool StartEdit(Point? Location = null, string Caption = null)
         {
             if (!String.IsNullOrEmpty(Caption))
                 Text = Caption;

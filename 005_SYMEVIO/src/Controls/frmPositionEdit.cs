@@ -50,7 +50,7 @@ namespace SYMEVIO.Controls
         /// Zeigt die Position in einem Dialogfeld an.
         /// </summary>
         /// <returns>true bei OK</returns>
-        public bool StartEdit(Point? Location)
+        public bool StartEdit(Point? Location = null)
         {
             DisplayPosition();
             if (Location.HasValue)

@@ -39,7 +39,7 @@ namespace SYMEVIO.Controls
       this.label1 = new System.Windows.Forms.Label();
       this.label2 = new System.Windows.Forms.Label();
       this.label5 = new System.Windows.Forms.Label();
-      this.DatumE = new SYMEVIOCore.AstroDateBoxEx();
+      this.DatumE = new SYMEVIO.Controls.AstroDateBoxEx();
       this.WerdegangM = new System.Windows.Forms.TextBox();
       this.label3 = new System.Windows.Forms.Label();
       this.label4 = new System.Windows.Forms.Label();
@@ -247,7 +247,7 @@ namespace SYMEVIO.Controls
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label5;
-    private SYMEVIOCore.AstroDateBoxEx DatumE;
+    private SYMEVIO.Controls.AstroDateBoxEx DatumE;
     private System.Windows.Forms.TextBox WerdegangM;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label4;

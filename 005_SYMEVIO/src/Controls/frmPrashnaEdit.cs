@@ -1,6 +1,6 @@
 using System;
 using SYMEVIOCore;
-using SYMEVIOCore.DataSets.DBDefinitions;
+using static SYMEVIOCore.DataSets.DBDefinitions;
 using TorraVex.Date;
 namespace SYMEVIO.Controls
 {

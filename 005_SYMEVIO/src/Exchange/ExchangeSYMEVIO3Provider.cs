@@ -300,7 +300,7 @@ namespace SYMEVIO.Exchange
 			Datum = new AstroDate(ConvertDateTimeFromSYMEVIO(Source["birthdate"], Source["birthtime"]));
 			row["jddate"] = Datum.JD;
 			row["isbirth"] = 1;
-			row["description"] = vedStrings.ListCaptionToString(AstroDate.DateListCaptions.BirthAndCaption);
+			row["description"] = vedStrings.ListCaptionToString(50);
 
 			Tab.Rows.Add(row);
 			return Tab.Rows.Count - 1;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SYMEVIO.Properties;
 using SYMEVIOCore;
-using SYMEVIO.Translation;
 
 namespace SYMEVIO.Horoskop
 {

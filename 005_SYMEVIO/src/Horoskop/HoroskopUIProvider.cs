@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using SYMEVIOCore;
-using MirevikPdf;
+using CologicPdf;
 
 namespace SYMEVIO.Horoskop
 {

@@ -1,4 +1,4 @@
-using MirevikPdf;
+using CologicPdf;
 using System;
 using System.Drawing;
 using TorraVex;

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using SYMEVIO.Code;
-using SYMEVIO.Code.Options;
 using SYMEVIOCore;
-using Mirevik.CPDF;
 
 namespace SYMEVIO.Layouts
 {

@@ -6,10 +6,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.Misc;
 using SYMEVIO.Code;
-using SYMEVIO.Code.Options;
 using SYMEVIOCore;
 using VelteVo;
-using VelteVo.Components;
 using TorraVex;
 
 namespace SYMEVIO.Layouts

@@ -6,7 +6,7 @@ namespace SYMEVIO.Parts
 	using SYMEVIO.Printing;
 	using SYMEVIO.ToolForms;
 	using SYMEVIOCore;
-	using SYMEVIOCore.DataSets.DBDefinitions;
+	using static SYMEVIOCore.DataSets.DBDefinitions;
 	using System;
 	using System.Collections.Generic;
 	using System.Windows.Forms;

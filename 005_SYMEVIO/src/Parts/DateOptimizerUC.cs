@@ -6,7 +6,6 @@ using Infragistics.UltraGauge.Resources;
 using Infragistics.Win.UltraWinGauge;
 using Infragistics.Win.UltraWinEditors;
 using VelteVo.Forms;
-using TorraVex.Db;
 
 using SYMEVIO.Code;
 using SYMEVIOCore;

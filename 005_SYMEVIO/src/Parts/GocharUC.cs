@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using VelteVo;
-using Lang=SYMEVIO.Properties.Language;
+using Lang=SYMEVIO.Lang;
 using Infragistics.Win.Misc;
 using TorraVex.Date;
 using SYMEVIO.Code;

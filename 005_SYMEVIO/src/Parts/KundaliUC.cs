@@ -4,12 +4,10 @@ using System.Collections;
 using System.Windows.Forms;
 using TorraVex;
 using VelteVo;
-using TorraVex.GraphicsC;
 using TorraVex.Date;
 using SYMEVIOCore.Classes;
 using SYMEVIOCore;
 using SYMEVIO.Code;
-using SYMEVIO.CustomInfragistics;
 using SYMEVIO.Horoskop;
 
 namespace SYMEVIO.Parts
@@ -270,14 +268,14 @@ public class KundaliUC : symevioPart
                             for (int i = 1; i < p.LKLordships.Length; i++)
                             {
                                 if(p.LKLordships[i] > 0)
-                                    LS[i] = new RoundInt(p.LKLordships[i] + e.BhavaNr.Value - e.PObject.Graha.Bhava - this.Horoskop.HkBase.Drehung).Value;
+                                    LS[i] = new RoundInt(p.LKLordships[i] + e.BhavaNr.Value - e.PObject.Graha.Bhava - this.Horoskop.HkBase.Drehung, 1, 12).Value;
                             }
                         
                             LSR = new int[LS.Length];
                             for (int i = 1; i < p.LKLordships.Length; i++)
                             {
                                 if (p.LKLordships[i] > 0)
-                                    LSR[i] = new RoundInt(p.LKLordships[i] + e.BhavaNr.Value - e.PObject.Graha.Bhava).Value;
+                                    LSR[i] = new RoundInt(p.LKLordships[i] + e.BhavaNr.Value - e.PObject.Graha.Bhava, 1, 12).Value;
                             }
                             // The unrotated list is appended only when a rotation is active. With
                             // Drehung 0 the two lists are the same.

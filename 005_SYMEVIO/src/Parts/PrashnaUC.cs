@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using SYMEVIO.Code;
-using TorraVex.Linear;
 using SYMEVIOCore;
-using TorraVex.ResHelper;
 using TorraVex.Date;
-using LanmeVel.Util;
 
 namespace SYMEVIO.Parts
 {

@@ -140,7 +140,7 @@ namespace SYMEVIO.Printing
 
 		public static void ClientInfoNodeFound(symevioPrinter Printer, XmlParserFoundNodeEventArgs e)
 		{
-			ClientInfoData CData;
+			symevioClientDataItem CData;
 			DatePosition Res;
 	
 			CData = Printer.Client.OrigiginalBirthData;

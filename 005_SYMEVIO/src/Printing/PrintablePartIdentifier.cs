@@ -85,7 +85,7 @@ namespace SYMEVIO.Printing {
         /// <param name="FoundAttribute">Fundattribut, oder null</param>
         /// <param name="FoundNode">Fundknoten, oder null</param>
         /// <param name="ConfigForm">Typ des Konfigurationsdialogobjekts, falls vorhanden</param>
-        public PrintablePartIdentifier(int Index, string ID, string Filename, string Caption, ProcFoundAttribute FoundAttribute, ProcFoundNode FoundNode, Type ConfigForm, params string[] SubIds) {
+        public PrintablePartIdentifier(int Index, string ID, string Filename, string Caption, ProcFoundAttribute FoundAttribute, ProcFoundNode FoundNode, Type ConfigForm = null, params string[] SubIds) {
             _index = Index;
             _id = ID;
             _filename = Filename;
@@ -96,5 +96,19 @@ namespace SYMEVIO.Printing {
             _subIds = SubIds;
         }
         #endregion
+    }
+
+    /// <summary>
+    /// The printable parts; the values index PrintablePart.Definitions.
+    /// </summary>
+    public enum PredefinedPart {
+        ClientInfo = 0,
+        ClientInfoExtra = 1,
+        Dashas = 2,
+        Grahas = 3,
+        Kundali = 4,
+        DashaTree = 5,
+        Prashna = 6,
+        Varshphal = 7
     }
 }

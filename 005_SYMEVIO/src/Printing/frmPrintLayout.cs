@@ -12,7 +12,6 @@ using SYMEVIOCore;
 using Infragistics.Win.AppStyling.Runtime;
 using Infragistics.Win.Misc;
 
-using MirevikPdf;
 using Infragistics.Win;
 
 

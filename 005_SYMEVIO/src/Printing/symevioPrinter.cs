@@ -8,7 +8,7 @@ using Infragistics.Documents.Graphics;
 
 using TorraVex;
 using TorraVex.Xml;
-using TorraVex.Date.AstroDate;
+using static TorraVex.Date.AstroDate;
 using CologicPdf;
 using SYMEVIOCore;
 

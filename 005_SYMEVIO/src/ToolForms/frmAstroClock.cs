@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using SYMEVIO.Code;
+using SYMEVIO.Parts;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using TorraVex.Linear;
 using SYMEVIOCore;
-using TorraVex.ResHelper;
 
 namespace SYMEVIO.ToolForms
 {

@@ -90,7 +90,7 @@ namespace SYMEVIO.ToolForms
         /// Returns the new client's id, or null if the dialog is cancelled. The date box is cleared
         /// first so a reused form never starts with an earlier client's date.
         /// </summary>
-        public int? StartEdit(int? NodeID) {
+        public int? StartEdit(int? NodeID = null) {
             boxDate.Value = null;
 
             if (ShowDialog() == DialogResult.OK) {

@@ -13,10 +13,8 @@ using System.ComponentModel.Design;
 using Infragistics.Win.UltraWinExplorerBar;
 
 // Aliases
-using AstronomyAlgorithms = SYMEVIOCore.AstronomyAlgorithms;
 using DataCmd = SYMEVIOCore.DataCmd;
 
-using SoftwareCore;
 using SYMEVIO.Controls;
 
 #endregion

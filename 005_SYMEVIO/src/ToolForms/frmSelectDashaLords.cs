@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SYMEVIOCore;
 using TorraVex;
-using SYMEVIOCore.Dashas;
 
 namespace SYMEVIO.ToolForms
 {
