@@ -38,7 +38,18 @@ namespace TorraVex
     public enum SqlWriteMode : int
     {
         Update = 0,
-        Insert = 1
+        Insert = 1,
+        ForceUpdate = Update,
+        ForceInsert = Insert,
+        INSERT = Insert,
+        /// <summary>
+        /// Updates the row when it is stored already, inserts it otherwise.
+        /// </summary>
+        InsertOrUpdatePrioInsert = 2,
+        /// <summary>
+        /// Inserts the row unless a row with the same values is stored already.
+        /// </summary>
+        InsertOnlyIfNotExists = 3
     }
 
     /// <summary>

@@ -155,11 +155,11 @@ namespace SYMEVIOCore
 
 	public static class vedItemSizes
 	{
-		public static TorraVex.Degree Raashi;
+		public static TorraVex.Degree Raashi = new TorraVex.Degree(30.0);
 
-		public static TorraVex.Degree Nakshatra;
+		public static TorraVex.Degree Nakshatra = new TorraVex.Degree(40.0 / 3);
 
-		public static TorraVex.Degree Paada;
+		public static TorraVex.Degree Paada = new TorraVex.Degree(10.0 / 3);
 	}
 
 	public class vedSettings

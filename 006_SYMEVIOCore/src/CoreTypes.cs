@@ -66,7 +66,8 @@ namespace SYMEVIOCore
         }
 
         /// <summary>
-        /// The objects positioned inside Range, leaving out those of the views of the given types.
+        /// The objects positioned inside Range (its end belongs to the next range), leaving out those of the views of
+        /// the given types.
         /// </summary>
         public dalvinorUIObjectCollection GetObjectsInRange(orbRange Range, dalvinorKundaliDataView.ViewType[] SkipViews)
         {
@@ -75,7 +76,7 @@ namespace SYMEVIOCore
             {
                 if (o.Parent != null && SkipViews != null && Array.IndexOf(SkipViews, o.Parent.ViewTyp) >= 0)
                     continue;
-                if (Range.InRange(o.Position, true))
+                if (Range.InRange(o.Position, true) && o.Position != Range.Max)
                     res.Add(o);
             }
             return res;

@@ -113,7 +113,7 @@ namespace SYMEVIOCore
         /// </summary>
         public typJyoVargaData Amsha(KundaliType Typ)
         {
-            throw new NotImplementedException();
+            return AmshaValues[Array.IndexOf(KundaliTypes.Types, Typ)];
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace SYMEVIOCore
 
     } // class dalvinorGraha
 
-    public class dalvinorKundali
+    public partial class dalvinorKundali
     {
         /// <summary>
         /// This is a compile-time constant. Any branch guarded by it is fixed at build time and
@@ -373,11 +373,11 @@ namespace SYMEVIOCore
         /// Null when no overlay chart is attached to this kundali.
         /// </summary>
         internal KundaliCacheEntry ChartOverlay = null;
-        public dalvinorGraha Lagna { get; }
+        public dalvinorGraha Lagna => GrahaList[(int)Planets.Lagna];
 
-        public dalvinorGraha Sun { get; }
+        public dalvinorGraha Sun => GrahaList[(int)Planets.Sun];
 
-        public dalvinorGraha Moon { get; }
+        public dalvinorGraha Moon => GrahaList[(int)Planets.Moon];
 
         public int Swarank => SwarankValue;
 
@@ -389,7 +389,7 @@ namespace SYMEVIOCore
 
         internal dalvinorKundali(DatePosition Position)
         {
-            throw new NotImplementedException();
+            Calculate(Position);
         }
 
         public MuhurtaResultSet CalcMuhurta(dalvinorKundali Natal) { throw new NotImplementedException(); }
@@ -397,7 +397,14 @@ namespace SYMEVIOCore
         /// <summary>
         /// The time range around the chart's date in which the lagna stays in the same amsha.
         /// </summary>
-        public AstroDateRange GetCachedAmshaBeginEnd(KundaliType Typ) { throw new NotImplementedException(); }
+        public AstroDateRange GetCachedAmshaBeginEnd(KundaliType Typ)
+        {
+            if (!Typ.IsAmsh)
+                return null;
+            if (!AmshaRanges.ContainsKey(Typ.ID))
+                AmshaRanges[Typ.ID] = AmshaBeginEnd((int)Typ.ID);
+            return AmshaRanges[Typ.ID];
+        }
 
         public static DashaLords GetDashasRunning(DatePosition Birth) { throw new NotImplementedException(); }
 
@@ -406,7 +413,7 @@ namespace SYMEVIOCore
 
 
 
-    public class dalvinorKundaliDataView
+    public partial class dalvinorKundaliDataView
     {
         /// <summary>
         /// The members have explicit int values, so casting a view type to or from int gives the
@@ -452,14 +459,29 @@ namespace SYMEVIOCore
         internal orbCircle RaashiCircle;
         public orbCircle Raashis => RaashiCircle;
 
+        /// <summary>
+        /// The grahas (or the marks of an overlay kind) of the kundali in the chart of the given kind. The transit
+        /// chart counts its bhavas from the natal Moon.
+        /// </summary>
         public dalvinorKundaliDataView(DatePosition ClientBirth, dalvinorKundali Kundali, KTyp Typ)
         {
-            throw new NotImplementedException();
+            this.ClientBirthPosition = ClientBirth;
+            this.KundaliSource = Kundali;
+            this.KundaliKind = KundaliTypes.Find(Typ);
+            this.ViewKind = ViewType.Primary;
+            SetCusp(new Degree(30.0 * ((Typ == KTyp.Transit ? dalvinorKundali.RaashiOf(dalvinorKundali.Calc(ClientBirth.GetUTCDate().JD, 1)[0]) : Kundali.FirstRaashi(Typ)) - 1)));
+            CreateItems(Typ);
         }
 
-        public dalvinorKundaliDataView CopyAsOverlayByRaashi(Degree FirstCusp) { throw new NotImplementedException(); }
+        /// <summary>
+        /// A copy whose objects keep their raashis, shown with the bhavas that begin at FirstCusp.
+        /// </summary>
+        public dalvinorKundaliDataView CopyAsOverlayByRaashi(Degree FirstCusp) { return Copy(FirstCusp, 0); }
 
-        public dalvinorKundaliDataView CopyAsOverlayByBhava(Degree FirstCusp, int Rotation) { throw new NotImplementedException(); }
+        /// <summary>
+        /// A copy whose objects keep their bhavas, moved on by Rotation bhavas, shown with the bhavas that begin at FirstCusp.
+        /// </summary>
+        public dalvinorKundaliDataView CopyAsOverlayByBhava(Degree FirstCusp, int Rotation) { return Copy(FirstCusp, (FirstCusp - this.FirstCuspValue).FloatDeg + 30 * Rotation); }
 
     } // class dalvinorKundaliDataView
 
@@ -473,9 +495,34 @@ namespace SYMEVIOCore
 
         public bool IsDisplayingSpecialBhavas { get; } = false;
 
-        public dalvinorUIObjectCollection CollectUIObjects(bool Sort) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The objects of all views; also sets Mjpublic.CBLst from the primary view.
+        /// </summary>
+        public dalvinorUIObjectCollection CollectUIObjects(bool Sort)
+        {
+            dalvinorUIObjectCollection all = new dalvinorUIObjectCollection();
+            foreach (dalvinorKundaliDataView v in this)
+                all.AddRange(v.Items);
+            if (Sort)
+                all.Sort();
+            dalvinorKundaliDataView p = GetPrimaryView();
+            if (p != null)
+            {
+                Mjpublic.CBLst = new Planets[13, 2];
+                for (int b = 1; b <= 12; b++)
+                {
+                    Mjpublic.CBLst[b, 0] = dalvinorKundali.Lord(p.Bhavas.GetPart(b).Middle.SegmentFrom30Part);
+                    dalvinorUIObject o = p.Items.Find(x => x.Graha != null && x.Graha.Typ != Planets.Lagna && p.Bhavas.PositionInPartNr(x.Position) == b);
+                    Mjpublic.CBLst[b, 1] = o == null ? Planets.NA : o.Graha.Typ;
+                }
+            }
+            return all;
+        }
 
-        public dalvinorKundaliDataView GetPrimaryView() { throw new NotImplementedException(); }
+        public dalvinorKundaliDataView GetPrimaryView()
+        {
+            return Find(v => v.ViewTyp == dalvinorKundaliDataView.ViewType.Primary);
+        }
 
         public dalvinorKundaliDataView Find(dalvinorKundaliDataView.ViewType Typ)
         {
@@ -605,9 +652,22 @@ namespace SYMEVIOCore
             return this.TimeValue.LocalDate.CompareTo(((BTREvent)obj).TimeValue.LocalDate);
         }
 
-        public void Save(SqlWriteMode Mode) { throw new NotImplementedException(); }
-        public static BTREvent FromValues(int? ID, int ClientID, AstroDate Date, float TimeZone, byte DST, string Description) { throw new NotImplementedException(); }
-        public static void Delete(int ID) { throw new NotImplementedException(); }
+        public void Save(SqlWriteMode Mode) { DataCmd.SaveRow(RowValue, Mode); }
+
+        public static BTREvent FromValues(int? ID, int ClientID, AstroDate Date, float TimeZone, byte DST, string Description)
+        {
+            BTREvent e = new BTREvent { RowValue = EventTable.NewTypedRow(), TimeValue = new TorraVex.Date.TimeSet(Date, TimeZone, DST) };
+            if (ID.HasValue)
+                e.RowValue.id = ID.Value;
+            e.RowValue.clientid = ClientID;
+            e.RowValue.jddate = Date.JD;
+            e.RowValue.tz = TimeZone;
+            e.RowValue.dst = DST;
+            e.RowValue.description = Description;
+            return e;
+        }
+
+        public static void Delete(int ID) { PersistentClass.Delete(DataCmd.Item.DataPersonen, EventTable, ID); }
     } // class BTREvent
 
     public class BTREventTime

@@ -606,16 +606,62 @@ namespace SYMEVIOCore
         internal static string ConfigText;
 
         /// <summary>
-        /// Opens the databases; false when they can't be opened.
+        /// The folder GetDataPath gives when set (tests); null for the user's application data folder.
         /// </summary>
-        public static bool Init(string StartDirectory) { throw new NotImplementedException(); }
+        internal static string DataPath;
 
-        public static void DeInit() { throw new NotImplementedException(); }
+        /// <summary>
+        /// Opens the databases; false when they can't be opened. The user's userdata.sdf lies in GetDataPath and is
+        /// copied there from the clean one in StartDirectory when missing; atlas.sdf and strings.sdf lie in StartDirectory.
+        /// </summary>
+        public static bool Init(string StartDirectory)
+        {
+            try
+            {
+                string userData = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(GetDataPath()).FullName, "userdata.sdf");
+                if (!System.IO.File.Exists(userData))
+                    System.IO.File.Copy(System.IO.Path.Combine(StartDirectory, "userdata.sdf"), userData);
+                DataCmd.instance = new DataCmd { personenStore = Open(userData), atlasStore = Open(System.IO.Path.Combine(StartDirectory, "atlas.sdf")),
+                    stringsStore = Open(System.IO.Path.Combine(StartDirectory, "strings.sdf")), atlas = new Atlas() };
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            TorraVex.Dat.Data = DataCmd.instance.personenStore;
+            GDB.TblGrahaDates.Data = DataCmd.instance.atlasStore;
+            ClientPosition.PositionsTable = new DataSets.DBDefinitions.tblpositionsDataTable();
+            ClientDate.datesTable = new DataSets.DBDefinitions.tbldatesDataTable();
+            PrashnaItem.PrashnasTable = new DataSets.DBDefinitions.tblprashnasDataTable();
+            BTREvent.EventTable = new DataSets.DBDefinitions.tblbtrDataTable();
+            swEphem.SetSidMode(swEphem.se_SiderealMode.SE_SIDM_LAHIRI, 0, 0);
+            return true;
+        }
+
+        static TorvoNo.SqlCeDataManager Open(string File)
+        {
+            TorvoNo.SqlCeDataManager d = new TorvoNo.SqlCeDataManager("Data Source=" + File);
+            d.Open();
+            return d;
+        }
+
+        /// <summary>
+        /// Closes the databases, so that their files can be copied over.
+        /// </summary>
+        public static void DeInit()
+        {
+            DataCmd.instance.personenStore.Close();
+            DataCmd.instance.atlasStore.Close();
+            DataCmd.instance.stringsStore.Close();
+        }
 
         /// <summary>
         /// The folder of the user's userdata.sdf.
         /// </summary>
-        public static string GetDataPath() { throw new NotImplementedException(); }
+        public static string GetDataPath()
+        {
+            return DataPath ?? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SYMEVIO");
+        }
     }
 
     public class RisingTimeCache

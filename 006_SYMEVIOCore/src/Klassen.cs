@@ -208,14 +208,39 @@ namespace SYMEVIOCore
 
     public SYMEVIOCore.DataSets.DBDefinitions.tbldatesRow Row { get { return row; } }
 
-    public void Save(TorraVex.SqlWriteMode Mode) { throw new NotImplementedException(); }
-    public static SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable FromClient(int ClientID) { throw new NotImplementedException(); }
-    public static ClientDate FromClientBirthdate(int ClientID) { throw new NotImplementedException(); }
-    public static ClientDate FromDateID(int DateID) { throw new NotImplementedException(); }
+    /// <summary>
+    /// InsertOnlyIfNotExists inserts the date unless the client has a date at the same time already.
+    /// </summary>
+    public void Save(TorraVex.SqlWriteMode Mode)
+    {
+      row.jddate = date.JD;
+      if (Mode == TorraVex.SqlWriteMode.InsertOnlyIfNotExists)
+      {
+        TorraVex.SqlFilter f = new TorraVex.SqlFilter();
+        f.Add("clientid", row.clientid, TorraVex.SqlFilterItemType.Int32);
+        f.Add("jddate", row.jddate, TorraVex.SqlFilterItemType.Double);
+        if (DataCmd.Item.DataPersonen.ExecQueryScalarInt("SELECT COUNT(*) FROM tbldates" + f) > 0)
+          return;
+        Mode = TorraVex.SqlWriteMode.Insert;
+      }
+      DataCmd.SaveRow(row, Mode);
+    }
+    public static SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable FromClient(int ClientID) { return DataCmd.ReadTable(new SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable(), "clientid", ClientID, "jddate"); }
+    public static ClientDate FromClientBirthdate(int ClientID) { return FromRow(System.Linq.Enumerable.FirstOrDefault(FromClient(ClientID), r => r.isbirth == 1)); }
+    public static ClientDate FromDateID(int DateID) { return FromRow(System.Linq.Enumerable.FirstOrDefault(DataCmd.ReadTable(new SYMEVIOCore.DataSets.DBDefinitions.tbldatesDataTable(), "dateid", DateID, ""))); }
+    static ClientDate FromRow(SYMEVIOCore.DataSets.DBDefinitions.tbldatesRow Row) { return Row == null ? null : new ClientDate { row = Row, Datum = new TorraVex.Date.AstroDate(Row.jddate) }; }
     public static ClientDate FromValues(int ClientID, TorraVex.Date.AstroDate Datum, byte IsBirth) { return FromValues(ClientID, Datum, IsBirth, null); }
-    public static ClientDate FromValues(int ClientID, TorraVex.Date.AstroDate Datum, int IsBirth, string Description) { throw new NotImplementedException(); }
-    public static void Delete(int DateID) { throw new NotImplementedException(); }
-    public static void SetAsClientBirthDate(int ClientID, int DateID) { throw new NotImplementedException(); }
+    public static ClientDate FromValues(int ClientID, TorraVex.Date.AstroDate Datum, int IsBirth, string Description)
+    {
+      ClientDate d = new ClientDate { row = datesTable.NewTypedRow(), Datum = Datum };
+      d.row.clientid = ClientID;
+      d.row.jddate = d.date.JD;
+      d.row.isbirth = (byte)IsBirth;
+      d.row.description = Description;
+      return d;
+    }
+    public static void Delete(int DateID) { TorraVex.PersistentClass.Delete(DataCmd.Item.DataPersonen, datesTable, DateID); }
+    public static void SetAsClientBirthDate(int ClientID, int DateID) { DataCmd.SetFlag("tbldates", "isbirth", "dateid", ClientID, DateID); }
 
     /// <summary>
     /// Den Zeitpunkt: mit bezug auf die Ephemeriden Tabelle
@@ -594,18 +619,153 @@ namespace SYMEVIOCore
       }
     }
 
-    public System.Data.DataTable readClients(int NodeID, string NameFilter, string OrderField) { throw new NotImplementedException(); }
-    public System.Data.DataTable readLastClients() { throw new NotImplementedException(); }
-    public void SaveLastClients(int ClientID) { throw new NotImplementedException(); }
-    public int insertClient(int? NodeID, string LastName, string FirstName, int Swarank, int Gender, int Marital, string Occupation, int BtSource, int BtRely) { throw new NotImplementedException(); }
-    public void deleteClient(int ClientID) { throw new NotImplementedException(); }
-    public void moveClient(int ClientID, int NodeID) { throw new NotImplementedException(); }
-    public System.Data.DataTable readClientNodes() { throw new NotImplementedException(); }
-    public int insertClientNode(int ParentID, string Caption, string Description) { throw new NotImplementedException(); }
-    public void renameClientNode(int NodeID, string Caption) { throw new NotImplementedException(); }
-    public void moveClientNode(int NodeID, int NewParentID) { throw new NotImplementedException(); }
-    public void deleteClientNode(int NodeID) { throw new NotImplementedException(); }
-    public string readClientNotizen(int ClientID) { throw new NotImplementedException(); }
-    public void setClientNotizen(int ClientID, string Text) { throw new NotImplementedException(); }
+    /// <summary>
+    /// The client list columns: client, birth date, birth place and folder (caption).
+    /// </summary>
+    const string ClientList = "SELECT c.id, c.lastname, c.firstname, c.gender, d.jddate, p.city, p.country, p.isusercity, c.nodeid, n.caption FROM tblclients c"
+      + " LEFT JOIN tbldates d ON d.clientid = c.id AND d.isbirth = 1 LEFT JOIN tblpositions p ON p.clientid = c.id AND p.isbirth = 1"
+      + " LEFT JOIN tblclientnodes n ON n.nodeid = c.nodeid";
+
+    /// <summary>
+    /// The clients of a folder (all for -1) whose first or last name contains NameFilter.
+    /// </summary>
+    public System.Data.DataTable readClients(int NodeID, string NameFilter, string OrderField)
+    {
+      TorraVex.SqlFilter f = new TorraVex.SqlFilter();
+      if (NodeID > 0)
+        f.Add("c.nodeid", NodeID, TorraVex.SqlFilterItemType.Int32);
+      if (!string.IsNullOrEmpty(NameFilter))
+      {
+        f.GroupBegin();
+        f.Add("c.lastname", NameFilter, TorraVex.SqlFilterItemType.String, TorraVex.SqlMathConnector.LikeBeginEnd);
+        f.Or();
+        f.Add("c.firstname", NameFilter, TorraVex.SqlFilterItemType.String, TorraVex.SqlMathConnector.LikeBeginEnd);
+        f.GroupClose();
+      }
+      return personenStore.ExecQuery(ClientList + f + " ORDER BY " + OrderField + ", c.lastname, c.firstname");
+    }
+    /// <summary>
+    /// The last chosen clients, the latest first.
+    /// </summary>
+    public System.Data.DataTable readLastClients() { return personenStore.ExecQuery(ClientList + " JOIN tbllastclients l ON l.clientid = c.id ORDER BY l.id DESC"); }
+    /// <summary>
+    /// Puts the client on top of the last chosen clients, which keep 20.
+    /// </summary>
+    public void SaveLastClients(int ClientID)
+    {
+      personenStore.ExecQueryNoResultWithParams("DELETE FROM tbllastclients WHERE clientid = {0}", ClientID);
+      personenStore.ExecQueryNoResultWithParams("INSERT INTO tbllastclients (clientid) VALUES ({0})", ClientID);
+      personenStore.ExecQueryNoResult("DELETE FROM tbllastclients WHERE id NOT IN (SELECT TOP 20 id FROM tbllastclients ORDER BY id DESC)");
+    }
+    public int insertClient(int? NodeID, string LastName, string FirstName, int Swarank, int Gender, int Marital, string Occupation, int BtSource, int BtRely)
+    {
+      TorraVex.SqlWriter w = new TorraVex.SqlWriter("tblclients");
+      w.Add("lastname", LastName, TorraVex.DBMetaType.String);
+      w.Add("firstname", FirstName, TorraVex.DBMetaType.String);
+      w.Add("swarank", Swarank, TorraVex.DBMetaType.Int32);
+      w.Add("gender", Gender, TorraVex.DBMetaType.Int32);
+      w.Add("marital", Marital, TorraVex.DBMetaType.Int32);
+      w.Add("occupation", Occupation, TorraVex.DBMetaType.String);
+      w.Add("bt_source", BtSource, TorraVex.DBMetaType.Int32);
+      w.Add("bt_rely", BtRely, TorraVex.DBMetaType.Int32);
+      w.Add("nodeid", NodeID > 0 ? NodeID : null, TorraVex.DBMetaType.Int32);
+      return personenStore.ExecQueryReturnInsertID(w.ToInsertSql());
+    }
+    /// <summary>
+    /// Deletes the client with its dates, places, prashnas and BTR events.
+    /// </summary>
+    public void deleteClient(int ClientID)
+    {
+      foreach (string t in new[] { "tbldates", "tblpositions", "tblprashnas", "tblbtr", "tbllastclients" })
+        personenStore.ExecQueryNoResultWithParams("DELETE FROM {0} WHERE clientid = {1}", t, ClientID);
+      personenStore.ExecQueryNoResultWithParams("DELETE FROM tblclients WHERE id = {0}", ClientID);
+    }
+    /// <summary>
+    /// Puts the client into a folder; 0 or -1 takes it out of every folder.
+    /// </summary>
+    public void moveClient(int ClientID, int NodeID) { SetClientFolder("id", ClientID, NodeID); }
+    void SetClientFolder(string Where, int Value, int NodeID)
+    {
+      TorraVex.SqlWriter w = new TorraVex.SqlWriter("tblclients");
+      w.Add("nodeid", NodeID > 0 ? NodeID : (int?)null, TorraVex.DBMetaType.Int32);
+      w.Filter.Add(Where, Value, TorraVex.SqlFilterItemType.Int32);
+      personenStore.ExecQueryNoResult(w.ToUpdateSql());
+    }
+    /// <summary>
+    /// The folders, every parent before its children (parentid 0 = top level).
+    /// </summary>
+    public System.Data.DataTable readClientNodes()
+    {
+      return personenStore.ExecQuery("WITH RECURSIVE t(nodeid, parentid, caption, description, depth) AS (SELECT nodeid, parentid, caption, description, 0 FROM tblclientnodes WHERE parentid = 0"
+        + " UNION ALL SELECT n.nodeid, n.parentid, n.caption, n.description, t.depth + 1 FROM tblclientnodes n JOIN t ON n.parentid = t.nodeid)"
+        + " SELECT nodeid, parentid, caption, description FROM t ORDER BY depth, caption");
+    }
+    public int insertClientNode(int ParentID, string Caption, string Description)
+    {
+      TorraVex.SqlWriter w = new TorraVex.SqlWriter("tblclientnodes");
+      w.Add("parentid", ParentID, TorraVex.DBMetaType.Int32);
+      w.Add("caption", Caption, TorraVex.DBMetaType.String);
+      w.Add("description", Description, TorraVex.DBMetaType.String);
+      return personenStore.ExecQueryReturnInsertID(w.ToInsertSql());
+    }
+    public void renameClientNode(int NodeID, string Caption)
+    {
+      TorraVex.SqlWriter w = new TorraVex.SqlWriter("tblclientnodes");
+      w.Add("caption", Caption, TorraVex.DBMetaType.String);
+      w.Filter.Add("nodeid", NodeID, TorraVex.SqlFilterItemType.Int32);
+      personenStore.ExecQueryNoResult(w.ToUpdateSql());
+    }
+    public void moveClientNode(int NodeID, int NewParentID) { personenStore.ExecQueryNoResultWithParams("UPDATE tblclientnodes SET parentid = {1} WHERE nodeid = {0}", NodeID, NewParentID); }
+    /// <summary>
+    /// Deletes a folder; its folders and clients move to its parent.
+    /// </summary>
+    public void deleteClientNode(int NodeID)
+    {
+      int parent = personenStore.ExecQueryScalarInt(string.Format("SELECT parentid FROM tblclientnodes WHERE nodeid = {0}", NodeID)) ?? 0;
+      personenStore.ExecQueryNoResultWithParams("UPDATE tblclientnodes SET parentid = {1} WHERE parentid = {0}", NodeID, parent);
+      SetClientFolder("nodeid", NodeID, parent);
+      personenStore.ExecQueryNoResultWithParams("DELETE FROM tblclientnodes WHERE nodeid = {0}", NodeID);
+    }
+    public string readClientNotizen(int ClientID) { return TorraVex.Conv.ToString(personenStore.ExecQueryScalar(string.Format("SELECT notizen FROM tblclients WHERE id = {0}", ClientID))); }
+    public void setClientNotizen(int ClientID, string Text)
+    {
+      TorraVex.SqlWriter w = new TorraVex.SqlWriter("tblclients");
+      w.Add("notizen", Text, TorraVex.DBMetaType.String);
+      w.Filter.Add("id", ClientID, TorraVex.SqlFilterItemType.Int32);
+      personenStore.ExecQueryNoResult(w.ToUpdateSql());
+    }
+
+    /// <summary>
+    /// Writes a typed userdata row; an insert gives the row its new id. InsertOrUpdatePrioInsert updates the row when
+    /// it is stored and inserts it otherwise.
+    /// </summary>
+    internal static void SaveRow(System.Data.DataRow Row, TorraVex.SqlWriteMode Mode)
+    {
+      System.Data.DataColumn key = Row.Table.PrimaryKey[0];
+      if (Mode == TorraVex.SqlWriteMode.InsertOrUpdatePrioInsert)
+        Mode = instance.personenStore.ExecQueryScalarInt(string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2}", Row.Table.TableName, key.ColumnName, Row[key])) > 0 ? TorraVex.SqlWriteMode.Update : TorraVex.SqlWriteMode.Insert;
+      int? id = TorraVex.PersistentClass.Save(instance.personenStore, Row, Mode);
+      if (id.HasValue)
+        Row[key] = id.Value;
+    }
+
+    /// <summary>
+    /// Fills the typed table with the rows of its userdata table where Field = Value.
+    /// </summary>
+    internal static T ReadTable<T>(T Table, string Field, int Value, string Order) where T : System.Data.DataTable
+    {
+      TorraVex.SqlFilter f = new TorraVex.SqlFilter();
+      f.Add(Field, Value, TorraVex.SqlFilterItemType.Int32);
+      instance.personenStore.ExecQueryTypedTable(Table, new TorraVex.SqlReader(Table.TableName, Order, f));
+      return Table;
+    }
+
+    /// <summary>
+    /// Sets the flag on the row ID of the client and clears it on the client's other rows.
+    /// </summary>
+    internal static void SetFlag(string Table, string Flag, string Key, int ClientID, int ID)
+    {
+      instance.personenStore.ExecQueryNoResultWithParams("UPDATE {0} SET {1} = CASE WHEN {2} = {4} THEN 1 ELSE 0 END WHERE clientid = {3}", Table, Flag, Key, ClientID, ID);
+    }
   }
 }

@@ -63,6 +63,16 @@ namespace SYMEVIOCore
             this.KundaliValue = null;
         }
 
+        /// <summary>
+        /// A copy whose kundali is cast anew.
+        /// </summary>
+        internal symevioClientDataItem Copy()
+        {
+            symevioClientDataItem c = (symevioClientDataItem)MemberwiseClone();
+            c.KundaliValue = null;
+            return c;
+        }
+
         public void LoadDateID(int DateID)
         {
             ClientDate d = ClientDate.FromDateID(DateID);

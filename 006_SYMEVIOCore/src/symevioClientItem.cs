@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using static SYMEVIOCore.DataSets.DBDefinitions;
 using TorraVex.Date;
 using System.Collections.Generic;
+using System.Linq;
+using TorraVex;
+using TorraVex.Xml;
 
 namespace SYMEVIOCore
 {
@@ -83,6 +86,8 @@ namespace SYMEVIOCore
             // trailing space.
             get { return this.FirstNameText + " " + this.LastNameText; }
         }
+
+        public override string ToString() { return DisplayName; }
 
         public virtual string ShortDisplayName
         {
@@ -193,42 +198,126 @@ namespace SYMEVIOCore
             return Typ == symevioClientDataItemType.Gochar ? this.GocharData.Kundali : this.BirthData.Kundali;
         }
 
+        /// <summary>
+        /// Type code of the settings SaveSettings writes (the program's SettingsArgTypes.KlientConfig).
+        /// </summary>
+        public const int ConfigSettingsTyp = 5;
+
+        // Codes of the child settings.
+        const int BirthDateIDTyp = 1, BirthDateTyp = 2, GocharPosTyp = 3, GocharDateTyp = 4, ModeTyp = 5, VarshphalYearTyp = 6;
+
+        /// <summary>
+        /// The client with birth date and place, the transit data at its default place and now, and its BTR events;
+        /// null when the client or its birth date or birth place is missing.
+        /// </summary>
         public static symevioClientItem FromID(int ClientID)
         {
-            throw new NotImplementedException();
-        }
-
-        public static symevioClientItem GetAdmin()
-        {
-            throw new NotImplementedException();
-        }
-
-        public static symevioClientItem LoadFromConfig(TorraVex.Xml.SettingsItem Item)
-        {
-            throw new NotImplementedException();
-        }
-
-        public virtual TorraVex.Xml.SettingsItem SaveSettings()
-        {
-            throw new NotImplementedException();
-        }
-
-        public virtual symevioClientItem Copy(bool NewWindow)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void SetGocharPosition(ClientPosition Position)
-        {
-            throw new NotImplementedException();
+            HashRow c = DataCmd.Item.DataPersonen.ExecQueryHashRowWithParams("SELECT * FROM tblclients WHERE id = {0}", ClientID);
+            ClientDate d = ClientDate.FromClientBirthdate(ClientID);
+            ClientPosition p = ClientPosition.FromClientBirthPosition(ClientID);
+            if (c == null || d == null || p == null)
+                return null;
+            symevioClientItem i = new symevioClientItem { _clientID = ClientID, FirstNameText = c.ReadAsString("firstname"), LastNameText = c.ReadAsString("lastname"),
+                GenderCode = (GenderType)c.ReadAsInt32("gender"), BiographyText = c.ReadAsString("biography"), OccupationText = c.ReadAsString("occupation"), _swarank = c.ReadAsInt32("swarank") };
+            i.SetData(p, d.Datum, d.Row.dateid, GocharDefault(ClientID) ?? p);
+            i.BtrEventList = DataCmd.ReadTable(new tblbtrDataTable(), "clientid", ClientID, "jddate")
+                .Select(r => new BTRSimpleEvent { EventTime = new TimeSet(new AstroDate(r.jddate), (float)r.tz, (byte)r.dst), EventDescription = r.description }).ToList();
+            return i;
         }
 
         /// <summary>
-        /// The raashi of the Munth (Muntha) for the varshphal year; null if there is none.
+        /// The user's own data (client 0): the user's birth place and default place, at the current time; null when
+        /// the user has no places.
+        /// </summary>
+        public static symevioClientItem GetAdmin()
+        {
+            ClientPosition p = ClientPosition.FromClientBirthPosition(0);
+            if (p == null)
+                return null;
+            symevioClientItem i = new symevioClientItem();
+            i.SetData(p, AstroDate.Now, -1, GocharDefault(0) ?? p);
+            return i;
+        }
+
+        static ClientPosition GocharDefault(int ClientID)
+        {
+            return ClientPosition.FromRow(ClientPosition.FromClient(ClientID).FirstOrDefault(r => r.isgochardefault == 1));
+        }
+
+        /// <summary>
+        /// Birth (and varshphal) data at the birth place and date, transit data at the gochar place and now.
+        /// </summary>
+        internal void SetData(ClientPosition Birth, AstroDate Date, int DateID, ClientPosition Gochar)
+        {
+            _originalBirthData = new symevioClientDataItem(symevioClientDataItemType.Birth, Birth, Date, DateID);
+            _varshBirthData = new symevioClientDataItem(symevioClientDataItemType.Birth, Birth, Date, DateID);
+            _gocharData = new symevioClientDataItem(symevioClientDataItemType.Gochar, Gochar, AstroDate.Now, -1);
+            DatePositions = new DatePosition[0];
+        }
+
+        public static symevioClientItem LoadFromConfig(SettingsItem Item)
+        {
+            symevioClientItem c = FromID(Conv.ToInt32(Item.Value));
+            if (c != null)
+                c.ApplySettings(Item);
+            return c;
+        }
+
+        /// <summary>
+        /// Restores the dates, the gochar place, the view mode and the varshphal year that SaveSettings wrote.
+        /// </summary>
+        internal void ApplySettings(SettingsItem Item)
+        {
+            _originalBirthData.ClientDateIDValue = Conv.ToInt32(Item.FindChildSetting(BirthDateIDTyp).Value);
+            _originalBirthData.SetDate(AstroDate.FromDataString((string)Item.FindChildSetting(BirthDateTyp).Value));
+            ClientPosition g = ClientPosition.FromPosID(Conv.ToInt32(Item.FindChildSetting(GocharPosTyp).Value));
+            _gocharData.ChangePos(g ?? _gocharData.Pos, AstroDate.FromDataString((string)Item.FindChildSetting(GocharDateTyp).Value));
+            CurrentViewMode = (ViewMode)Conv.ToInt32(Item.FindChildSetting(ModeTyp).Value);
+            VarshphalYearValue = Conv.ToInt32(Item.FindChildSetting(VarshphalYearTyp).Value);
+        }
+
+        public virtual SettingsItem SaveSettings()
+        {
+            SettingsItem s = new SettingsItem(ConfigSettingsTyp, _clientID);
+            s.AddChild(BirthDateIDTyp, _originalBirthData.ClientDateID);
+            s.AddChild(BirthDateTyp, _originalBirthData.PlaceLocal.Date.ToDataString());
+            s.AddChild(GocharPosTyp, _gocharData.Pos.Row.posid);
+            s.AddChild(GocharDateTyp, _gocharData.PlaceLocal.Date.ToDataString());
+            s.AddChild(ModeTyp, (int)CurrentViewMode);
+            s.AddChild(VarshphalYearTyp, VarshphalYearValue);
+            return s;
+        }
+
+        /// <summary>
+        /// A copy with its own data items, so that its dates and places change apart from this one.
+        /// </summary>
+        public virtual symevioClientItem Copy(bool NewWindow)
+        {
+            symevioClientItem c = (symevioClientItem)MemberwiseClone();
+            c._originalBirthData = _originalBirthData.Copy();
+            c._varshBirthData = _varshBirthData.Copy();
+            c._gocharData = _gocharData.Copy();
+            return c;
+        }
+
+        /// <summary>
+        /// Moves the transit data to another place, keeping its date.
+        /// </summary>
+        public void SetGocharPosition(ClientPosition Position)
+        {
+            _gocharData.ChangePos(Position, _gocharData.PlaceLocal.Date);
+        }
+
+        /// <summary>
+        /// The raashi of the Munth (Muntha) for the varshphal year; null if there is none. The Munth moves on one raashi
+        /// a year from the birth lagna.
         /// </summary>
         public int? CalcMunthaRaashi()
         {
-            throw new NotImplementedException();
+            if (this.CurrentViewMode != ViewMode.Varshphal)
+                return null;
+            int years = this.VarshphalYearValue - this._originalBirthData.PlaceLocal.Date.AstroYear;
+            return ((this._originalBirthData.Kundali.Lagna.Rashi - 1 + years) % 12 + 12) % 12 + 1;
         }
     }
 
