@@ -34,13 +34,16 @@ namespace SYMEVIOCore
     }
 
     /// <summary>
-    /// One step of the client rank (Swarank) list.
+    /// One step of the client rank (Swarank) list; the combo boxes show its Text and store its Value.
     /// </summary>
-    public class SwarankItem
+    public class SwarankItem : IdentifiedItem<int>
     {
-        public string Text { get; internal set; }
         public string Description { get; internal set; }
-        public int Value { get; internal set; }
+
+        internal SwarankItem(string Text, int Value, string Description) : base(Text, Value)
+        {
+            this.Description = Description;
+        }
     }
 
     public class SwarankItemCollection : List<SwarankItem>
