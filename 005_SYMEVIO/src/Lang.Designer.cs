@@ -55,6 +55,7 @@ namespace SYMEVIO
         public static string BirthplaceDetails => ResourceManager.GetString("BirthplaceDetails", resourceCulture);
         public static string BirthtimeRely => ResourceManager.GetString("BirthtimeRely", resourceCulture);
         public static string BirthtimeSource => ResourceManager.GetString("BirthtimeSource", resourceCulture);
+        public static string Cancel => ResourceManager.GetString("Cancel", resourceCulture);
         public static string Category => ResourceManager.GetString("Category", resourceCulture);
         public static string CharaKarak => ResourceManager.GetString("CharaKarak", resourceCulture);
         public static string ChosenDate => ResourceManager.GetString("ChosenDate", resourceCulture);
@@ -153,6 +154,7 @@ namespace SYMEVIO
         public static string FileNotFoundShort => ResourceManager.GetString("FileNotFoundShort", resourceCulture);
         public static string Folder => ResourceManager.GetString("Folder", resourceCulture);
         public static string Forename => ResourceManager.GetString("Forename", resourceCulture);
+        public static string FrmAboutTitle => ResourceManager.GetString("FrmAboutTitle", resourceCulture);
         public static string FrmAstroclockNoAdminPlace => ResourceManager.GetString("FrmAstroclockNoAdminPlace", resourceCulture);
         public static string FrmAstroclockNoAdminPlaceTitle => ResourceManager.GetString("FrmAstroclockNoAdminPlaceTitle", resourceCulture);
         public static string FrmBTREditTimerangeBeginToLate => ResourceManager.GetString("FrmBTREditTimerangeBeginToLate", resourceCulture);
@@ -168,6 +170,13 @@ namespace SYMEVIO
         public static string FrmClientExportExportFailure => ResourceManager.GetString("FrmClientExportExportFailure", resourceCulture);
         public static string FrmClientExportExportFailureTitle => ResourceManager.GetString("FrmClientExportExportFailureTitle", resourceCulture);
         public static string FrmClientExportFolderNotExists => ResourceManager.GetString("FrmClientExportFolderNotExists", resourceCulture);
+        public static string FrmClientImportDalvinor => ResourceManager.GetString("FrmClientImportDalvinor", resourceCulture);
+        public static string FrmClientImportDone => ResourceManager.GetString("FrmClientImportDone", resourceCulture);
+        public static string FrmClientImportInfo => ResourceManager.GetString("FrmClientImportInfo", resourceCulture);
+        public static string FrmClientImportRead => ResourceManager.GetString("FrmClientImportRead", resourceCulture);
+        public static string FrmClientImportSymevio => ResourceManager.GetString("FrmClientImportSymevio", resourceCulture);
+        public static string FrmClientImportTitle => ResourceManager.GetString("FrmClientImportTitle", resourceCulture);
+        public static string FrmClientImportUseAtlas => ResourceManager.GetString("FrmClientImportUseAtlas", resourceCulture);
         public static string FrmEclipseApparentAltitudeOfSunAboveHorizon => ResourceManager.GetString("FrmEclipseApparentAltitudeOfSunAboveHorizon", resourceCulture);
         public static string FrmEclipseAzimuthOfSun => ResourceManager.GetString("FrmEclipseAzimuthOfSun", resourceCulture);
         public static string FrmEclipseCoordinatedOfMaxEclipse => ResourceManager.GetString("FrmEclipseCoordinatedOfMaxEclipse", resourceCulture);
@@ -200,6 +209,11 @@ namespace SYMEVIO
         public static string FrmEclipseTimeOfTotalityBegin => ResourceManager.GetString("FrmEclipseTimeOfTotalityBegin", resourceCulture);
         public static string FrmEclipseTimeOfTotalityEnd => ResourceManager.GetString("FrmEclipseTimeOfTotalityEnd", resourceCulture);
         public static string FrmEclipseTrueAltitudeOfSunAboveHorizon => ResourceManager.GetString("FrmEclipseTrueAltitudeOfSunAboveHorizon", resourceCulture);
+        public static string FrmHelpKundaliMenu => ResourceManager.GetString("FrmHelpKundaliMenu", resourceCulture);
+        public static string FrmHelpKundaliTitle => ResourceManager.GetString("FrmHelpKundaliTitle", resourceCulture);
+        public static string FrmHelpKundaliView => ResourceManager.GetString("FrmHelpKundaliView", resourceCulture);
+        public static string FrmImportReportInfo => ResourceManager.GetString("FrmImportReportInfo", resourceCulture);
+        public static string FrmImportReportTitle => ResourceManager.GetString("FrmImportReportTitle", resourceCulture);
         public static string FrmTimeOptimizer1Speedo => ResourceManager.GetString("FrmTimeOptimizer1Speedo", resourceCulture);
         public static string FrmTimeOptimizer2Speedo => ResourceManager.GetString("FrmTimeOptimizer2Speedo", resourceCulture);
         public static string FrmTimeOptimizer3Speedo => ResourceManager.GetString("FrmTimeOptimizer3Speedo", resourceCulture);

@@ -81,6 +81,44 @@ namespace SYMEVIO.Exchange
                         Lang.ImportFileCorrupt, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
                 }
+
+                // APAIO.Import takes the form of the SYMEVIO provider: client ids equal to the row
+                // index, the places with their coordinates in "Positions", and a prashna table.
+                dt.Rows[0]["id"] = 0;
+                foreach (DataRow row in ds.Tables["tbldates"].Rows)
+                    row["clientid"] = 0;
+                DataTable positions = CreatePositionTable();
+                foreach (DataRow row in ds.Tables["tblpositions"].Rows)
+                {
+                    // Coordinates and zone come from the exported user city or from the atlas.
+                    Func<string, object> city;
+                    if (Convert.ToInt32(row["isusercity"]) == 1)
+                    {
+                        DataRow userCity = ds.Tables["tblusercity"].Select("id=" + row["atlascityid"])[0];
+                        city = name => userCity[name];
+                    }
+                    else
+                    {
+                        HashRow atlasCity = DataCmd.Item.Atlas.GetCity(Convert.ToInt32(row["atlascityid"]), false);
+                        city = name => atlasCity[name];
+                    }
+                    DataRow pos = positions.NewRow();
+                    pos["NewID"] = -1;
+                    pos["ClientID"] = 0;
+                    pos["City"] = row["city"];
+                    pos["Province"] = row["province"];
+                    pos["Country"] = row["country"];
+                    pos["IsBirth"] = row["isbirth"];
+                    pos["IsGocharDefault"] = row["isgochardefault"];
+                    pos["Longitude"] = city("longitude");
+                    pos["Latitude"] = city("latitude");
+                    pos["ZoneIndex"] = city("zoneindex");
+                    pos["TimeZone"] = city("timezone");
+                    pos["Hash"] = GetPositionHash(pos);
+                    positions.Rows.Add(pos);
+                }
+                ds.Tables.Add(positions);
+                ds.Tables.Add("tblprashnas").Columns.Add("clientid", typeof(int));
             }
             catch
             {

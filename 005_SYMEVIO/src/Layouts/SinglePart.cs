@@ -55,9 +55,15 @@ namespace SYMEVIO.Layouts
 			pt.Init(PartUpdateMode.ClientChanged);
 			switch (fPartTyp)
 			{
-				// The WhiteList part is switched to its WhiteList tab mode after Init.
+				// The WhiteList parts are switched to the tab mode of their type after Init.
 				case PartType.WhiteList:
 					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.WhiteList;
+					break;
+				case PartType.HoraTable:
+					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.HoraTable;
+					break;
+				case PartType.TrimshamshTable:
+					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.TrimshamshTable;
 					break;
 				default:
 					break;

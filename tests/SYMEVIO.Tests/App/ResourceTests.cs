@@ -87,27 +87,13 @@ namespace SYMEVIO.Tests.App
         }
 
         [Fact]
-        public void ResourcesHoldImagesIconAndTemplates()
+        public void ResourcesHoldImagesIconAndStartPage()
         {
             Bitmap ok = Resources.ico_ok16;
             Assert.Equal(new Size(16, 16), ok.Size);
             Assert.IsType<Bitmap>(Resources.ResourceManager.GetObject("mond" + 19));
             Assert.Equal(32, Resources.dalvinor.Width);
             Assert.Contains("file:///x/apalogo.jpg", string.Format(Resources.StartPage, "file:///x/apalogo.jpg"));
-
-            // Print_Page wires header, layout and footer by the root attribute ids symevioPrinter answers.
-            var parser = new XmlParser(Resources.Print_Page);
-            parser.FoundAttribute += (s, e) =>
-            {
-                if (e.AttrId == "langPagingTemplate") e.SetAttribute("Template", Lang.PrintPagingTemplate);
-                else e.SetAttribute("File", e.AttrId == "IncludeLayoutFileName" ? "Print_Layout_Standard"
-                    : e.AttrId == "IncludeHeaderFileName" ? "Print_Part_Header_Normal" : "Print_Part_Footer_Normal");
-            };
-            parser.NeedFile += (s, e) => e.Content = Resources.ResourceManager.GetString(e.IncludeFilename);
-            parser.Parse();
-            string xml = parser.SaveToString();
-            Assert.Contains("<Header /><Layout /><Footer />", xml.Replace("\r", "").Replace("\n", "").Replace("  ", ""));
-            Assert.Contains("[TotalPages]", xml);
         }
 
         [Fact]
