@@ -32,11 +32,13 @@ namespace SYMEVIOCore
         /// </summary>
         public DataTable FindCities(string NamePattern, bool SearchAtlas, bool SearchUser)
         {
-            DataTable t = new DataTable();
-            if (SearchAtlas)
-                t.Merge(AtlasData.ExecQuery(string.Format(AtlasCities, "") + NameFilter("c.name", NamePattern) + " ORDER BY c.name"));
-            if (SearchUser)
-                t.Merge(UserData.ExecQuery(string.Format(UserCities, "") + NameFilter("cityname", NamePattern) + " ORDER BY cityname"));
+            DataTable t = SearchAtlas ? AtlasData.ExecQuery(string.Format(AtlasCities, "") + NameFilter("c.name", NamePattern) + " ORDER BY c.name") : null;
+            DataTable u = SearchUser ? UserData.ExecQuery(string.Format(UserCities, "") + NameFilter("cityname", NamePattern) + " ORDER BY cityname") : null;
+            // An empty result carries no column types (SQLite reads them from the rows), so it is not merged.
+            if (t == null || (u != null && t.Rows.Count == 0))
+                return u ?? new DataTable();
+            if (u != null && u.Rows.Count > 0)
+                t.Merge(u);
             return t;
         }
 

@@ -112,6 +112,7 @@ namespace SYMEVIO.Tests.CoreData
         public void UserCity_IsAddedFoundUsedByAPlace_AndRefusedOnDeleteWhileInUse()
         {
             Atlas atlas = _data.Atlas;
+            Assert.Equal("München", atlas.FindCities("mün", true, true).Rows[0]["cityname"]); // no user city matches yet
             int city = atlas.CreateUserCityFromAtlasCity(2, "München-Pasing").Value;
             DataTable found = atlas.FindCities("mün", true, true);
             Assert.Equal(new object[] { "München", "München-Pasing" }, found.Rows.Cast<DataRow>().Select(r => r["cityname"]));
