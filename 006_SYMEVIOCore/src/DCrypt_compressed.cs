@@ -25,7 +25,7 @@ using TorraVex.Date;
 
 namespace SYMEVIOCore
 {
-    public class dalvinorDashas
+    public partial class dalvinorDashas
     {
         public DashasVarshphalMode Mode { get => DashaMode; set => DashaMode = value; }
         /// <summary>
@@ -67,22 +67,6 @@ namespace SYMEVIOCore
 
         public dalvinorDashas(DatePosition Birth) : this(Birth, Birth, DashasVarshphalMode.None) { }
         public dalvinorDashas(DatePosition DasaPos, DatePosition Birth, DashasVarshphalMode Mode) : this(DasaPos, Birth, Mode, DasaPos.Date, null) { }
-        public dalvinorDashas(DatePosition DasaPos, DatePosition Birth, DashasVarshphalMode Mode, AstroDate MinDate, AstroDate? MaxDate)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// The root node; its nodes are the maha dashas.
-        /// </summary>
-        public DashaNode GetMahaDashas() { throw new NotImplementedException(); }
-
-        /// <summary>
-        /// Opens, level by level, the nodes whose distance to Date is below the level's distance.
-        /// </summary>
-        public void CalcLinesNearDateRec(AstroDate Date, List<DashaNode> Nodes, long[] Distances) { throw new NotImplementedException(); }
-
-        public static long[] CreateDistance(int Div, bool Equal) { throw new NotImplementedException(); }
     }
 
     public partial class dalvinorGraha : IComparable
@@ -392,7 +376,29 @@ namespace SYMEVIOCore
             Calculate(Position);
         }
 
-        public MuhurtaResultSet CalcMuhurta(dalvinorKundali Natal) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The muhurta of this chart's moment for the native of Natal: the total and the yogas in TopResults, one factor a
+        /// line with its score in DetailResults.
+        /// </summary>
+        public MuhurtaResultSet CalcMuhurta(dalvinorKundali Natal)
+        {
+            Scoring.ScoringMuhurta m = new Scoring.ScoringMuhurta(this, Natal.Moon.Nakshatra, Natal.Moon.Rashi, TithiItem.Of(this));
+            Func<Score, string> v = s => s.Sum.ToString(" +0.#; -0.#; 0");
+            string yogas = m.MuhurtaYogaList.Count == 0 ? "-" : m.MuhurtaYogaList.ToString();
+            return new MuhurtaResultSet
+            {
+                TopResults = "Muhurta" + v(m.TotalScore) + ": " + yogas,
+                DetailResults = string.Join("\n", "Muhurta" + v(m.TotalScore),
+                    "Tarabala " + m.TarabalaDistance + ": " + vedStrings.TarabalaToString(m.TarabalaDistance) + v(m.TarabalaFactor),
+                    "Chandrabala " + m.ChandrabalaDistance + ":" + v(m.Chandrabala),
+                    "Nakshatra: " + vedStrings.NakshatraToString(m.Nakshatra) + ", " + vedStrings.NakshatraNatureToString(m.Nakshatra),
+                    "Tithi: " + vedStrings.TithiToString(m.Tithi.RealNr) + v(m.TithiScore),
+                    "Vara: " + vedStrings.WeekdayToString(m.DayOfWeek, vedStrings.UseSanskrit) + v(m.VaraScore),
+                    "Yoga: " + vedStrings.YogaToString(Astro.Yoga) + v(m.YogaScore),
+                    "Karana: " + vedStrings.KaranToString(m.KaranaNr) + v(m.KaranaScore),
+                    "Muhurta-Yogas: " + yogas + v(m.MuhurtaYogaScore)) + (m.Sankranti ? "\nSankranti" : "")
+            };
+        }
 
         /// <summary>
         /// The time range around the chart's date in which the lagna stays in the same amsha.
@@ -406,9 +412,12 @@ namespace SYMEVIOCore
             return AmshaRanges[Typ.ID];
         }
 
-        public static DashaLords GetDashasRunning(DatePosition Birth) { throw new NotImplementedException(); }
+        public static DashaLords GetDashasRunning(DatePosition Birth) { return dalvinorDashas.LordsAt(Birth, Birth.Date); }
 
-        public static DashaLords GetBTRDashasRunning(DatePosition Birth, TimeSet Now) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The dashas of the birth running at Now (any place): MD to PrD with the part of each already passed.
+        /// </summary>
+        public static DashaLords GetBTRDashasRunning(DatePosition Birth, TimeSet Now) { return dalvinorDashas.LordsAt(Birth, Birth.GetLocalDate(Now.UTCDate)); }
     } // class dalvinorKundali
 
 

@@ -9,35 +9,35 @@ namespace SYMEVIOCore
 	public class SolEclipseGlobalTimes
 	{
 		/// <summary>
-		/// The time of maximum eclipse. Returned in Ephemeris Time.
+		/// The time of maximum eclipse. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfMaximumEclipse;
 		/// <summary>
-		/// The time eclipse at local apparent noon. Returned in Ephemeris Time.
+		/// The time eclipse at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeEclipseAtLocalApparentNoon;
 		/// <summary>
-		/// The time of eclipse begin at local apparent noon. Returned in Ephemeris Time.
+		/// The time of eclipse begin at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfEclipseBegin;
 		/// <summary>
-		/// The time of eclipse end at local apparent noon. Returned in Ephemeris Time.
+		/// The time of eclipse end at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfEclipseEnd;
 		/// <summary>
-		/// The time of totality beginning at local apparent noon. Returned in Ephemeris Time.
+		/// The time of totality beginning at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfTotalityBegin;
 		/// <summary>
-		/// The time of totality ending at local apparent noon. Returned in Ephemeris Time.
+		/// The time of totality ending at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfTotalityEnd;
 		/// <summary>
-		/// The time of beginning of central line at local apparent noon. Returned in Ephemeris Time.
+		/// The time of beginning of central line at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfCenterLineBegin;
 		/// <summary>
-		/// The time of end of central line at local apparent noon. Returned in Ephemeris Time.
+		/// The time of end of central line at local apparent noon. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfCenterLineEnd;
 
@@ -89,23 +89,23 @@ namespace SYMEVIOCore
 	public class SolEclipseLocalTimes
 	{
 		/// <summary>
-		/// The time of maximum eclipse. Returned in Ephemeris Time.
+		/// The time of maximum eclipse. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfMaximumEclipse;
 		/// <summary>
-		/// The time of first contact. Returned in Ephemeris Time.
+		/// The time of first contact. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfFirstContact;
 		/// <summary>
-		/// The time of second contact. Returned in Ephemeris Time.
+		/// The time of second contact. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfSecondContact;
 		/// <summary>
-		/// The time of third contact. Returned in Ephemeris Time.
+		/// The time of third contact. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfThirdContact;
 		/// <summary>
-		/// The time of forth contact. Returned in Ephemeris Time.
+		/// The time of forth contact. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfFourthContact;
 	}
@@ -116,31 +116,31 @@ namespace SYMEVIOCore
 	public class MoonEclipseTimes
 	{
 		/// <summary>
-		/// The time of maximum eclipse. Returned in Ephemeris Time.
+		/// The time of maximum eclipse. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfMaximumEclipse;
 		/// <summary>
-		/// The time of partial eclipse begin. Returned in Ephemeris Time.
+		/// The time of partial eclipse begin. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfPartialPhaseBegin;
 		/// <summary>
-		/// The time of partial eclipse end. Returned in Ephemeris Time.
+		/// The time of partial eclipse end. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfPartialPhaseEnd;
 		/// <summary>
-		/// The time of totality begin. Returned in Ephemeris Time.
+		/// The time of totality begin. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfTotalityBegin;
 		/// <summary>
-		/// The time of totality end. Returned in Ephemeris Time.
+		/// The time of totality end. Local time of the search place.
 		/// </summary>
 		public AstroDate? TimeOfTotalityEnd;
 		/// <summary>
-		/// The time of penumbral eclipse begin. Returned in Ephemeris Time.
+		/// The time of penumbral eclipse begin. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfPenumbralPhaseBegin;
 		/// <summary>
-		/// The time of penumbral eclipse end. Returned in Ephemeris Time.
+		/// The time of penumbral eclipse end. Local time of the search place.
 		/// </summary>
 		public AstroDate TimeOfPenumbralPhaseEnd;
 	}

@@ -21,7 +21,66 @@ namespace SYMEVIOCore
             this.PlaceName = PlaceName;
             this.SearchSun = SearchSun;
             this.SearchMoon = SearchMoon;
-            throw new NotImplementedException();
+            Position = LocalPosition;
+            // The range is local time at the place; the library searches and answers in UT.
+            double begin = LocalPosition.GetUTCDate(Range.Begin).JD, end = LocalPosition.GetUTCDate(Range.End).JD;
+            double[] t = new double[10], geo = new double[10], a = new double[20];
+            double[] local = { -LocalPosition.Longitude.WorldFloatDeg, LocalPosition.Latitude.WorldFloatDeg, 0 };     // library: east-positive
+            for (double jd = begin; SearchSun; jd = t[0] + 1)
+            {
+                int style = swEphem.SolEclipseWhenGlob(jd, Flags, 0, t, false, Err);
+                if (style < 0 || t[0] > end)
+                    break;
+                SunEclipse e = new SunEclipse { EclipseKind = EclipseTyp.Sun, GlobalStyleValue = (swEphem.se_EclipseCodes)style };
+                e.TimesGlobalValue = new SolEclipseGlobalTimes { TimeOfMaximumEclipse = Local(t[0]), TimeEclipseAtLocalApparentNoon = Local(t[1]),
+                    TimeOfEclipseBegin = Local(t[2]), TimeOfEclipseEnd = Local(t[3]), TimeOfTotalityBegin = Opt(t[4]), TimeOfTotalityEnd = Opt(t[5]),
+                    TimeOfCenterLineBegin = Opt(t[6]), TimeOfCenterLineEnd = Opt(t[7]) };
+                swEphem.SolEclipseWhere(t[0], Flags, geo, a, Err);
+                e.PosMaxAreaValue = new orbPosition(-geo[0], geo[1]);
+                SunAt(new[] { geo[0], geo[1], 0 }, t, out e.TimesMaxAreaValue, out e.AttrMaxAreaValue);
+                e.LocalStyleValue = SunAt(local, t, out e.TimesLocalAreaValue, out e.AttrLocalAreaValue);
+                Add(e);
+            }
+            for (double jd = begin; SearchMoon; jd = t[0] + 1)
+            {
+                int style = swEphem.LunEclipseWhen(jd, Flags, 0, t, false, Err);
+                if (style < 0 || t[0] > end)
+                    break;
+                // 0 when the Moon is below the horizon of the place at the maximum
+                int seen = swEphem.LunEclipseHow(t[0], Flags, local, a, Err);
+                Add(new MoonEclipse { EclipseKind = EclipseTyp.Moon, GlobalStyleValue = (swEphem.se_EclipseCodes)style, LocalStyleValue = (swEphem.se_EclipseCodes)Math.Max(seen, 0),
+                    MoonTimesData = new MoonEclipseTimes { TimeOfMaximumEclipse = Local(t[0]), TimeOfPartialPhaseBegin = Opt(t[2]), TimeOfPartialPhaseEnd = Opt(t[3]),
+                        TimeOfTotalityBegin = Opt(t[4]), TimeOfTotalityEnd = Opt(t[5]), TimeOfPenumbralPhaseBegin = Local(t[6]), TimeOfPenumbralPhaseEnd = Local(t[7]) },
+                    MoonAttrData = new MoonEclipseAttr { UmbralMagnitude = a[0], PenumbralMagnitude = a[1], DistanceOfMoonFromOpposition = new Degree(a[7]) } });
+            }
+            Sort();
+        }
+
+        private const int Flags = (int)swEphem.se_CalcFlag.SEFLG_SWIEPH;
+        private readonly System.Text.StringBuilder Err = new System.Text.StringBuilder(256);
+        private readonly DatePosition Position;
+
+        private AstroDate Local(double JdUT) { return Position.GetLocalDate(new AstroDate(JdUT)); }
+
+        private AstroDate? Opt(double JdUT) { return JdUT > 0 ? Local(JdUT) : (AstroDate?)null; }
+
+        /// <summary>
+        /// The solar eclipse of the global times Glob as seen at Geo (east-positive); no times or attributes when it is not visible there.
+        /// </summary>
+        private swEphem.se_EclipseCodes SunAt(double[] Geo, double[] Glob, out SolEclipseLocalTimes Times, out SolEclipseAttr Attr)
+        {
+            double[] t = new double[10], a = new double[20];
+            int style = swEphem.SolEclipseWhenLoc(Glob[2] - 1, Flags, Geo, t, a, false, Err);
+            Times = null;
+            Attr = null;
+            if (style <= 0 || t[0] > Glob[3])
+                return swEphem.se_EclipseCodes.NONE;
+            Times = new SolEclipseLocalTimes { TimeOfMaximumEclipse = Local(t[0]), TimeOfFirstContact = Opt(t[1]), TimeOfSecondContact = Opt(t[2]),
+                TimeOfThirdContact = Opt(t[3]), TimeOfFourthContact = Opt(t[4]) };
+            Attr = new SolEclipseAttr { FractionOfSolarDiameterCoveredByMoon = a[0], RatioOfLunarDiameterToSolarOne = a[1], FractionOfSolarDiscCoveredByMoon = a[2],
+                DiameterOfCoreShadowKM = a[3], AzimuthOfSun = new Degree(a[4]), TrueAltitudeOfSunAboveHorizon = new Degree(a[5]),
+                ApparentAltitudeOfSunAboveHorizon = new Degree(a[6]), Variable = new Degree(a[7]) };
+            return (swEphem.se_EclipseCodes)style;
         }
     }
 

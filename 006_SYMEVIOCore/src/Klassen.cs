@@ -421,21 +421,98 @@ namespace SYMEVIOCore
     /// <summary>
     /// Der Darzustellende Datumsbereich
     /// </summary>
-    public void Open() { throw new NotImplementedException(); }
-    public void Close() { throw new NotImplementedException(); }
-    public void OpenLevel(int Level) { throw new NotImplementedException(); }
-    public void OpenDateRange(TorraVex.Date.AstroDate Begin, TorraVex.Date.AstroDate End, int Level) { throw new NotImplementedException(); }
+    // Open computes the sub-periods (an empty list is a closed node); nodes of the calculator's MaxLevel have none.
+    public void Open() { if (nodes.Count == 0 && level < calculator.MaxDashaLevel) calculator.AddNodes(this); }
+    public void Close() { nodes.Clear(); }
+    public void OpenLevel(int Level) { OpenDateRange(calculator.StartDate, calculator.EndDate, Level); }
+    public void OpenDateRange(TorraVex.Date.AstroDate Begin, TorraVex.Date.AstroDate End, int Level)
+    {
+      foreach (DashaNode n in nodes)
+        if (n.level < Level && n.begin <= End && n.Range.End > Begin)
+        {
+          n.Open();
+          n.OpenDateRange(Begin, End, Level);
+        }
+    }
     /// <summary>
     /// Opens the path down to the deepest node holding Date and returns that node; the opened
     /// nodes are added to Path when it is given.
     /// </summary>
-    public DashaNode OpenDate(TorraVex.Date.AstroDate Date, List<DashaNode> Path) { throw new NotImplementedException(); }
-    public DashaNode FindNearestDate(TorraVex.Date.AstroDate Date, bool Open, bool Deepest) { throw new NotImplementedException(); }
-    public DashaNode FindGrahaCombinationRec(Planets[] Lords, int Level) { throw new NotImplementedException(); }
+    public DashaNode OpenDate(TorraVex.Date.AstroDate Date, List<DashaNode> Path)
+    {
+      DashaNode n = nodes.Find(x => Compare(x, Date) == 0);
+      if (n == null)
+        return null;
+      Path?.Add(n);
+      n.Open();
+      return n.OpenDate(Date, Path) ?? n;
+    }
+    /// <summary>
+    /// The node holding Date, else the one before it (the first when Date lies before all). Open: only the opened
+    /// nodes are searched, as the tree shows them; false opens closed nodes down to MaxLevel. Deepest goes down the levels.
+    /// </summary>
+    public DashaNode FindNearestDate(TorraVex.Date.AstroDate Date, bool Open, bool Deepest)
+    {
+      if (nodes.Count == 0)
+        return null;
+      DashaNode n = nodes[Math.Max(0, TorraVex.ExtensionList.FindNearestInSortedListEx(nodes, Date))];
+      if (!Open)
+        n.Open();
+      return Deepest ? n.FindNearestDate(Date, Open, true) ?? n : n;
+    }
+    /// <summary>
+    /// Opens the first path whose lords are Lords[Level..] and returns its last node, null when there is none.
+    /// </summary>
+    public DashaNode FindGrahaCombinationRec(Planets[] Lords, int Level)
+    {
+      foreach (DashaNode n in nodes)
+      {
+        if (n.graha != Lords[Level])
+          continue;
+        if (Level == Lords.Length - 1)
+          return n;
+        n.Open();
+        DashaNode r = n.FindGrahaCombinationRec(Lords, Level + 1);
+        if (r != null)
+          return r;
+        n.Close();
+      }
+      return null;
+    }
     public List<DashaNode> FlattenTree(int FromLevel) { return FlattenTree(FromLevel, int.MaxValue, true); }
     public List<DashaNode> FlattenTree(int FromLevel, int ToLevel) { return FlattenTree(FromLevel, ToLevel, true); }
-    public List<DashaNode> FlattenTree(int FromLevel, int ToLevel, bool OpenedOnly) { throw new NotImplementedException(); }
-    public string GetLords(TorraVex.Date.AstroDate Birth) { throw new NotImplementedException(); }
+    /// <summary>
+    /// The nodes of the levels FromLevel to ToLevel in date order; OpenedOnly false opens the closed nodes above ToLevel.
+    /// </summary>
+    public List<DashaNode> FlattenTree(int FromLevel, int ToLevel, bool OpenedOnly)
+    {
+      List<DashaNode> l = new List<DashaNode>();
+      foreach (DashaNode n in nodes)
+      {
+        if (n.level >= FromLevel && n.level <= ToLevel)
+          l.Add(n);
+        if (n.level >= ToLevel)
+          continue;
+        if (!OpenedOnly)
+          n.Open();
+        l.AddRange(n.FlattenTree(FromLevel, ToLevel, OpenedOnly));
+      }
+      return l;
+    }
+    /// <summary>
+    /// The lords from the maha dasha down to this node, e.g. "Sa-Me-Ke".
+    /// </summary>
+    public string GetLords(TorraVex.Date.AstroDate Birth)
+    {
+      List<DashaLord> l = new List<DashaLord>();
+      for (DashaNode n = this; n.level > 0; n = n.parent)
+        l.Insert(0, new DashaLord { graha = n.graha });
+      return vedStrings.DashaItemsToString(new DashaLords { lords = l.ToArray() }, "", true, false);
+    }
+    public override string ToString()
+    {
+      return vedStrings.GrahaToString(graha, vedStrings.UseSanskrit) + " " + DisplayDate.ToDateString() + " (" + vedStrings.TimeSpanToString(DisplayDuration) + ")";
+    }
 
     public TorraVex.Date.AstroDateRange DisplayRange
     {

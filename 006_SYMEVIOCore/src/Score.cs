@@ -6,7 +6,19 @@ namespace SYMEVIOCore
         /// Index 0 holds the positive part and index 1 the negative part, stored as a value of zero
         /// or less.
         /// </summary>
-        internal double[] ValuesArray;
+        internal double[] ValuesArray = new double[2];
+
+        internal Score(params double[] Values)
+        {
+            foreach (double v in Values)
+                this.ValuesArray[v < 0 ? 1 : 0] += v;
+        }
+
+        internal void Add(Score Other)
+        {
+            this.ValuesArray[0] += Other.ValuesArray[0];
+            this.ValuesArray[1] += Other.ValuesArray[1];
+        }
 
         public double Negative { get { return this.ValuesArray[1]; } }
 

@@ -19,6 +19,22 @@ namespace SYMEVIOCore
         /// </summary>
         public int Nr { get { return ((this.RealNrValue - 1) % 15) + 1; } }
 
+        /// <summary>
+        /// The tithi running at the moment of K, from the Moon's elongation, with its begin and end in the local time of K.
+        /// </summary>
+        internal static TithiItem Of(dalvinorKundali K)
+        {
+            Func<double, AstroDate> edge = elongation =>
+            {
+                double jd = K.JdUT;
+                for (int i = 0; i < 8; i++)
+                    jd -= (dalvinorKundali.Norm(dalvinorKundali.Calc(jd, 1)[0] - dalvinorKundali.Calc(jd, 0)[0] - elongation + 180) - 180) / 12.19;
+                return K.PosData.GetLocalDate(new AstroDate(jd));
+            };
+            int nr = K.Astro.Tithi;
+            return new TithiItem { RealNrValue = nr, RangeValue = new AstroDateRange(edge((nr - 1) * 12), edge(nr * 12)) };
+        }
+
         public int CompareTo(object obj)
         {
             return this.RangeValue.CompareTo(((TithiItem)obj).RangeValue);

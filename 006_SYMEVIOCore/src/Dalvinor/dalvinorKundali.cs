@@ -232,6 +232,7 @@ namespace SYMEVIOCore
                 for (int i = 0; i < g.AmshaValues.Length; i++)
                     g.AmshaValues[i] = AmshaOf(g, KundaliTypes.Types[i].ID);
             }
+            CalcResults();
         }
 
         private static dalvinorGraha NewGraha(Planets Typ, double Lon)

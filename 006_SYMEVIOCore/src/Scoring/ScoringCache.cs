@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using TorraVex.Date;
 
 namespace SYMEVIOCore.Scoring
@@ -10,6 +11,7 @@ namespace SYMEVIOCore.Scoring
     {
         internal DatePosition PosDataValue;
         internal NakshatraType NakshatraValue;
+        internal int MoonRashiValue;
         internal int IntervalCount;
         internal RisingTimeCalculator RisingTimeValue;
         internal dalvinorTithis TithiSetValue;
@@ -45,16 +47,56 @@ namespace SYMEVIOCore.Scoring
 
         public double RelativeAbsMaxValue { get { return this.AbsMaxValue; } }
 
+        /// <summary>
+        /// Pos gives the place and time zone of the transits, MoonNakshatra and MoonRashi the natal Moon.
+        /// </summary>
         public ScoringCache(DatePosition Pos, AstroDateRange Range, NakshatraType MoonNakshatra, int MoonRashi)
         {
-            throw new System.NotImplementedException();
+            this.PosDataValue = Pos;
+            this.MinDateValue = Range.Begin;
+            this.MaxDateValue = Range.End;
+            this.NakshatraValue = MoonNakshatra;
+            this.MoonRashiValue = MoonRashi;
+            this.ResultsByDate = new SortedList<AstroDate, ScoringResultItem>();
+            this.TithiSetValue = new dalvinorTithis();
+            this.MinDatesCollection = new AstroDateCollection();
+            this.MaxDatesCollection = new AstroDateCollection();
         }
 
         /// <summary>
         /// The result for Date, calculated and stored when not yet there (IsNew tells which).
         /// </summary>
-        public ScoringResultItem CalcAndInsertResults(AstroDate Date, ref bool IsNew) { throw new System.NotImplementedException(); }
+        public ScoringResultItem CalcAndInsertResults(AstroDate Date, ref bool IsNew)
+        {
+            ScoringResultItem r;
+            IsNew = !this.ResultsByDate.TryGetValue(Date, out r);
+            if (IsNew)
+            {
+                dalvinorKundali k = new dalvinorKundali(this.PosDataValue.AdjustTime(Date));
+                TithiItem tithi = this.TithiSetValue.Find(t => t.RealNr == k.Astro.Tithi && t.Range.IsIn(Date));
+                if (tithi == null)
+                    this.TithiSetValue.Add(tithi = TithiItem.Of(k));
+                r = new ScoringResultItem { ParentValue = this, DateValue = Date, QualityHourValue = new ScoringGrahas(k, this.MoonRashiValue), QualityDayValue = new ScoringMuhurta(k, this.NakshatraValue, this.MoonRashiValue, tithi) };
+                this.ResultsByDate.Add(Date, r);
+            }
+            return r;
+        }
 
-        public void CalcExtrema() { throw new System.NotImplementedException(); }
+        /// <summary>
+        /// The range of the hour scores' AbsSum, and per day the moments of the highest and the lowest hour score.
+        /// </summary>
+        public void CalcExtrema()
+        {
+            IList<ScoringResultItem> results = this.ResultsByDate.Values;
+            this.AbsMinValue = results.Min(r => r.QualityHour.KundaliScore.AbsSum);
+            this.AbsMaxValue = results.Max(r => r.QualityHour.KundaliScore.AbsSum);
+            this.MinDatesCollection.Clear();
+            this.MaxDatesCollection.Clear();
+            foreach (IGrouping<double, ScoringResultItem> day in results.GroupBy(r => r.Date.Date.JD))
+            {
+                this.MaxDatesCollection.Add(day.OrderByDescending(r => r.QualityHour.KundaliScore.Sum).First().Date);
+                this.MinDatesCollection.Add(day.OrderBy(r => r.QualityHour.KundaliScore.Sum).First().Date);
+            }
+        }
     }
 }
