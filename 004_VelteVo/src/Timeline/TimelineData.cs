@@ -28,7 +28,7 @@ namespace VelteVo.Timeline
             BeforeText,
             AfterAll,
             BeforeAll = BeforeBackground,
-            BackPre = BeforeBackground
+            BackPre = BeforeText
         }
 
         private Rectangle _rect;

@@ -21,8 +21,9 @@ namespace TenTec.Windows.iGridLib
         }
 
         public object Tag { get; set; }
-        /// <summary>Stored as given; GridTools reads it as a sizing mode.</summary>
-        public int MinWidth { get; set; }
+        /// <summary>Stored as given; GridTools reads it as a sizing mode, where -1 (the default of a
+        /// column the code leaves alone) grows the column to fit its text.</summary>
+        public int MinWidth { get; set; } = -1;
         public int X => _grid.ColX(this);
     }
 
