@@ -375,7 +375,9 @@ namespace TorraVex
         /// </summary>
         public static string DBCompatible(string s, SqlDatabaseType Typ)
         {
-            return s.Replace(@"'", @"''").Replace(@"\", @"\\").Replace("\0", "");
+            s = s.Replace(@"'", @"''").Replace("\0", "");
+            // Only MySQL reads the backslash as an escape character.
+            return Typ == SqlDatabaseType.MySql ? s.Replace(@"\", @"\\") : s;
         }
         
         /// <summary>

@@ -18,6 +18,7 @@ namespace SYMEVIO.Tests.TorraVex
             string sql = r.BuildSelect(SqlDatabaseType.SqlCe);
             Assert.StartsWith("SELECT TOP(5) * FROM clients WHERE ", sql);
             Assert.Contains("'O''Neil'", sql);
+            Assert.Equal(@"'a\b'", new SqlFilterItem("x", @"a\b", SqlFilterItemType.String).ItemValueToString());
             Assert.Contains("'1970-01-02 03:04:05'", sql);
             Assert.EndsWith(" ORDER BY name", sql);
         }
