@@ -740,15 +740,58 @@ namespace SYMEVIOCore
         /// </summary>
         public event EventHandler EventsChanged;
 
+        /// <summary>
+        /// The client's events from the data; TestKundalis birth times are tried.
+        /// </summary>
         public BTREventManager(int ClientID, string ClientName, ZonePosition Pos, int TestKundalis)
         {
-            throw new NotImplementedException();
+            ClientIdValue = ClientID;
+            ClientNameValue = ClientName;
+            ClientZonePosition = Pos;
+            DatesCountValue = TestKundalis;
+            EventCollection = new BTREventCollection();
+            foreach (DBDefinitions.tblbtrRow r in DataCmd.ReadTable(new DBDefinitions.tblbtrDataTable(), "clientid", ClientID, "jddate"))
+                EventCollection.Add(BTREvent.FromValues(r.id, ClientID, new AstroDate(r.jddate), (float)r.tz, (byte)r.dst, r.description));
         }
 
-        public void Add(BTREvent Event) { throw new NotImplementedException(); }
-        public void Remove(BTREvent Event) { throw new NotImplementedException(); }
-        public void Replace(BTREvent NewEvent, BTREvent OldEvent) { throw new NotImplementedException(); }
-        public void SetBirthTimes(AstroDateRange Range) { throw new NotImplementedException(); }
+        public void Add(BTREvent Event) { EventCollection.Add(Event); Calc(); OnEventsChanged(); }
+        public void Remove(BTREvent Event) { EventCollection.Remove(Event); Calc(); OnEventsChanged(); }
+        public void Replace(BTREvent NewEvent, BTREvent OldEvent) { EventCollection[EventCollection.IndexOf(OldEvent)] = NewEvent; Calc(); OnEventsChanged(); }
+
+        /// <summary>
+        /// Spreads the birth times evenly over Range, its begin and end included.
+        /// </summary>
+        public void SetBirthTimes(AstroDateRange Range)
+        {
+            TotalRangeValue = Range;
+            BirthTimeValues = new AstroDate[DatesCountValue];
+            for (int i = 0; i < DatesCountValue; i++)
+                BirthTimeValues[i] = Range.Begin.AddDays((Range.End.JD - Range.Begin.JD) * i / (DatesCountValue - 1));
+            RangeByName = new Dictionary<string, AstroDateRange>();
+            Calc();
+        }
+
+        /// <summary>
+        /// Sorts the events by date and gives each its times and, with every birth time, the dashas running at it.
+        /// </summary>
+        internal void Calc()
+        {
+            EventCollection.Sort();
+            if (BirthTimeValues == null)
+                return;
+            CombinationGrid = new BTRTimeEventCombination[EventCollection.Count, BirthTimeValues.Length];
+            for (int e = 0; e < EventCollection.Count; e++)
+            {
+                EventCollection[e].TimeItems.Clear();
+                for (int t = 0; t < BirthTimeValues.Length; t++)
+                {
+                    EventCollection[e].TimeItems.Add(new BTREventTime { Time = BirthTimeValues[t] });
+                    CombinationGrid[e, t] = new BTRTimeEventCombination { Manager = this, eventIndex = e, timeIndex = t, lordSequence = LordsAt(EventCollection[e], BirthTimeValues[t]) };
+                }
+            }
+        }
+
+        internal DashaLords LordsAt(BTREvent Event, AstroDate BirthTime) { return dalvinorKundali.GetBTRDashasRunning(ClientZonePosition.GetDatePosition(BirthTime), Event.Time); }
 
         internal void OnEventsChanged()
         {

@@ -99,12 +99,12 @@ namespace SYMEVIOCore
         /// <summary>
         /// The number of the amsha segment in the whole zodiac, counted from 1.
         /// </summary>
-        public int GetTotalAmshSegmentNr() { throw new NotImplementedException(); }
+        public int GetTotalAmshSegmentNr() { return dalvinorAmsh.SegmentNr(DegRange.Middle.FloatDeg, Typ); }
 
         /// <summary>
         /// The raashi (1 to 12) the lagna has in the varga chart during this range.
         /// </summary>
-        public int GetLagnaRaashi() { throw new NotImplementedException(); }
+        public int GetLagnaRaashi() { return dalvinorAmsh.AmshRaashi(GetTotalAmshSegmentNr(), Typ); }
     }
 
     public class BTRDateDegRangeCollection : List<BTRDateDegRange>
@@ -112,14 +112,137 @@ namespace SYMEVIOCore
     }
 
     /// <summary>
-    /// Amsha (varga segment) calculations for the rectification.
+    /// Amsha (varga segment) calculations for the rectification. A null Typ stands for the 27 nakshatras (the Nakshatra
+    /// box and selector); their "raashi" is the nakshatra's number.
     /// </summary>
     public static class dalvinorAmsh
     {
-        public static int AmshRaashi(int TotalAmshNr, KundaliType Typ) { throw new NotImplementedException(); }
-        public static BTRDateDegRangeCollection GetLagnaRanges(AstroDate Day, ZonePosition Pos) { throw new NotImplementedException(); }
-        public static BTRDateDegRangeCollection GetAmshRangesInTimeRange(AstroDateRange Range, ZonePosition Pos, KundaliType Typ) { throw new NotImplementedException(); }
-        public static BTRDateDegRangeCollection GetAmshRangesInParentAmsh(AstroDate Begin, orbRange DegRange, ZonePosition Pos, KundaliType Typ) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The raashi of the segment TotalAmshNr (from 1) in the varga Typ.
+        /// </summary>
+        public static int AmshRaashi(int TotalAmshNr, KundaliType Typ)
+        {
+            if (Typ == null)
+                return TotalAmshNr;
+            double[] cuts = Cuts(Typ);
+            double ratio;
+            int seg;
+            return dalvinorKundali.Varga((int)Typ.ID, (cuts[TotalAmshNr - 1] + (TotalAmshNr < cuts.Length ? cuts[TotalAmshNr] : 360)) / 2, out ratio, out seg);
+        }
+
+        /// <summary>
+        /// The whole lagna raashis rising on the local day of Day, from the one rising at midnight.
+        /// </summary>
+        public static BTRDateDegRangeCollection GetLagnaRanges(AstroDate Day, ZonePosition Pos)
+        {
+            return GetAmshRangesInTimeRange(new AstroDateRange(Day.Date, Day.Date.AddDays(1)), Pos, KundaliTypes.Find(KTyp.Lagna));
+        }
+
+        /// <summary>
+        /// The whole segments of the varga Typ the lagna passes in Range (local times of Pos).
+        /// </summary>
+        public static BTRDateDegRangeCollection GetAmshRangesInTimeRange(AstroDateRange Range, ZonePosition Pos, KundaliType Typ)
+        {
+            double[] cuts = Cuts(Typ);
+            double from = Pos.GetUTCDate(Range.Begin).JD, lon = Asc(Pos, from);
+            int i = Array.FindLastIndex(cuts, c => c <= lon);
+            return Ranges(Pos, Typ, Reach(Pos, from, cuts[i], -Step(cuts)), Around(cuts, i), Pos.GetUTCDate(Range.End).JD);
+        }
+
+        /// <summary>
+        /// The segments of the varga Typ the lagna passes in the parent segment DegRange, which it enters at Begin (local
+        /// time of Pos); the first and last are cut at the parent's ends.
+        /// </summary>
+        public static BTRDateDegRangeCollection GetAmshRangesInParentAmsh(AstroDate Begin, orbRange DegRange, ZonePosition Pos, KundaliType Typ)
+        {
+            double min = DegRange.Min.FloatDeg, width = DegRange.Range.FloatDeg;
+            List<double> degs = new List<double> { 0, width };
+            foreach (double c in Cuts(Typ))
+                if (dalvinorKundali.Norm(c - min) > 1e-6 && dalvinorKundali.Norm(c - min) < width - 1e-6)
+                    degs.Add(dalvinorKundali.Norm(c - min));
+            degs.Sort();
+            return Ranges(Pos, Typ, Pos.GetUTCDate(Begin).JD, degs.ConvertAll(d => min + d), double.MaxValue);
+        }
+
+        internal static int SegmentNr(double Lon, KundaliType Typ)
+        {
+            return Array.FindLastIndex(Cuts(Typ), c => c <= Lon) + 1;
+        }
+
+        // The longitudes where the segments begin: equal parts, in D30 where the segment of Varga changes.
+        private static double[] Cuts(KundaliType Typ)
+        {
+            List<double> cuts = new List<double>();
+            int n = Typ == null ? 27 : 12 * (int)Typ.ID;
+            for (int i = 0; i < n; i++)
+                if (Typ == null || Typ.ID != KTyp.Trimsamsa)
+                    cuts.Add(i * 360.0 / n);
+                else if (i == 0 || Segment(30, i) != Segment(30, i - 0.5))
+                    cuts.Add(i);
+            return cuts.ToArray();
+        }
+
+        private static int Segment(int Div, double Lon)
+        {
+            double ratio;
+            int seg;
+            dalvinorKundali.Varga(Div, Lon, out ratio, out seg);
+            return seg;
+        }
+
+        // Steps (days) of about an eighth of the time a segment takes to rise.
+        private static double Step(double[] Cuts) { return 15.0 * 12 / (Cuts.Length * 1440); }
+
+        private static IEnumerable<double> Around(double[] Cuts, int First)
+        {
+            for (int i = First; ; i = (i + 1) % Cuts.Length)
+                yield return Cuts[i];
+        }
+
+        // The ranges from Begin (UT) in which the lagna passes from each of Degs to the next, until one ends after To.
+        private static BTRDateDegRangeCollection Ranges(ZonePosition Pos, KundaliType Typ, double Begin, IEnumerable<double> Degs, double To)
+        {
+            BTRDateDegRangeCollection l = new BTRDateDegRangeCollection();
+            double? last = null;
+            double step = Step(Cuts(Typ));
+            foreach (double d in Degs)
+            {
+                if (last.HasValue)
+                {
+                    double end = Reach(Pos, Begin, d, step);
+                    l.Add(new BTRDateDegRange(new AstroDateRange(Pos.GetLocalDate(new AstroDate(Begin)), Pos.GetLocalDate(new AstroDate(end))), new orbRange(last.Value, d), Typ));
+                    if ((Begin = end) >= To)
+                        break;
+                }
+                last = d;
+            }
+            return l;
+        }
+
+        // The UT moment, from Jd on in the direction of Step, at which the lagna reaches Lon: by steps, then halving.
+        private static double Reach(ZonePosition Pos, double Jd, double Lon, double Step)
+        {
+            Func<double, double> past = t => dalvinorKundali.Norm(Asc(Pos, t) - Lon + 180) - 180;
+            double outside = Jd + Step;
+            while (past(outside) * Step < 0)
+                outside = (Jd = outside) + Step;
+            for (int i = 0; i < 30; i++)
+            {
+                double m = (Jd + outside) / 2;
+                if (past(m) * Step < 0)
+                    Jd = m;
+                else
+                    outside = m;
+            }
+            return Jd;
+        }
+
+        private static double Asc(ZonePosition Pos, double JdUT)
+        {
+            double[] ascmc = new double[10];
+            swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, Pos.Latitude.WorldFloatDeg, -Pos.Longitude.WorldFloatDeg, 'O', new double[13], ascmc);
+            return ascmc[0];
+        }
     }
 }
 

@@ -101,11 +101,38 @@ namespace SYMEVIOCore
 
     /// <summary>
     /// Computes the dasha lords of the combination when they are still missing; gives the range
-    /// of the dasha of level Col that holds the time.
+    /// of birth times (within the manager's range) in which the dasha of level Col holds the event.
     /// </summary>
     public TorraVex.Date.AstroDateRange EnsureLordRange(int Col)
     {
-      throw new NotImplementedException();
+      if (lordSequence == null)
+        lordSequence = Manager.LordsAt(Ereignis, Time);
+      string signature = lordSequence.GetSignature(Col - 1), key = Ereignis.UniqueId + ":" + signature;
+      TorraVex.Date.AstroDateRange range;
+      if (!Manager.RangeLookup.TryGetValue(key, out range) || !range.IsIn(Time))
+      {
+        Func<double, bool> same = jd => Manager.LordsAt(Ereignis, new TorraVex.Date.AstroDate(jd)).GetSignature(Col - 1) == signature;
+        range = new TorraVex.Date.AstroDateRange(new TorraVex.Date.AstroDate(Edge(same, Time.JD, Manager.TotalBirthTimeRange.Begin.JD)),
+          new TorraVex.Date.AstroDate(Edge(same, Time.JD, Manager.TotalBirthTimeRange.End.JD)));
+        Manager.RangeLookup[key] = range;
+      }
+      return range;
+    }
+
+    // The last moment from Inside towards Limit at which Same still holds, by halving.
+    private static double Edge(Func<double, bool> Same, double Inside, double Limit)
+    {
+      if (Same(Limit))
+        return Limit;
+      for (int i = 0; i < 30; i++)
+      {
+        double m = (Inside + Limit) / 2;
+        if (Same(m))
+          Inside = m;
+        else
+          Limit = m;
+      }
+      return Inside;
     }
   }
 

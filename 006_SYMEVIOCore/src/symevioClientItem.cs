@@ -58,8 +58,8 @@ namespace SYMEVIOCore
         [System.ComponentModel.Description("Geburtsdaten (Ort und Zeit)")]
         public symevioClientDataItem BirthData
         {
-            // Returns the original birth data, not the annual-chart data, even in Varshphal mode.
-            get { return this._originalBirthData; }
+            // In Varshphal mode the data of the selected return, so every part shows the annual chart.
+            get { return this.CurrentViewMode == ViewMode.Varshphal ? this._varshBirthData : this._originalBirthData; }
         }
 
         [System.ComponentModel.Description("Gochar Daten (Ort und Zeit)")]
@@ -146,11 +146,12 @@ namespace SYMEVIOCore
             set
             {
                 this.VarshphalYearValue = value;
+                CalcVarshphalDates();
             }
         }
 
         [System.ComponentModel.DefaultValue(false)]
-        public bool VarshphalUseLunarMode { get { return this.UseLunarModeFlag; } set { this.UseLunarModeFlag = value; } }
+        public bool VarshphalUseLunarMode { get { return this.UseLunarModeFlag; } set { this.UseLunarModeFlag = value; CalcVarshphalDates(); } }
 
         public int VarshphalDatesCount
         {
@@ -176,10 +177,25 @@ namespace SYMEVIOCore
                 else if (value < 0)
                     value = this.VarshphalDatesCount - 1;
                 this.DatesIndexValue = value;
+                if (this.VarshphalDatesCount > 0)
+                {
+                    this._varshBirthData.PlaceLocalValue = this.DatePositions[value];
+                    this._varshBirthData.KundaliValue = null;
+                }
             }
         }
 
-        public ViewMode Mode { get { return this.CurrentViewMode; } set { this.CurrentViewMode = value; } }
+        public ViewMode Mode
+        {
+            get { return this.CurrentViewMode; }
+            set
+            {
+                // Switching to Varshphal computes the return dates anew, from the birth data as it is now.
+                this.CurrentViewMode = value;
+                if (value == ViewMode.Varshphal)
+                    CalcVarshphalDates();
+            }
+        }
 
         /// <summary>
         /// Sorted by last name, first name, then client id.
@@ -273,7 +289,7 @@ namespace SYMEVIOCore
             ClientPosition g = ClientPosition.FromPosID(Conv.ToInt32(Item.FindChildSetting(GocharPosTyp).Value));
             _gocharData.ChangePos(g ?? _gocharData.Pos, AstroDate.FromDataString((string)Item.FindChildSetting(GocharDateTyp).Value));
             CurrentViewMode = (ViewMode)Conv.ToInt32(Item.FindChildSetting(ModeTyp).Value);
-            VarshphalYearValue = Conv.ToInt32(Item.FindChildSetting(VarshphalYearTyp).Value);
+            VarshphalYear = Conv.ToInt32(Item.FindChildSetting(VarshphalYearTyp).Value);
         }
 
         public virtual SettingsItem SaveSettings()
@@ -310,14 +326,50 @@ namespace SYMEVIOCore
 
         /// <summary>
         /// The raashi of the Munth (Muntha) for the varshphal year; null if there is none. The Munth moves on one raashi
-        /// a year from the birth lagna.
+        /// a year from the birth lagna; VarshphalYear counts the completed years.
         /// </summary>
         public int? CalcMunthaRaashi()
         {
             if (this.CurrentViewMode != ViewMode.Varshphal)
                 return null;
-            int years = this.VarshphalYearValue - this._originalBirthData.PlaceLocal.Date.AstroYear;
-            return ((this._originalBirthData.Kundali.Lagna.Rashi - 1 + years) % 12 + 12) % 12 + 1;
+            return ((this._originalBirthData.Kundali.Lagna.Rashi - 1 + this.VarshphalYearValue) % 12 + 12) % 12 + 1;
+        }
+
+        /// <summary>
+        /// The return dates (local at the birth place) of the year of life after VarshphalYear completed years: solar,
+        /// the moment the sidereal Sun stands at its natal longitude again; lunar, the returns of the Moon to its natal
+        /// longitude from then up to the next solar return (13 or 14). The index is applied again and wraps if too large.
+        /// </summary>
+        internal void CalcVarshphalDates()
+        {
+            DatePosition b = this._originalBirthData.PlaceLocal;
+            double jd = b.GetUTCDate().JD, sun = dalvinorKundali.Calc(jd, 0)[0], moon = dalvinorKundali.Calc(jd, 1)[0];
+            double sr = NextReturn(jd + this.VarshphalYearValue * vedSettings.SiderealYearLength - 10, 0, sun);
+            List<double> l = new List<double>();
+            if (!this.UseLunarModeFlag)
+                l.Add(sr);
+            else
+                for (double m = NextReturn(sr, 1, moon), end = NextReturn(sr + 1, 0, sun); m < end; m = NextReturn(m + 1, 1, moon))
+                    l.Add(m);
+            this.DatePositions = l.Select(u =>
+            {
+                AstroDate utc = new AstroDate(u);
+                DatePosition p = DataCmd.Item.Atlas.GetTimeData(this._originalBirthData.Pos, b.GetLocalDate(utc)).Value;
+                return p.AdjustTime(p.GetLocalDate(utc));
+            }).ToArray();
+            this.VarshphalDatesIndex = this.DatesIndexValue;
+        }
+
+        // The first moment from JdUT on at which the Sun (0) or the Moon (1) stands at Lon: mean motion, then Newton's method.
+        static double NextReturn(double JdUT, int Planet, double Lon)
+        {
+            JdUT += dalvinorKundali.Norm(Lon - dalvinorKundali.Calc(JdUT, Planet)[0]) / (Planet == 0 ? 0.9856 : 13.1764);
+            for (int i = 0; i < 6; i++)
+            {
+                double[] x = dalvinorKundali.Calc(JdUT, Planet);
+                JdUT += (dalvinorKundali.Norm(Lon - x[0] + 180) - 180) / x[3];
+            }
+            return JdUT;
         }
     }
 

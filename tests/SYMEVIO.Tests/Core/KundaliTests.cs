@@ -198,9 +198,9 @@ namespace SYMEVIO.Tests.Core
             birth.PlaceLocalValue = Delhi1947;
             symevioClientItem c = (symevioClientItem)FormatterServices.GetUninitializedObject(typeof(symevioClientItem));
             typeof(symevioClientItem).GetField("_originalBirthData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(c, birth);
-            c.VarshphalYear = 1950;
+            c.VarshphalYearValue = 3;
             Assert.Null(c.CalcMunthaRaashi());
-            c.Mode = symevioClientItem.ViewMode.Varshphal;
+            c.CurrentViewMode = symevioClientItem.ViewMode.Varshphal;
             Assert.Equal(5, c.CalcMunthaRaashi());                                     // Taurus lagna, three years on: Leo
         }
     }
