@@ -20,6 +20,7 @@ namespace SYMEVIO.Parts
             OptimalSize.Width = 420;
             OptimalSize.Height = 205;
             InitializeComponent();
+            ParentChanged += new EventHandler(ClientInfoUC_ParentChanged);
         }
 
         private void ClientInfoUC_ParentChanged(object sender, EventArgs e)
