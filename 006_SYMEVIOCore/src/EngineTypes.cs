@@ -226,22 +226,12 @@ namespace SYMEVIOCore
             double outside = Jd + Step;
             while (past(outside) * Step < 0)
                 outside = (Jd = outside) + Step;
-            for (int i = 0; i < 30; i++)
-            {
-                double m = (Jd + outside) / 2;
-                if (past(m) * Step < 0)
-                    Jd = m;
-                else
-                    outside = m;
-            }
-            return Jd;
+            return dalvinorKundali.Bisect(t => past(t) * Step < 0, Jd, outside);
         }
 
         private static double Asc(ZonePosition Pos, double JdUT)
         {
-            double[] ascmc = new double[10];
-            swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, Pos.Latitude.WorldFloatDeg, -Pos.Longitude.WorldFloatDeg, 'O', new double[13], ascmc);
-            return ascmc[0];
+            return dalvinorKundali.Ascendant(JdUT, Pos.Latitude.WorldFloatDeg, -Pos.Longitude.WorldFloatDeg);
         }
     }
 }

@@ -122,17 +122,7 @@ namespace SYMEVIOCore
     // The last moment from Inside towards Limit at which Same still holds, by halving.
     private static double Edge(Func<double, bool> Same, double Inside, double Limit)
     {
-      if (Same(Limit))
-        return Limit;
-      for (int i = 0; i < 30; i++)
-      {
-        double m = (Inside + Limit) / 2;
-        if (Same(m))
-          Inside = m;
-        else
-          Limit = m;
-      }
-      return Inside;
+      return Same(Limit) ? Limit : dalvinorKundali.Bisect(Same, Inside, Limit);
     }
   }
 

@@ -425,16 +425,24 @@ namespace SYMEVIOCore
             double inside = JdUT;
             while (Segment(inside + Step) == s)
                 inside += Step;
-            double outside = inside + Step;
+            return Bisect(jd => Segment(jd) == s, inside, inside + Step);
+        }
+
+        /// <summary>
+        /// The last point from Inside towards Outside at which Same still holds, by halving: Same(Inside) holds,
+        /// Same(Outside) does not.
+        /// </summary>
+        internal static double Bisect(Func<double, bool> Same, double Inside, double Outside)
+        {
             for (int i = 0; i < 30; i++)
             {
-                double m = (inside + outside) / 2;
-                if (Segment(m) == s)
-                    inside = m;
+                double m = (Inside + Outside) / 2;
+                if (Same(m))
+                    Inside = m;
                 else
-                    outside = m;
+                    Outside = m;
             }
-            return inside;
+            return Inside;
         }
 
         internal static double Norm(double Deg)
@@ -457,6 +465,14 @@ namespace SYMEVIOCore
         }
 
         internal double Ascendant(double JdUT)
+        {
+            return Ascendant(JdUT, GeoLat, GeoLon);
+        }
+
+        /// <summary>
+        /// The sidereal lagna at a UT moment and a place (east-positive longitude).
+        /// </summary>
+        internal static double Ascendant(double JdUT, double GeoLat, double GeoLon)
         {
             double[] ascmc = new double[10];
             swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, GeoLat, GeoLon, 'O', new double[13], ascmc);
