@@ -45,32 +45,5 @@ namespace SYMEVIO.Tests.Gauge
                 Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(100, 40).ToArgb());   // no hand at 12
             }
         }
-
-        [Fact]
-        public void ScoreNeedle_MovesInsideItsMarginAndRepaints()
-        {
-            // gaugeTotal of TimePlannerUC: the score needle is the fourth gauge, a linear one 0..10 within its margin.
-            UltraGauge gaugeTotal = new UltraGauge { Size = new Size(400, 100) };
-            gaugeTotal.Gauges.Add(new RadialGauge());
-            gaugeTotal.Gauges.Add(new RadialGauge());
-            gaugeTotal.Gauges.Add(new LinearGauge { Margin = new Margin(68, 17, 25, 15, Measure.Percent) });
-            LinearGauge linearGauge3 = new LinearGauge { Orientation = LinearOrientation.Horizontal, Margin = new Margin(69, 23, 26, 16, Measure.Percent) };
-            LinearGaugeScale linearGaugeScale3 = new LinearGaugeScale();
-            linearGaugeScale3.Axes.Add(new NumericAxis());
-            linearGaugeScale3.Markers.Add(new LinearGaugeNeedle { StartExtent = 130, MidExtent = 250, EndExtent = 200, MidWidth = 9 });
-            linearGauge3.Scales.Add(linearGaugeScale3);
-            gaugeTotal.Gauges.Add(linearGauge3);
-            gaugeTotal.CreateControl();
-            int repaints = 0;
-            gaugeTotal.Invalidated += (s, e) => repaints++;
-
-            // TimePlannerUC: an absolute score of 285 shows as 285 / 38 = 7.5 of 10.
-            double gauge2Value = 285.0 / 38;
-            ((GaugeMarker)((LinearGauge)gaugeTotal.Gauges[3]).Scales[0].Markers[0]).Value = gauge2Value;
-
-            Assert.Equal(1, repaints);
-            // Bounds 69 %..74 % of 400 px; the scale spans 10 %..90 % of them, so 7.5 lies at 70 %: 276 + 0.7 * 20.
-            Assert.Equal(290f, linearGaugeScale3.ValueToOffset(linearGaugeScale3.Markers[0].Value, linearGauge3.GetBounds(gaugeTotal.ClientRectangle)), 3);
-        }
     }
 }

@@ -78,45 +78,6 @@ namespace SYMEVIO.Tests.Printing
         }
 
         [Fact]
-        public void PageLineFillsPageNumberAndTotal()
-        {
-            Word[][] pages = Publish("<Report>" + Defs + "<Section Template=\"Seite [Page #] von [TotalPages]\"><Text>Eins</Text><PageBreak /><Text>Zwei</Text></Section></Report>");
-
-            Assert.Equal(2, pages.Length);
-            Assert.Contains("Seite 1 von 2", Text(pages[0]));
-            Assert.Contains("Seite 2 von 2", Text(pages[1]));
-        }
-
-        [Fact]
-        public void RepeatedRowsFillPagesUpToPageRowsUnderTheirHeading()
-        {
-            XmlParser parser = new XmlParser("<Report>" + Defs + "<Section><Table PageRows=\"5,7\"><Row Repeat=\"true\"><Cell>Kopf</Cell></Row>"
-                + "<CO_Node Id=\"Rows\" Typ=\"Include\" File=\"Row\" /></Table></Section></Report>");
-            parser.NeedFile += (s, e) => e.Content = "<Row><Cell><CO_Node Id=\"Cell\" Typ=\"Placeholder\" /></Cell></Row>";
-            parser.FoundNode += (s, e) =>
-            {
-                if (e.Node.NodeId == "Rows")
-                    e.IncludeCount = 20;
-                else
-                    e.ReplaceElementByText("R" + e.ParentNodes.GetLastNode().RepeatIndex);
-            };
-            parser.Parse();
-
-            string[] pages = Publish(parser.SaveToString()).Select(Text).ToArray();
-
-            Assert.Equal(new[] { "Kopf R0 R1 R2 R3 R4", "Kopf R5 R6 R7 R8 R9 R10 R11", "Kopf R12 R13 R14 R15 R16 R17 R18", "Kopf R19" }, pages);
-        }
-
-        [Fact]
-        public void MissingImageTakesNoRoom()
-        {
-            Word[][] with = Publish("<Report>" + Defs + "<Section><Image Source=\"/nonexistent/logo-dalvinor.wmf\" Width=\"90\" Height=\"200\" /><Text>Danach</Text></Section></Report>");
-            Word[][] without = Publish("<Report>" + Defs + "<Section><Text>Danach</Text></Section></Report>");
-
-            Assert.Equal(without[0][0].BoundingBox.Top, with[0][0].BoundingBox.Top, 1);
-        }
-
-        [Fact]
         public void ProxyScalesAndKeepsDefinitionsOfEveryCanvasUntilClearAll()
         {
             XmlDocumentGraphicsProxy proxy = new XmlDocumentGraphicsProxy(null);

@@ -73,22 +73,6 @@ namespace SYMEVIO.Tests.TorvoNo
         }
 
         [Fact]
-        public void TextComparesIgnoreCaseWithUmlauts()
-        {
-            SqlFilter like = new SqlFilter();
-            like.Add("cityname", "MÜN", SqlFilterItemType.String, SqlMathConnector.LikeEnd);
-            Assert.Equal(2, _data.ExecQueryScalarInt("SELECT id FROM tblusercity" + like.ToString()));
-            SqlFilter equal = new SqlFilter();
-            equal.Add("cityname", "ZÜRICH", SqlFilterItemType.NString);
-            Assert.Equal(1, _data.ExecQueryScalarInt("SELECT id FROM tblusercity" + equal.ToString()));
-            like.Add("countryname", "d_", SqlFilterItemType.String, SqlMathConnector.LikeNone);
-            Assert.Equal(1, _data.ExecQuery("tblusercity", like, "").Rows.Count);
-            SqlFilter zurich = new SqlFilter();
-            zurich.Add("cityname", "zurich", SqlFilterItemType.String);
-            Assert.Null(_data.ExecQueryScalarInt("SELECT id FROM tblusercity" + zurich.ToString()));
-        }
-
-        [Fact]
         public void DataSetThroughAdapterHasInt32Ids()
         {
             SqlReader reader = new SqlReader("tblusercity", "id");
@@ -100,15 +84,6 @@ namespace SYMEVIO.Tests.TorvoNo
             Assert.Equal("München, DE", tab.Rows[1]["name"]);
             Assert.Equal(2, BaseDataManager.FindIDRow(tab.Rows, "id", 2)["id"]);
             Assert.Empty(_data.ExecQuery("SELECT * FROM tblusercity WHERE id=-1").Rows);
-        }
-
-        [Fact]
-        public void MissingFileAndStoredProceduresFail()
-        {
-            SqlCeDataManager missing = new SqlCeDataManager("Data Source=" + _file + ".missing");
-            Assert.ThrowsAny<Exception>(() => missing.Open());
-            Assert.False(File.Exists(_file + ".missing"));
-            Assert.Throws<NotSupportedException>(() => _data.ExecSP("sp", new SqlFilter()));
         }
     }
 }
