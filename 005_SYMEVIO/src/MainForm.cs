@@ -624,7 +624,7 @@ namespace SYMEVIO
 
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("mailto:contact@vendor.example?subject=" + Lang.EMailFeedbackSubject + "&body=" + Lang.EMailFeedbackBody);
+            symevioTools.OpenTarget("mailto:contact@vendor.example?subject=" + Uri.EscapeDataString(Lang.EMailFeedbackSubject) + "&body=" + Uri.EscapeDataString(Lang.EMailFeedbackBody));
         }
 
         private void infoFürBenutzerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -646,7 +646,7 @@ namespace SYMEVIO
 
         private void dalviNorUltimateEditionKaufenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/kaufen.html");
+            symevioTools.OpenTarget("http://www.vendor.example/kaufen.html");
         }
 
         private void anleitungFürVedischenZeitOptimiererToolStripMenuItem_Click(object sender, EventArgs e)

@@ -243,14 +243,14 @@ namespace SYMEVIO.Code
             string fn;
 
             // Looks for Manual.de.pdf or Manual.en.pdf in the start directory and opens it with
-            // the shell's associated viewer.
+            // the desktop's viewer.
             fn = Path.Combine (Program.StartDirectory, string.Format ("Manual.{0}.pdf", GetCurrentUILanguage()));
             if (!File.Exists (fn))
             {
                 MessageBox.Show (string.Format (Lang.FileNotFoundLong, fn), Lang.FileNotFoundShort, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Process.Start (fn);
+            OpenTarget (fn);
         }
 
         /// <summary>
@@ -266,7 +266,18 @@ namespace SYMEVIO.Code
                 MessageBox.Show (string.Format (Lang.FileNotFoundLong, fn), Lang.FileNotFoundShort, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Process.Start (fn);
+            OpenTarget (fn);
+        }
+
+        /// <summary>
+        /// Opens a file, mailto: or web address with the desktop's program for it: xdg-open on Unix, the shell elsewhere.
+        /// </summary>
+        public static void OpenTarget (string Target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start (new ProcessStartInfo ("xdg-open", "\"" + Target + "\"") { UseShellExecute = false });
+            else
+                Process.Start (Target);
         }
 
         /// <summary>

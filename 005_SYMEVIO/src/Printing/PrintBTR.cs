@@ -62,7 +62,7 @@ namespace SYMEVIO.Printing {
 
       _report.Publish (Filename, FileFormat.PDF);
 
-      Process.Start (Filename);
+      Code.symevioTools.OpenTarget (Filename);
     }
 
     #region  XmlParser

@@ -39,8 +39,8 @@ namespace SYMEVIO.Printing
 			_report = new Report();
 			_report.Load(sr);
 			_report.Publish(Filename, FileFormat.PDF);
-			// Opens the PDF with the program Windows associates with it.
-			Process.Start(Filename);
+			// Opens the PDF with the desktop's viewer.
+			Code.symevioTools.OpenTarget(Filename);
 		}
 
 		void _xmlParser_NeedFile(object sender, XmlParserNeedFileContentEventArgs e)

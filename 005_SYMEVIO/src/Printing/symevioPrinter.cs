@@ -85,10 +85,9 @@ namespace SYMEVIO.Printing
             _report.Load(str);
             _report.Publish(Filename, FileFormat.PDF);
 
-            // Process.Start opens the PDF with the shell's associated viewer. If no viewer is
-            // associated, this call throws after the file has already been written.
+            // The PDF opens in the desktop's viewer, after the file has been written.
             if (OpenFile)
-                Process.Start(Filename);
+                Code.symevioTools.OpenTarget(Filename);
         }
 
         /// <summary>

@@ -28,11 +28,11 @@ namespace SYMEVIO.ToolForms
         }
 
         /// <summary>
-        /// Process.Start with a web address hands it to the shell, which opens the default browser.
+        /// The web address opens in the desktop's default browser.
         /// </summary>
         private void lnkDALVINOR_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.trial-download.example/");
+            Code.symevioTools.OpenTarget("http://www.trial-download.example/");
         }
 
         protected override void Dispose(bool disposing)
