@@ -663,9 +663,10 @@ namespace SYMEVIOCore
 
         public void Save(SqlWriteMode Mode) { DataCmd.SaveRow(RowValue, Mode); }
 
-        public static BTREvent FromValues(int? ID, int ClientID, AstroDate Date, float TimeZone, byte DST, string Description)
+        public static BTREvent FromValues(int? ID, int ClientID, AstroDate Date, float TimeZone, int DST, string Description)
         {
-            BTREvent e = new BTREvent { RowValue = EventTable.NewTypedRow(), TimeValue = new TorraVex.Date.TimeSet(Date, TimeZone, DST) };
+            // TimeSet holds DST unsigned: a negative DST (the dialog allows -2..2) is carried by the zone, so UTC stays right.
+            BTREvent e = new BTREvent { RowValue = EventTable.NewTypedRow(), TimeValue = new TorraVex.Date.TimeSet(Date, TimeZone - Math.Min(DST, 0), (byte)Math.Max(DST, 0)) };
             if (ID.HasValue)
                 e.RowValue.id = ID.Value;
             e.RowValue.clientid = ClientID;
@@ -751,7 +752,7 @@ namespace SYMEVIOCore
             DatesCountValue = TestKundalis;
             EventCollection = new BTREventCollection();
             foreach (DBDefinitions.tblbtrRow r in DataCmd.ReadTable(new DBDefinitions.tblbtrDataTable(), "clientid", ClientID, "jddate"))
-                EventCollection.Add(BTREvent.FromValues(r.id, ClientID, new AstroDate(r.jddate), (float)r.tz, (byte)r.dst, r.description));
+                EventCollection.Add(BTREvent.FromValues(r.id, ClientID, new AstroDate(r.jddate), (float)r.tz, r.dst, r.description));
         }
 
         public void Add(BTREvent Event) { EventCollection.Add(Event); Calc(); OnEventsChanged(); }

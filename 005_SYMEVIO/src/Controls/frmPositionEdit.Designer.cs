@@ -134,7 +134,6 @@ namespace SYMEVIO.Controls
             this.btnOk.AccessibleName = null;
             resources.ApplyResources(this.btnOk, "btnOk");
             this.btnOk.BackgroundImage = null;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOk.Font = null;
             this.btnOk.Name = "btnOk";
             this.inboxControlStyler1.SetStyleSettings(this.btnOk, new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings("", Infragistics.Win.DefaultableBoolean.Default));

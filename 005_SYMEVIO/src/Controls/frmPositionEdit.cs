@@ -203,8 +203,8 @@ namespace SYMEVIO.Controls
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (!CheckOk())
-                this.DialogResult = System.Windows.Forms.DialogResult.None;
+            if (CheckOk())
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void btnNewCity_Click(object sender, EventArgs e)

@@ -605,7 +605,6 @@ namespace SYMEVIO.ToolForms {
             this.btnPrashnaHinzufuegen.UseVisualStyleBackColor = true;
             this.btnPrashnaHinzufuegen.Click += new EventHandler(this.PrashnaAddB_Click);
             manager.ApplyResources(this.AbbrechenB, "AbbrechenB");
-            this.AbbrechenB.DialogResult = DialogResult.Cancel;
             this.AbbrechenB.Name = "AbbrechenB";
             this.inboxControlStyler1.SetStyleSettings(this.AbbrechenB, new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings("", Infragistics.Win.DefaultableBoolean.Default));
             this.AbbrechenB.UseVisualStyleBackColor = true;
@@ -829,10 +828,9 @@ namespace SYMEVIO.ToolForms {
         /// Speichert die Daten ab (wenn Änderungen vorhanden) und schliesst das Fenster
         /// </summary>
         private void AbbrechenB_Click(object sender, EventArgs e) {
-            // AbbrechenB carries DialogResult.Cancel, so the form closes unless this handler
-            // resets it to None. Yes with a successful save closes with OK. No closes with Cancel
-            // and discards the unsaved person fields. Cancel, or a failed save, keeps the dialog
-            // open. With no pending changes the form simply closes with Cancel.
+            // Yes with a successful save closes with OK. No closes with Cancel and discards the
+            // unsaved person fields. Cancel, or a failed save, keeps the dialog open. With no
+            // pending changes the form simply closes with Cancel.
             if (_wrapper.Dirty) {
                 switch (MessageBox.Show(Lang.ClientEditPersonAcceptEdited, Lang.ClientEditPersonAcceptEditedTitle,
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning)) {
@@ -844,11 +842,15 @@ namespace SYMEVIO.ToolForms {
                             this.DialogResult = DialogResult.None;
                         }
                         break;
+                    case DialogResult.No:
+                        this.DialogResult = DialogResult.Cancel;
+                        break;
                     case DialogResult.Cancel:
                         this.DialogResult = DialogResult.None;
                         break;
                 }
-            }
+            } else
+                this.DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>

@@ -14,12 +14,10 @@ namespace SYMEVIO.ToolForms
         {
             if (TitelE.Text.Length == 0)
             {
-                // Resetting to None keeps the dialog open, because OKB's DialogResult.OK would
-                // otherwise close it.
-                this.DialogResult = DialogResult.None;
-
                 MessageBox.Show(Lang.ClientNodeEnterTitle, Lang.ClientNodeEnterTitleTitle);
             }
+            else
+                this.DialogResult = DialogResult.OK;
         }
     }
 }

@@ -194,7 +194,6 @@ namespace SYMEVIO.ToolForms
             // OKB
             // 
             resources.ApplyResources(this.OKB, "OKB");
-            this.OKB.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKB.Name = "OKB";
             this.OKB.UseVisualStyleBackColor = true;
             this.OKB.Click += new System.EventHandler(this.OKB_Click);

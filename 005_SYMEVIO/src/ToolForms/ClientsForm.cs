@@ -115,14 +115,13 @@ namespace SYMEVIO.ToolForms
         }
 
         /// <summary>
-        /// Runs before the dialog closes: OKB carries DialogResult.OK, so resetting it to None here
-        /// keeps the dialog open when no person is selected, for example when a double-click lands
-        /// on empty space.
+        /// Closes with OK only when a person is selected; the dialog stays open, for example, when a
+        /// double-click lands on empty space.
         /// </summary>
         private void OKB_Click(object sender, EventArgs e)
         {
-            if (Liste.SelectedClients.Count == 0)
-                this.DialogResult = DialogResult.None;
+            if (Liste.SelectedClients.Count != 0)
+                this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace SYMEVIO.ToolForms {
 
     private BTREvent ExtractProperties () {
       return BTREvent.FromValues (_eventID, _client.ClientID, boxDate.Value.Value,
-                          timeZoneUC1.TimeDecimal, Convert.ToByte (txtDST.Value),
+                          timeZoneUC1.TimeDecimal, Convert.ToInt32 (txtDST.Value),
                           txtDescription.Text);
     }
 
@@ -127,12 +127,12 @@ namespace SYMEVIO.ToolForms {
     }
 
     /// <summary>
-    /// OKB carries DialogResult.OK, which would close the dialog. Resetting it to None keeps the
-    /// dialog open so the input can be corrected.
+    /// Closes with OK only when the values pass; otherwise the dialog stays open so the input can
+    /// be corrected.
     /// </summary>
     private void OKB_Click (object sender, System.EventArgs e) {
-      if (CheckValues () == false) {
-        this.DialogResult = DialogResult.None;
+      if (CheckValues ()) {
+        this.DialogResult = DialogResult.OK;
       }
     }
 
@@ -168,7 +168,6 @@ namespace SYMEVIO.ToolForms {
       // 
       // OKB
       // 
-      this.OKB.DialogResult = System.Windows.Forms.DialogResult.OK;
       resources.ApplyResources(this.OKB, "OKB");
       this.OKB.Name = "OKB";
       this.OKB.UseVisualStyleBackColor = true;

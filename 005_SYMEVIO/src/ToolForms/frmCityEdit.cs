@@ -142,7 +142,6 @@ namespace SYMEVIO.ToolForms
             // 
             // btnOk
             // 
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.btnOk, "btnOk");
             this.btnOk.Name = "btnOk";
             this.inboxControlStyler1.SetStyleSettings(this.btnOk, new Infragistics.Win.AppStyling.Runtime.InboxControlStyleSettings("", Infragistics.Win.DefaultableBoolean.Default));
@@ -713,11 +712,9 @@ namespace SYMEVIO.ToolForms
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (!CheckOK())
+            if (CheckOK())
             {
-                // Setting None cancels the close that the button's DialogResult.OK would cause, so
-                // the dialog stays open.
-                this.DialogResult = DialogResult.None;
+                this.DialogResult = DialogResult.OK;
             }           
         }
 

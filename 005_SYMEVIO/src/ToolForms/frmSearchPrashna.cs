@@ -231,6 +231,7 @@ namespace SYMEVIO.ToolForms
 		{
 			// Erforderlich für die Unterstützung des Windows Form-Designers
 			InitializeComponent();
+			this.CheckOK();
 		}
 
 
@@ -366,6 +367,7 @@ namespace SYMEVIO.ToolForms
 					Liste.Items.Remove(Liste.SelectedItems[0]);
 					Liste.SelectedItems.Clear();
 					btnDeletePrashna.Enabled = false;
+					this.CheckOK();
 				}
 			}
 		}

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SYMEVIO.Controls;
+using SYMEVIO.Tests.CoreData;
+using SYMEVIO.ToolForms;
+using SYMEVIOCore;
+using TorraVex;
+using TorraVex.Date;
+using Xunit;
+
+namespace SYMEVIO.Tests.App
+{
+    // A dialog whose check fails stays open with its input; it closes only once the check passes.
+    public class DialogCheckTests : IDisposable
+    {
+        readonly Queue<string> _answers = new Queue<string>();
+        readonly List<bool> _openAfterClick = new List<bool>();
+        int _messages;
+
+        public DialogCheckTests()
+        {
+            Application.Idle += AnswerMessageBox;
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= AnswerMessageBox;
+        }
+
+        // Answers each message box with the next queued button text, or its first button.
+        void AnswerMessageBox(object sender, EventArgs e)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+            if (box == null)
+                return;
+            _messages++;
+            string text = _answers.Count > 0 ? _answers.Dequeue() : null;
+            box.Controls.OfType<Button>().First(b => text == null || b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        // Clicks the named button of the dialog and notes whether the dialog stayed open.
+        void Click(Form Dialog, string Button)
+        {
+            bool closed = false;
+            FormClosedEventHandler onClosed = (s, e) => closed = true;
+            Dialog.FormClosed += onClosed;
+            ((Button)Dialog.Controls.Find(Button, true)[0]).PerformClick();
+            Dialog.FormClosed -= onClosed;
+            _openAfterClick.Add(!closed);
+        }
+
+        [Fact]
+        public void NewFolder_StaysOpenWithoutATitle()
+        {
+            using (var frm = new ClientNodeForm())
+            {
+                frm.Shown += (s, e) =>
+                {
+                    Click(frm, "OKB");
+                    frm.TitelE.Text = "Familie";
+                    Click(frm, "OKB");
+                };
+                Assert.Equal(DialogResult.OK, frm.ShowDialog());
+            }
+            Assert.Equal(new[] { true, false }, _openAfterClick);
+            Assert.Equal(1, _messages);
+        }
+
+        [Fact]
+        public void PositionDialog_StaysOpenWithoutAPlace()
+        {
+            using (var frm = new frmPositionEdit())
+            {
+                frm.Shown += (s, e) =>
+                {
+                    Click(frm, "btnOk");
+                    frm.Close();
+                };
+                Assert.False(frm.StartEdit());
+            }
+            Assert.Equal(new[] { true }, _openAfterClick);
+        }
+
+        [Fact]
+        public void PersonEditor_CancelInTheSaveQuestionKeepsTheEdits()
+        {
+            using (new TestData())
+            {
+                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
+                ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                _answers.Enqueue("Cancel");
+                _answers.Enqueue("No");
+                using (var frm = new ClientEditForm())
+                {
+                    frm.Shown += (s, e) =>
+                    {
+                        frm.Controls.Find("VornameE", true)[0].Text = "Berta";
+                        Click(frm, "AbbrechenB");
+                        _openAfterClick.Add(frm.Controls.Find("VornameE", true)[0].Text == "Berta");
+                        Click(frm, "AbbrechenB");
+                    };
+                    Assert.False(frm.Init(id, ClientEditForm.EditPage.Person, out bool reload));
+                }
+                Assert.Equal(new[] { true, true, false }, _openAfterClick);
+                Assert.Equal("Anna", symevioClientItem.FromID(id).FirstName);
+            }
+        }
+
+        [Fact]
+        public void BTREvent_AFailedCheckKeepsTheInput_AndANegativeDSTIsSaved()
+        {
+            using (new TestData())
+            {
+                AstroDate birth = AstroDate.FromAstroDate(1975, 7, 12, 14.5);
+                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                ClientDate.FromValues(id, birth, (byte)1).Save(SqlWriteMode.Insert);
+                ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                AstroDate wedding = AstroDate.FromAstroDate(2001, 5, 3, 10);
+                BTREvent saved;
+                using (var frm = new frmBTREventEdit())
+                {
+                    frm.Shown += (s, e) =>
+                    {
+                        frm.Controls.Find("txtDescription", true)[0].Text = "Heirat";
+                        Click(frm, "OKB");
+                        _openAfterClick.Add(frm.Controls.Find("txtDescription", true)[0].Text == "Heirat");
+                        ((AstroDateBoxEx)frm.Controls.Find("boxDate", true)[0]).Value = wedding;
+                        ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)frm.Controls.Find("txtDST", true)[0]).Value = -1;
+                        Click(frm, "OKB");
+                    };
+                    saved = frm.Init(symevioClientItem.FromID(id), null);
+                }
+                Assert.Equal(new[] { true, true, false }, _openAfterClick);
+                Assert.Equal(-1, saved.Row.dst);
+                Assert.Equal(wedding.JD + (saved.Row.tz + 1) / 24, saved.Time.UTCDate.JD, 6);
+            }
+        }
+
+        [Fact]
+        public void PrashnaSearch_OpensOnlyWithAPrashnaSelected()
+        {
+            using (new TestData())
+            {
+                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                PrashnaItem.FromValues(null, id, 0, AstroDate.FromAstroDate(2020, 1, 1, 12), "Umzug?", "", 1).Save(SqlWriteMode.Insert);
+                _answers.Enqueue("Yes");
+                using (var frm = new frmSearchPrashna())
+                {
+                    var ok = (Button)frm.Controls.Find("OKB", true)[0];
+                    var list = (ListView)frm.Controls.Find("Liste", true)[0];
+                    frm.Shown += (s, e) =>
+                    {
+                        _openAfterClick.Add(ok.Enabled);
+                        frm.Controls.Find("FrageE", true)[0].Text = "Umzug";
+                        list.Items[0].Selected = true;
+                        _openAfterClick.Add(ok.Enabled);
+                        ((Button)frm.Controls.Find("btnDeletePrashna", true)[0]).PerformClick();
+                        _openAfterClick.Add(ok.Enabled);
+                        frm.Close();
+                    };
+                    Assert.Null(frm.Init());
+                }
+                Assert.Equal(new[] { false, true, false }, _openAfterClick);
+            }
+        }
+    }
+}
