@@ -240,12 +240,13 @@ namespace TorraVex
         {
             if (_points.Count < 2)
                 return 1;
-            // Each neighbouring pair of points forms one part. A position that matches none of
-            // them falls into the last part, which closes back to the first point.
+            // Each neighbouring pair of points forms one part, from its first point up to the next
+            // (a point begins its part). A position that matches none of them falls into the last
+            // part, which closes back to the first point.
             for (int i = 0; i < _points.Count - 1; i++)
             {
                 orbRange range = new orbRange(_points[i], _points[i + 1]);
-                if (range.InRange(Position, true))
+                if (range.InRange(Position, true) && Position != range.Max)
                     return i + 1;
             }
             return _points.Count;
