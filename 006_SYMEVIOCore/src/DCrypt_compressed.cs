@@ -401,11 +401,11 @@ namespace SYMEVIOCore
         }
 
         /// <summary>
-        /// The time range around the chart's date in which the lagna stays in the same amsha.
+        /// The time range around the chart's date in which the lagna stays in the same amsha (in D1 its raashi).
         /// </summary>
         public AstroDateRange GetCachedAmshaBeginEnd(KundaliType Typ)
         {
-            if (!Typ.IsAmsh)
+            if (Typ.Category != KundaliTypes.Category.Amsh)
                 return null;
             if (!AmshaRanges.ContainsKey(Typ.ID))
                 AmshaRanges[Typ.ID] = AmshaBeginEnd((int)Typ.ID);

@@ -53,7 +53,8 @@ namespace SYMEVIOCore
         public KTyp ID { get; private set; }
         public string Name { get; private set; }
         public KundaliTypes.Category Category { get; private set; }
-        public bool IsAmsh { get { return Category == KundaliTypes.Category.Amsh; } }
+        // D1 is listed with the vargas (Category Amsh) but is not an amsha.
+        public bool IsAmsh { get { return Category == KundaliTypes.Category.Amsh && ID != KTyp.Lagna; } }
         /// <summary>
         /// The five avasthas (by degree in the raashi) are shown in the raashi chart only.
         /// </summary>

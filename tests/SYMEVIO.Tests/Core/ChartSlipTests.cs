@@ -9,6 +9,15 @@ namespace SYMEVIO.Tests.Core
 {
     public class ChartSlipTests
     {
+        // A client born in Delhi on 15.08.1947 at 07:30 IST: Leo lagna, Sun, Moon, Mercury, Venus and Saturn in Cancer.
+        internal static symevioClientItem NewClient()
+        {
+            int id = DataCmd.Item.insertClient(null, "Slip", "Anna", 0, 2, 0, null, 1, 2);
+            ClientDate.FromValues(id, AstroDate.FromAstroDate(1947, 8, 15, 7.5), (byte)1).Save(SqlWriteMode.Insert);
+            ClientPosition.FromValues(id, "New Delhi", "Delhi", "India", 15, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+            return symevioClientItem.FromID(id);
+        }
+
         // The lagna's raashi begins exactly at the first cusp; the South Indian chart must still put it in the lagna's block.
         [Fact]
         public void SouthIndianChart_DrawsTheLagnaInTheBlockOfItsRaashi()
@@ -17,6 +26,22 @@ namespace SYMEVIO.Tests.Core
             dalvinorKundaliDataView v = new dalvinorKundaliDataView(KundaliTests.Delhi1947, k, KTyp.Lagna);
             SouthIndianUIProvider south = new SouthIndianUIProvider(KundaliRenderMode.HighQuality);
             Assert.Equal(k.Lagna.Rashi, south.GetRashiFromBlockNr(v, 0, south.GetVirtualBhava(v, 0, 1).Value));
+        }
+
+        // Display > Upagrahas and Display > Rekhas on the birth chart, as the chart menu sets them.
+        [Fact]
+        public void BirthChart_KeepsUpagrahasAndRekhas()
+        {
+            using (new TestData())
+            {
+                symevioClientItem c = NewClient();
+                HoroskopBase h = new HoroskopBase(KundaliTypes.Find(KTyp.Lagna));
+                h.CreateView(c, false, true);
+                h.ShowRaashiRekhas = h.ShowUpagrahas = true;
+                h.CreateView(c, false, true);
+                Assert.True(h.ShowRaashiRekhas);
+                Assert.Contains(h.Views, v => v.KundaliTyp.ID == KTyp.Upagraha);
+            }
         }
     }
 }
