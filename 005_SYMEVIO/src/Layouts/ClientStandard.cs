@@ -37,6 +37,8 @@ namespace SYMEVIO.Layouts
             kundaliUC3.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.Swamsha));
             kundaliUC4.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.ChaturtamshaSurya));
             kundaliUC5.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.Transit));
+            // The transit chart shows the grahas at the window's gochar date, which the Gochar part sets.
+            kundaliUC5.Horoskop.HkBase.DefaultDataItem = symevioClientDataItemType.Gochar;
             kundaliUC6.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.BhavaChalit));
             kundaliUC7.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.Ashtottari));
             kundaliUC8.SetDefaultKundaliTyp(KundaliTypes.Find(KTyp.KP));
