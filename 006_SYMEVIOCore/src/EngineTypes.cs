@@ -15,13 +15,17 @@ namespace SYMEVIOCore
         public bool SearchSun { get; private set; }
         public bool SearchMoon { get; private set; }
 
-        public EclipseCollection(AstroDateRange Range, DatePosition LocalPosition, string PlaceName, bool SearchSun, bool SearchMoon)
+        /// <summary>
+        /// With a Place, each local time takes the zone and DST the atlas gives the place at that date.
+        /// </summary>
+        public EclipseCollection(AstroDateRange Range, DatePosition LocalPosition, string PlaceName, bool SearchSun, bool SearchMoon, ClientPosition Place = null)
         {
             this.Range = Range;
             this.PlaceName = PlaceName;
             this.SearchSun = SearchSun;
             this.SearchMoon = SearchMoon;
             Position = LocalPosition;
+            this.Place = Place;
             // The range is local time at the place; the library searches and answers in UT.
             double begin = LocalPosition.GetUTCDate(Range.Begin).JD, end = LocalPosition.GetUTCDate(Range.End).JD;
             double[] t = new double[10], geo = new double[10], a = new double[20];
@@ -59,8 +63,9 @@ namespace SYMEVIOCore
         private const int Flags = (int)swEphem.se_CalcFlag.SEFLG_SWIEPH;
         private readonly System.Text.StringBuilder Err = new System.Text.StringBuilder(256);
         private readonly DatePosition Position;
+        private readonly ClientPosition Place;
 
-        private AstroDate Local(double JdUT) { return Position.GetLocalDate(new AstroDate(JdUT)); }
+        private AstroDate Local(double JdUT) { return (Place == null ? Position : DataCmd.Item.Atlas.GetTimeData(Place, Position.GetLocalDate(new AstroDate(JdUT))).Value).GetLocalDate(new AstroDate(JdUT)); }
 
         private AstroDate? Opt(double JdUT) { return JdUT > 0 ? Local(JdUT) : (AstroDate?)null; }
 

@@ -654,7 +654,7 @@ namespace SYMEVIO.ToolForms
       string s_local = btnPosition.Value.Row.city + ", " + btnPosition.Value.Row.province + ", " + btnPosition.Value.Row.country;
       // Replaces any earlier result. The two check boxes choose whether solar eclipses, lunar
       // eclipses or both are searched.
-      _eclipses = new SYMEVIOCore.EclipseCollection( dr_search, pos_local.Value, s_local, chkSun.Checked, chkMoon.Checked );
+      _eclipses = new SYMEVIOCore.EclipseCollection( dr_search, pos_local.Value, s_local, chkSun.Checked, chkMoon.Checked, btnPosition.Value );
 
       DisplayEclipses();
       // Print stays usable after any search. btnPrint_Click itself ignores an empty result.

@@ -49,5 +49,23 @@ namespace SYMEVIO.Tests.App
                 Program.IsInDesignerMode = true;
             }
         }
+
+        // New York keeps summer time from March to November: the total lunar eclipses of 07.09.2025 (18:11 UT) and
+        // 03.03.2026 (11:33 UT) are seen there at 14:11 EDT and 06:33 EST, whatever the date of the search.
+        [Fact]
+        public void EclipseFinder_GivesEachEclipseTheSummerTimeOfItsDate()
+        {
+            using (new TestData())
+            using (frmEclipseFinder frm = new frmEclipseFinder())
+            {
+                frm.Show();
+                ((AstroDateBoxEx)frm.Controls.Find("dateBegin", true)[0]).Value = AstroDate.FromAstroDate(2025, 9, 1);
+                ((AstroDateBoxEx)frm.Controls.Find("dateEnd", true)[0]).Value = AstroDate.FromAstroDate(2026, 3, 31);
+                ((PositionBoxEx)frm.Controls.Find("btnPosition", true)[0]).Value = ClientPosition.FromValues(0, "New York", "New York", "United States", 21, 0, 1, 0);
+                ((Button)frm.Controls.Find("btnSearch", true)[0]).PerformClick();
+                MoonEclipse[] moon = ((ListView)frm.Controls.Find("listSearch", true)[0]).Items.Cast<ListViewItem>().Select(i => i.Tag).OfType<MoonEclipse>().ToArray();
+                Assert.Equal(new[] { "14:11", "06:33" }, moon.Select(m => m.Times.TimeOfMaximumEclipse.ToTimeString()));
+            }
+        }
     }
 }
