@@ -567,19 +567,17 @@ namespace TorraVex
             int d, m, s;
             string ret;
             GetWorldFormat(out d, out m, out s);
-            ret = d + "°" + m.ToString("00") + "'" + s.ToString("00") + "''";
+            ret = Math.Abs(d) + "°" + m.ToString("00") + "'" + s.ToString("00") + "''";
             if (IsLongitude)
             {
-                // The direction comes only from the sign of d. A value under one degree, such as
-                // -0.5, has d equal to 0, so its sign is lost and it is marked E or S.
-                if (d > 0)
+                if (WorldFloatDeg > 0)
                     return ret + " W";
                 else
                     return ret + " E";
             }
             else
             {
-                if (d > 0)
+                if (WorldFloatDeg > 0)
                     return ret + " N";
                 else
                     return ret + " S";

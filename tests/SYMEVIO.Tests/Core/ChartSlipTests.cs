@@ -43,5 +43,13 @@ namespace SYMEVIO.Tests.Core
                 Assert.Contains(h.Views, v => v.KundaliTyp.ID == KTyp.Upagraha);
             }
         }
+
+        // Atlas longitudes count west positive: London lies 0°07'40'' west, Wien 16°22'26'' east.
+        [Fact]
+        public void AtlasPlaces_ShowTheirCoordinatesUnsigned_WithTheDirectionOfTheValue()
+        {
+            Assert.Equal("0°07'40'' W", Atlas.AtlasPositionToDegree(460).ToWorldPositionString(true));
+            Assert.Equal("16°22'26'' E", Atlas.AtlasPositionToDegree(-58946).ToWorldPositionString(true));
+        }
     }
 }
