@@ -58,7 +58,7 @@ namespace SYMEVIO.Controls
             // The text layout must match the mask, because the parsing depends on fixed offsets.
             // For example, "+48° 07' 30''" has minutes at index 5 and seconds at index 9, and
             // "+011° 34' 05''" has them at 6 and 10.
-            this.Text = (_isLatitude ? degree.ToString("+00") : degree.ToString("+000")) + "° " + minutes.ToString("00") + "' " + seconds.ToString("00") + "''";
+            this.Text = (_value.WorldFloatDeg < 0 ? "-" : "+") + Math.Abs(degree).ToString(_isLatitude ? "00" : "000") + "° " + minutes.ToString("00") + "' " + seconds.ToString("00") + "''";
             if (ValueChanged!=null)
             ValueChanged(this, new EventArgs());
         }
@@ -77,15 +77,15 @@ namespace SYMEVIO.Controls
                 degree = Convert.ToInt32(value.Substring(0, 3));
                 minutes = Convert.ToByte(value.Substring(5, 2));
                 seconds = Convert.ToByte(value.Substring(9, 2));
-                return new Degree(degree, minutes, seconds);
             }
             else
             {
                 degree = Convert.ToInt32(value.Substring(0, 4));
                 minutes = Convert.ToByte(value.Substring(6, 2));
                 seconds = Convert.ToByte(value.Substring(10, 2));
-                return new Degree(degree, minutes, seconds);
             }
+            // The sign comes from the text, as "-000" reads as a degree of 0.
+            return new Degree((value[0] == '-' ? -1 : 1) * new Degree(Math.Abs(degree), minutes, seconds).FloatDeg);
         }
 
         public bool CheckValue()

@@ -67,5 +67,18 @@ namespace SYMEVIO.Tests.App
                 Assert.Equal(new[] { "14:11", "06:33" }, moon.Select(m => m.Times.TimeOfMaximumEclipse.ToTimeString()));
             }
         }
+
+        // Cambridge lies 0°07' east: typed into the city editor's longitude box and left, as OnLostFocus reads and rewrites it.
+        [Fact]
+        public void DegreeBox_KeepsTheSignOfALongitudeUnderOneDegree()
+        {
+            using (DegreeBox box = new DegreeBox { IsLatitude = false })
+            {
+                box.Text = "-000° 07' 00''";
+                box.Value = box.GetValue();
+                Assert.Equal("-000° 07' 00''", box.Text);
+                Assert.Equal(-7 / 60.0, box.GetValue().WorldFloatDeg, 6);
+            }
+        }
     }
 }
