@@ -121,7 +121,7 @@ namespace SYMEVIO.Parts
 		public override void Init(PartUpdateMode Mode)
 		{
 			base.Init(Mode);
-			if (Client != null && Mode == PartUpdateMode.ClientDateChanged)
+			if (Client != null && (Mode == PartUpdateMode.ClientChanged || Mode == PartUpdateMode.ClientDateChanged))
 			{
 				// Handlers are detached from the old managers before new ones replace them, so
 				// stale managers cannot redraw this control for the previous client.

@@ -43,7 +43,7 @@ namespace SYMEVIO.Tests.App
                     frm.Show();
                     symevioClientItem client = symevioClientItem.FromID(id);
                     layout.SetClientInfo(null, PartUpdateMode.ClientChanged, client);
-                    layout.SetClientInfo(null, PartUpdateMode.ClientDateChanged, client.BirthData.PlaceLocal.Date);
+                    layout.SetClientInfo(null, PartUpdateMode.ClientDateChanged, birth);
 
                     var events = Find<TenTec.Windows.iGridLib.iGrid>(layout, "listEvents");
                     Assert.Equal(new[] { "Abitur", "Heirat" }, events.Rows.Cast<iGRow>().Select(r => (string)r.Cells[1].Value));
