@@ -281,6 +281,9 @@ namespace SYMEVIO.Components {
 
 		public void DeInit() {
 			this._views.CheckSave();
+			foreach (symevioPart p in _parts) {
+				p.DeInit();
+			}
 		}
 
 		#endregion

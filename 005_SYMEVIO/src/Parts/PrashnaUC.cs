@@ -38,6 +38,12 @@ namespace SYMEVIO.Parts
             SavePrashna();
         }
 
+        public override void DeInit()
+        {
+            SavePrashna();
+            base.DeInit();
+        }
+
         public override void Init(PartUpdateMode Mode)
         {
             base.Init(Mode);
