@@ -104,7 +104,7 @@ namespace SYMEVIO.Parts
             }
             // A client change recalculates the range for the new birth chart, but not on first
             // load and not in live mode, where the timer recalculates anyway.
-            if (!_firstDraw && Mode == PartUpdateMode.ClientChanged && !chkAktuell.Checked) btnBerechnen.PerformClick();
+            if (!_firstDraw && Mode == PartUpdateMode.ClientChanged && !chkAktuell.Checked) btnBerechnen_Click(btnBerechnen, EventArgs.Empty);
         }
 
         public override void DeInit()
