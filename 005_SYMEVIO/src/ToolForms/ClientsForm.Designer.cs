@@ -278,6 +278,7 @@ namespace SYMEVIO.ToolForms
             // 
             resources.ApplyResources(this.txtPersonSuche, "txtPersonSuche");
             this.txtPersonSuche.Name = "txtPersonSuche";
+            this.txtPersonSuche.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             this.txtPersonSuche.TextChanged += new System.EventHandler(this.txtPersonSuche_TextChanged);
             // 
             // ClientsForm
