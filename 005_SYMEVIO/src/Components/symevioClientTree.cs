@@ -172,9 +172,11 @@ namespace SYMEVIO.Components
             if (this.fSelectedClientNode == null)
                 return;
 
+            int parent = fSelectedClientNode.ParentNode.NodeID;
             DataCmd.Item.deleteClientNode(fSelectedClientNode.NodeID);
 
             this.BuildTree();
+            this.SelectClientNodeID(null, parent);
         }
 
         /// <summary>
