@@ -44,7 +44,9 @@ namespace SYMEVIO.ToolForms {
         /// </summary>
         public static void CloseForm() {
             if (ms_frmSplash != null && ms_frmSplash.IsDisposed==false) {
+                Thread splash = ms_oThread;
                 CanClose=true;
+                splash.Join();
             }
         }
         
