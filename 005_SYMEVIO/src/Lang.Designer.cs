@@ -237,6 +237,7 @@ namespace SYMEVIO
         public static string ImportFileCorrupt => ResourceManager.GetString("ImportFileCorrupt", resourceCulture);
         public static string ImportFileError => ResourceManager.GetString("ImportFileError", resourceCulture);
         public static string ImportImportingPerson => ResourceManager.GetString("ImportImportingPerson", resourceCulture);
+        public static string ImportJetMissing => ResourceManager.GetString("ImportJetMissing", resourceCulture);
         public static string ImportLoadId => ResourceManager.GetString("ImportLoadId", resourceCulture);
         public static string ImportLoadPrashna => ResourceManager.GetString("ImportLoadPrashna", resourceCulture);
         public static string ImportLoadPrashnas => ResourceManager.GetString("ImportLoadPrashnas", resourceCulture);

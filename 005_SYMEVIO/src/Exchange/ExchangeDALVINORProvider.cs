@@ -37,9 +37,8 @@ namespace SYMEVIO.Exchange
         }
 
         /// <summary>
-        /// Returns null on any failure. Only the missing-file and validation errors are shown to
-        /// the user; read errors are swallowed without a message. The prashna and BTR flags are not
-        /// used here.
+        /// Returns null on any failure, after a message to the user. The prashna and BTR flags are
+        /// not used here.
         /// </summary>
         public override DataSet ReadImportData(string DataFile, bool UsePrashnas, bool UseBTR)
         {
@@ -120,9 +119,10 @@ namespace SYMEVIO.Exchange
                 ds.Tables.Add(positions);
                 ds.Tables.Add("tblprashnas").Columns.Add("clientid", typeof(int));
             }
-            catch
+            catch (Exception ex)
             {
                 ds.Dispose();
+                MessageBox.Show(string.Format(Lang.ImportFileError, ex.Message), Lang.ImportError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
 

@@ -101,6 +101,12 @@ namespace SYMEVIO.Exchange
 				MessageBox.Show(Lang.ImportSymevioDbNotFound, Lang.FileNotFoundShort, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return null;
 			}
+			// The Jet driver exists only on Windows; elsewhere OleDb throws and its finalizer ends the program.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				MessageBox.Show(Lang.ImportJetMissing, Lang.ImportError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return null;
+			}
 			OleDataManager dbData = new OleDataManager("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataFile);
 			dbData.Open();
 
