@@ -23,6 +23,7 @@ namespace SYMEVIO.Code
         public frmPartDisplayer()
         {
             InitializeComponent();
+            Opacity = Properties.Settings.Default.ToolFormOpacity / 100d;
         }
 
         public void Init(symevioLayout Layout, PartType Part)

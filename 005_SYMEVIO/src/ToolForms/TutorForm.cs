@@ -220,6 +220,7 @@ namespace SYMEVIO.ToolForms
 		public TutorForm()
 		{
 			InitializeComponent();
+			Opacity = Properties.Settings.Default.ToolFormOpacity / 100d;
 		}
 
 		/// <summary>

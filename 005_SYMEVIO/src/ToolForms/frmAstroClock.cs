@@ -49,6 +49,7 @@ namespace SYMEVIO.ToolForms
         public frmAstroClock()
         {
             InitializeComponent();
+            Opacity = Properties.Settings.Default.ToolFormOpacity / 100d;
         }
 
         public virtual void SetClientInfo(Object Executor, PartUpdateMode UpdateMode, Object Value)
