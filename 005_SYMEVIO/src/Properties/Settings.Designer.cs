@@ -13,6 +13,13 @@ namespace SYMEVIO.Properties {
             }
         }
 
+        // Mono saves a value still at its default as empty, and a string setting then reads back empty;
+        // setting each value to itself makes Mono save the value.
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
