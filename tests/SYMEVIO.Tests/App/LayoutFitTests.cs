@@ -74,5 +74,28 @@ namespace SYMEVIO.Tests.App
                 }
             });
         }
+
+        // Behind the licence gate: the BTR layout is built directly, at the size of its window.
+        [Fact]
+        public void BtrPart_ShowsItsButtonsAndTheTimeRange_InItsShareOfTheWindow()
+        {
+            InMainWindow((main, client) =>
+            {
+                foreach (int width in Widths)
+                using (var frm = new Form { ClientSize = new Size(width, 651) })
+                {
+                    var layout = new Layouts.BTR { Dock = DockStyle.Fill };
+                    frm.Controls.Add(layout);
+                    frm.Show();
+                    layout.SetClientInfo(null, PartUpdateMode.ClientChanged, client);
+                    layout.SetClientInfo(null, PartUpdateMode.ClientDateChanged, client.BirthData.PlaceLocal.Date);
+                    Application.DoEvents();
+                    foreach (string box in new[] { "txtNavigation", "ultraGroupBox3" })
+                        AssertApart(layout.Controls.Find(box, true).Single(), "BTR at " + width);
+                    Label begin = (Label)layout.Controls.Find("labTimeRangeBegin", true).Single();
+                    Assert.True(begin.PreferredWidth <= begin.Width, begin.Text + " cut at " + begin.Width);
+                }
+            });
+        }
     }
 }
