@@ -419,7 +419,7 @@ namespace SYMEVIO.Parts
             Caption = "Geburtszeitoptimierung;Date Optimizer;Geburtszeitoptimierung";
 
             OptimalSize.Width = 540;
-            OptimalSize.Height = 330;
+            OptimalSize.Height = 491;
 
             InitializeComponent();
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.Misc;
 using SYMEVIO.Code;
 using SYMEVIO.Components;
 using SYMEVIO.Tests.CoreData;
@@ -95,6 +96,22 @@ namespace SYMEVIO.Tests.App
                     Label begin = (Label)layout.Controls.Find("labTimeRangeBegin", true).Single();
                     Assert.True(begin.PreferredWidth <= begin.Width, begin.Text + " cut at " + begin.Width);
                 }
+            });
+        }
+
+        // Client panel › Edit date opens the date optimizer in its own window, at the part's default size.
+        [Fact]
+        public void DateOptimizer_ShowsTheGaugeAndTheDashaShift_InItsDetailWindow()
+        {
+            InMainWindow((main, client) =>
+            {
+                Program.WinManager.OpenWindow(WindowType.Client, client);
+                symevioLayout layout = Program.WinManager.CurrentWindow.Layouts[0];
+                Program.WinManager.OpenInfo(layout, layout.ClientPanel, PartType.DateOptimizer);
+                Control part = main.OwnedForms.OfType<frmPartDisplayer>().Single().Controls.Find("DateOptimizerUC", true).Single();
+                AssertApart(part, "date optimizer");
+                foreach (UltraGroupBox box in part.Controls.OfType<UltraGroupBox>())
+                    AssertApart(box, "date optimizer");
             });
         }
     }
