@@ -73,11 +73,7 @@ namespace SYMEVIO.Tests.App
         {
             using (new TestData())
             {
-                var set = Properties.Settings.Default;
-                set.ShowAgainGrahaVisual = set.ShowAgainWelcomeForm = set.ShowStartPage = false;
-                Dat.Data = DataCmd.Item.DataPersonen;
-                Program.Messages = new global::VelteVo.coMessages();
-                Program.Tips = Program.Tips ?? new global::VelteVo.ToolTipProvider(8000, 350);
+                StartTests.SetUpAsProgramMain(false);
                 using (MainForm main = new MainForm())
                 {
                     foreach (string item in new[] { "feedbackToolStripMenuItem", "dalviNorUltimateEditionKaufenToolStripMenuItem" })
@@ -93,15 +89,12 @@ namespace SYMEVIO.Tests.App
         {
             Program.IsInDesignerMode = false;
             int version = ConfigLayout.Default.Version;
-            Program.Tips = Program.Tips ?? new global::VelteVo.ToolTipProvider(8000, 350);
             try
             {
                 using (new TestData())
                 using (var frm = new Form { Width = 1000, Height = 700 })
                 {
-                    Dat.Data = DataCmd.Item.DataPersonen;
-                    Program.KundaliHelpSet = new HelpKundaliSet(2);
-                    Program.KundaliHelpSet.LoadKundaliHelpTexts(DataCmd.Item.DataStrings);
+                    StartTests.SetUpAsProgramMain(false);
                     Program.WinManager = new symevioWindowManager(frm, null);
                     var layouts = new List<symevioLayout>();
                     foreach (string name in new[] { "Weber", "Huber" })

@@ -174,6 +174,8 @@ namespace SYMEVIO.Tests.App
         [Fact]
         public void Splash_IsClosedWhenCloseFormReturns()
         {
+            // The status steps start at 0, as at the program's start (every MainForm of the tests counts on).
+            typeof(SplashForm).GetField("StatusStep", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
             SplashForm.ShowSplashScreen();
             Assert.NotNull(SplashForm.Frm);
             SplashForm.CloseForm();
