@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabs;
 
@@ -148,6 +149,13 @@ namespace Infragistics.Win.UltraWinTabControl
     public class UltraTabPageControl : Panel
     {
         public UltraTab Tab { get; internal set; }
+
+        /// <summary>A control added later goes in front of the shared-controls page.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            Controls.OfType<UltraTabSharedControlsPage>().FirstOrDefault()?.SendToBack();
+        }
     }
 
     /// <summary>Controls shown on every page: the control moves this panel behind the selected page's own controls.</summary>

@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTabs;
+using SYMEVIO.Code;
+using SYMEVIO.Tests.CoreData;
+using SYMEVIOCore;
+using TorraVex;
+using TorraVex.Date;
+using Xunit;
+
+namespace SYMEVIO.Tests.App
+{
+    public class TabAndButtonTests
+    {
+        static T Find<T>(Control Parent, string Name) where T : Control { return (T)Parent.Controls.Find(Name, true).Single(); }
+
+        // The main window started as Program.Main starts it, on fresh databases, with one standard window of a client.
+        static void InStandardWindow(Action<Control> Check)
+        {
+            Program.IsInDesignerMode = false;
+            try
+            {
+                using (new TestData())
+                {
+                    var set = Properties.Settings.Default;
+                    set.ShowAgainGrahaVisual = set.ShowAgainWelcomeForm = set.ShowStartPage = false;
+                    symevioTools.SetCurrentLanguage(2, false);
+                    vedStrings.Sprache = Sprachen.Englisch;
+                    Program.Tips = Program.Tips ?? new global::VelteVo.ToolTipProvider(8000, 350);
+                    Program.KundaliHelpSet = new HelpKundaliSet(2);
+                    Program.KundaliHelpSet.LoadKundaliHelpTexts(DataCmd.Item.DataStrings);
+                    int version = ConfigLayout.Default.Version;                  // loads the views' layouts, as the program's start does
+                    int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                    ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
+                    ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                    using (MainForm main = new MainForm())
+                    {
+                        Program.WinManager.OpenWindow(WindowType.Client, symevioClientItem.FromID(id));
+                        Check(main);
+                    }
+                }
+            }
+            finally { Program.IsInDesignerMode = true; }
+        }
+
+        // View 2 moves the dashas part onto the right tab page, which already holds the shared-controls page.
+        [Fact]
+        public void StandardWindowView2_ShowsTheDashasPartInFrontOfTheSharedPage()
+        {
+            InStandardWindow(main =>
+            {
+                var layout = Find<Layouts.ClientStandard>(main, "ClientStandard");
+                layout.Views.ApplyView(1);
+                var page = Find<UltraTabPageControl>(layout, "tpDashas");
+                Point middle = new Point(page.Width / 2, page.Height / 2);
+                Assert.Same(Find<Parts.DashasUC>(layout, "dashasUC1"), page.GetChildAtPoint(middle, GetChildAtPointSkip.Invisible));
+            });
+        }
+    }
+}
