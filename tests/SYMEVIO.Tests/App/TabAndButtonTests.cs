@@ -62,5 +62,22 @@ namespace SYMEVIO.Tests.App
                 Assert.Same(Find<Parts.DashasUC>(layout, "dashasUC1"), page.GetChildAtPoint(middle, GetChildAtPointSkip.Invisible));
             });
         }
+
+        // More chart windows than the main window's tab row holds: the newest tab's header is still on it.
+        [Fact]
+        public void MainWindow_WithManyWindows_ShowsTheSelectedTabsHeader()
+        {
+            InStandardWindow(main =>
+            {
+                for (int i = 0; i < 10; i++)
+                    Program.WinManager.OpenWindow(WindowType.Client);
+                UltraTabControl tabs = Find<UltraTabControl>(main, "tcMain");
+                UltraTab last = tabs.Tabs[tabs.Tabs.Count - 1];
+                Assert.Same(last, tabs.SelectedTab);
+                UIElement header = tabs.UIElement.ChildElements.Single(h => h.GetContext(typeof(ITabItem), false) == last);
+                Point middle = new Point(header.Rect.X + header.Rect.Width / 2, header.Rect.Y + header.Rect.Height / 2);
+                Assert.Same(last, tabs.UIElement.ElementFromPoint(middle)?.GetContext(typeof(ITabItem), true));
+            });
+        }
     }
 }
