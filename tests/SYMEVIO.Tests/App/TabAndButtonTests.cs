@@ -79,5 +79,34 @@ namespace SYMEVIO.Tests.App
                 Assert.Same(last, tabs.UIElement.ElementFromPoint(middle)?.GetContext(typeof(ITabItem), true));
             });
         }
+
+        // The Time button opens its date dialog on mouse down; once the dialog is cancelled and the mouse is up,
+        // it must not open again.
+        [Fact]
+        public void GocharTimeButton_OpensItsDialogOnce()
+        {
+            InStandardWindow(main =>
+            {
+                int opened = 0;
+                using (var closer = new Timer { Interval = 50 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.OfType<Controls.frmAstroDateEdit>().Where(f => f.Visible).ToArray())
+                        {
+                            opened++;
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    closer.Start();
+                    Button time = Find<Button>(main, "btnZeit");
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(time, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    for (Stopwatch w = Stopwatch.StartNew(); w.ElapsedMilliseconds < 800; )
+                        Application.DoEvents();
+                }
+                Assert.Equal(1, opened);
+            });
+        }
     }
 }

@@ -34,7 +34,10 @@ namespace Infragistics.Win.Misc
         private void RepeatTimer_Tick(object sender, EventArgs e)
         {
             _repeatTimer.Interval = 100;
-            OnMouseDown(_heldDown);
+            if ((MouseButtons & _heldDown.Button) == 0)
+                StopRepeat();
+            else
+                OnMouseDown(_heldDown);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
