@@ -28,13 +28,7 @@ namespace SYMEVIO.Tests.App
             {
                 using (new TestData())
                 {
-                    var set = Properties.Settings.Default;
-                    set.ShowAgainGrahaVisual = set.ShowAgainWelcomeForm = set.ShowStartPage = false;
-                    symevioTools.SetCurrentLanguage(2, false);
-                    vedStrings.Sprache = Sprachen.Englisch;
-                    Program.Tips = Program.Tips ?? new global::VelteVo.ToolTipProvider(8000, 350);
-                    Program.KundaliHelpSet = new HelpKundaliSet(2);
-                    Program.KundaliHelpSet.LoadKundaliHelpTexts(DataCmd.Item.DataStrings);
+                    StartTests.SetUpAsProgramMain(false);
                     int version = ConfigLayout.Default.Version;                  // loads the views' layouts, as the program's start does
                     int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
                     ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
