@@ -403,9 +403,10 @@ namespace SYMEVIOCore
         private int InBhavas(double[] Starts, double Lon, out double Ratio)
         {
             int b = 1;
-            while (Norm(Lon - Starts[b]) >= Norm(Starts[b % 12 + 1] - Starts[b]))
+            // a point a rounding error before a start (the lagna on the first KP cusp) lies at that start
+            while (Norm(Lon - Starts[b] + 1e-9) >= Norm(Starts[b % 12 + 1] - Starts[b]))
                 b++;
-            Ratio = Norm(Lon - Starts[b]) / Norm(Starts[b % 12 + 1] - Starts[b]);
+            Ratio = Norm(Lon - Starts[b] + 1e-9) / Norm(Starts[b % 12 + 1] - Starts[b]);
             return (Lagna.Rashi + b - 2) % 12 + 1;
         }
 
