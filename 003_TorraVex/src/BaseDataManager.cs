@@ -159,6 +159,23 @@ namespace TorraVex
         {
             return ExecQuery(string.Format(Sql, Params));
         }
+        /// <summary>
+        /// Runs Sql with Values as its parameters @p0, @p1, ...
+        /// </summary>
+        public DataTable ExecQueryBound(string Sql, params Object[] Values)
+        {
+            DbCommand Cmd = GetCommand(Sql);
+            for (int i = 0; i < Values.Length; i++)
+            {
+                DbParameter Par = Cmd.CreateParameter();
+                Par.ParameterName = "@p" + i;
+                Par.Value = Values[i];
+                Cmd.Parameters.Add(Par);
+            }
+            DataTable Tab = FetchTable(Cmd);
+            CloseCommand(Cmd);
+            return Tab;
+        }
         public DataRow ExecQueryDataRow(string Sql)
         {
             DbCommand Cmd = GetCommand(Sql);

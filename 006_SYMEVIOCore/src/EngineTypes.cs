@@ -268,7 +268,7 @@ namespace SYMEVIOCore.GDB
     /// <summary>
     /// The table tblgrahadates of graha event dates, in the atlas database.
     /// </summary>
-    public static class TblGrahaDates
+    public static partial class TblGrahaDates
     {
         public static TorvoNo.SqlCeDataManager Data;
     }

@@ -431,11 +431,11 @@ namespace SYMEVIOCore
 
         /// <summary>
         /// The last point from Inside towards Outside at which Same still holds, by halving: Same(Inside) holds,
-        /// Same(Outside) does not.
+        /// Same(Outside) does not; Halvings halve the range.
         /// </summary>
-        internal static double Bisect(Func<double, bool> Same, double Inside, double Outside)
+        internal static double Bisect(Func<double, bool> Same, double Inside, double Outside, int Halvings = 30)
         {
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < Halvings; i++)
             {
                 double m = (Inside + Outside) / 2;
                 if (Same(m))

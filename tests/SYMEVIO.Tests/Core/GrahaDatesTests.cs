@@ -16,6 +16,26 @@ namespace SYMEVIO.Tests.Core
 {
     public class GrahaDatesTests
     {
+        // The Sun's sidereal (Lahiri) ingresses in 2024 from libswe 2.10.03 (swe_solcross_ut, SEFLG_SIDEREAL), UT.
+        static readonly double[] Ingresses = { 2460324.38454, 2460353.92630, 2460383.79605, 2460414.14889, 2460445.01647, 2460476.28983,
+            2460507.74235, 2460539.09333, 2460570.09234, 2460600.59211, 2460630.58474, 2460660.19527 };
+
+        [Fact]
+        public void GrahaDates_OfTheSunInAYear_HaveItsRaashiChangesAtTheIngresses()
+        {
+            using (new TestData())
+            {
+                DataTable t = TblGrahaDates.Read(Planets.Sun, 2460310.5, 2460676.5);
+                DataRow[] raashi = t.Select("eventtyp = " + (int)GrahaEventsDBCreator.EventTyp.Raashi, "jd");
+                DataRow[] changes = raashi.Where((r, i) => i > 0 && (int)r["value"] != (int)raashi[i - 1]["value"]).ToArray();
+                Assert.Equal(9, (int)raashi[0]["value"]);                                         // Sagittarius
+                Assert.Equal(Enumerable.Range(0, 12).Select(i => (i + 9) % 12 + 1), changes.Select(r => (int)r["value"]));
+                for (int i = 0; i < 12; i++)
+                    Assert.Equal(Ingresses[i], (double)changes[i]["jd"], 1.0 / 48);
+                Assert.Equal(t.Rows.Count, TblGrahaDates.Read(Planets.Sun, 2460310.5, 2460676.5).Rows.Count);   // read from the table, not made again
+            }
+        }
+
         // At 19.7.2024 0h UT at 0°N 0°E the lagna (359.94°) lies on the first KP cusp, up to a rounding error.
         [Fact]
         public void Kundali_WithTheLagnaOnTheFirstKPCusp_HasItInTheFirstKPBhava()
