@@ -27,6 +27,7 @@ namespace SYMEVIO.Layouts
 			this.Views.SetHandledControls(gocharDashaBarometerUC1, dashasUC1);
 			this.Views.Add(new symevioLayoutViewItem(null, Lang.Layout_ViewDefault, "Layout_GDB_0", true));
 			this.Views.ApplyView(0);
+			this.dashasUC1.DashaNodeSelected += (s, e) => gocharDashaBarometerUC1.ShowDasha(e.Node);
 		}
 
 		private void InitializeComponent()

@@ -45,5 +45,52 @@ namespace SYMEVIO.Tests.Core
             Assert.Equal(1, kp.Bhava);
             Assert.Equal(k.Lagna.Rashi, kp.LagnaAmsha);
         }
+
+        // The client's dashas on 5.2.1996: Sun maha and antar dasha, Mars pratyantar.
+        [Fact]
+        public void Barometer_DrawsARowForEachRunningDashaLord_WithItsStatesAtTheTransitDate()
+        {
+            Program.IsInDesignerMode = false;
+            int version = ConfigLayout.Default.Version;                  // loads the views' layouts, as the program's start does
+            Program.Tips = new global::VelteVo.ToolTipProvider(8000, 350);
+            try
+            {
+                using (new TestData())
+                using (var frm = new Form { Width = 1200, Height = 800 })
+                {
+                    Program.WinManager = new symevioWindowManager(frm, null);
+                    int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                    ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
+                    ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                    var layout = new Layouts.GocharDashaBarometer { Dock = DockStyle.Fill };
+                    frm.Controls.Add(layout);
+                    frm.Show();
+                    symevioClientItem client = symevioClientItem.FromID(id);
+                    client.GocharData.SetDate(AstroDate.FromAstroDate(1996, 2, 5, 12));
+                    layout.SetClientInfo(null, PartUpdateMode.ClientChanged, client);
+
+                    var part = (GocharDashaBarometerUC)layout.Controls.Find("gocharDashaBarometerUC1", true).Single();
+                    var bm = new Bitmap(part.Width, part.Height);
+                    part.DrawToBitmap(bm, part.ClientRectangle);
+                    dalvinorKundali k = new dalvinorKundali(new DatePosition(client.GocharData.PlaceLocal.GetUTCDate(), 0, 0));
+                    int nak = Array.IndexOf(GrahaEventsDBCreator.Kinds, GrahaEventsDBCreator.EventTyp.Nakshatra);
+                    Planets[] lords = { Planets.Sun, Planets.Sun, Planets.Mars };
+                    for (int l = 0; l < 3; l++)
+                    {
+                        Rectangle lane = part.Lane(l, nak);
+                        int y = lane.Top + 2, now = Enumerable.Range(lane.Left, lane.Width).First(x => bm.GetPixel(x, y).ToArgb() == Color.Red.ToArgb());
+                        Color c = GocharDashaBarometerUC.Palette[(int)k.Grahas[(int)lords[l]].Nakshatra % GocharDashaBarometerUC.Palette.Length];
+                        Assert.Equal(c.ToArgb(), bm.GetPixel(now - 1, y).ToArgb());
+                    }
+                }
+            }
+            finally
+            {
+                Program.WinManager = null;
+                Program.Tips.Dispose();
+                Program.Tips = null;
+                Program.IsInDesignerMode = true;
+            }
+        }
     }
 }
