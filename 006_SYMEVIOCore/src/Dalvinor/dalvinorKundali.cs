@@ -403,9 +403,10 @@ namespace SYMEVIOCore
         private int InBhavas(double[] Starts, double Lon, out double Ratio)
         {
             int b = 1;
-            while (Norm(Lon - Starts[b]) >= Norm(Starts[b % 12 + 1] - Starts[b]))
+            // a point a rounding error before a start (the lagna on the first KP cusp) lies at that start
+            while (Norm(Lon - Starts[b] + 1e-9) >= Norm(Starts[b % 12 + 1] - Starts[b]))
                 b++;
-            Ratio = Norm(Lon - Starts[b]) / Norm(Starts[b % 12 + 1] - Starts[b]);
+            Ratio = Norm(Lon - Starts[b] + 1e-9) / Norm(Starts[b % 12 + 1] - Starts[b]);
             return (Lagna.Rashi + b - 2) % 12 + 1;
         }
 
@@ -430,11 +431,11 @@ namespace SYMEVIOCore
 
         /// <summary>
         /// The last point from Inside towards Outside at which Same still holds, by halving: Same(Inside) holds,
-        /// Same(Outside) does not.
+        /// Same(Outside) does not; Halvings halve the range.
         /// </summary>
-        internal static double Bisect(Func<double, bool> Same, double Inside, double Outside)
+        internal static double Bisect(Func<double, bool> Same, double Inside, double Outside, int Halvings = 30)
         {
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < Halvings; i++)
             {
                 double m = (Inside + Outside) / 2;
                 if (Same(m))
