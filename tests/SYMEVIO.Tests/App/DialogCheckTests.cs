@@ -88,9 +88,7 @@ namespace SYMEVIO.Tests.App
         {
             using (new TestData())
             {
-                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
-                ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
-                ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                int id = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5)).ClientID;
                 _answers.Enqueue("Cancel");
                 _answers.Enqueue("No");
                 using (var frm = new ClientEditForm())
@@ -115,9 +113,7 @@ namespace SYMEVIO.Tests.App
             using (new TestData())
             {
                 AstroDate birth = AstroDate.FromAstroDate(1975, 7, 12, 14.5);
-                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
-                ClientDate.FromValues(id, birth, (byte)1).Save(SqlWriteMode.Insert);
-                ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                int id = TestData.NewClient("Weber", birth).ClientID;
                 AstroDate wedding = AstroDate.FromAstroDate(2001, 5, 3, 10);
                 BTREvent saved;
                 using (var frm = new frmBTREventEdit())

@@ -99,9 +99,7 @@ namespace SYMEVIO.Tests.App
                     var layouts = new List<symevioLayout>();
                     foreach (string name in new[] { "Weber", "Huber" })
                     {
-                        int id = DataCmd.Item.insertClient(null, name, "Anna", 0, 2, 0, null, 1, 2);
-                        ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
-                        ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                        int id = TestData.NewClient(name, AstroDate.FromAstroDate(1975, 7, 12, 14.5)).ClientID;
                         var layout = new Layouts.ClientStandard { Dock = DockStyle.Fill };
                         frm.Controls.Add(layout);
                         layout.SetClientInfo(null, PartUpdateMode.ClientChanged, symevioClientItem.FromID(id));

@@ -23,14 +23,6 @@ namespace SYMEVIO.Tests.App
     {
         static T Find<T>(Control Parent, string Name) where T : Control { return (T)Parent.Controls.Find(Name, true).Single(); }
 
-        static symevioClientItem NewClient(string Name, AstroDate Birth)
-        {
-            int id = DataCmd.Item.insertClient(null, Name, "Anna", 0, 2, 0, null, 1, 2);
-            ClientDate.FromValues(id, Birth, (byte)1).Save(SqlWriteMode.Insert);
-            ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
-            return symevioClientItem.FromID(id);
-        }
-
         // Fresh databases and a shown main window with its tabs and window manager, as the program's start leaves them.
         static void InTheProgram(Action<Form> Act)
         {
@@ -83,7 +75,7 @@ namespace SYMEVIO.Tests.App
         {
             InTheProgram(frm =>
             {
-                symevioClientItem client = NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5));
+                symevioClientItem client = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5));
                 BTREvent.FromValues(null, client.ClientID, AstroDate.FromAstroDate(2001, 5, 3, 10), 1, 1, "Heirat").Save(SqlWriteMode.Insert);
                 var layout = new Layouts.BTR { Dock = DockStyle.Fill };
                 frm.Controls.Add(layout);
@@ -113,8 +105,8 @@ namespace SYMEVIO.Tests.App
         {
             InTheProgram(frm =>
             {
-                symevioClientItem anna = NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5));
-                symevioClientItem paul = NewClient("Kurz", AstroDate.FromAstroDate(1975, 7, 19, 14.5));
+                symevioClientItem anna = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5));
+                symevioClientItem paul = TestData.NewClient("Kurz", AstroDate.FromAstroDate(1975, 7, 19, 14.5));
                 var layout = new Layouts.layoutTimePlanner { Dock = DockStyle.Fill };
                 frm.Controls.Add(layout);
                 layout.SetClientInfo(null, PartUpdateMode.ClientChanged, anna);

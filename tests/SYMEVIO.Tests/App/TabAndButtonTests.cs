@@ -30,9 +30,7 @@ namespace SYMEVIO.Tests.App
                 {
                     StartTests.SetUpAsProgramMain(false);
                     int version = ConfigLayout.Default.Version;                  // loads the views' layouts, as the program's start does
-                    int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
-                    ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
-                    ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                    int id = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5)).ClientID;
                     using (MainForm main = new MainForm())
                     {
                         Program.WinManager.OpenWindow(WindowType.Client, symevioClientItem.FromID(id));

@@ -59,9 +59,7 @@ namespace SYMEVIO.Tests.Core
                 using (var frm = new Form { Width = 1200, Height = 800 })
                 {
                     Program.WinManager = new symevioWindowManager(frm, null);
-                    int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
-                    ClientDate.FromValues(id, AstroDate.FromAstroDate(1975, 7, 12, 14.5), (byte)1).Save(SqlWriteMode.Insert);
-                    ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                    int id = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5)).ClientID;
                     var layout = new Layouts.GocharDashaBarometer { Dock = DockStyle.Fill };
                     frm.Controls.Add(layout);
                     frm.Show();

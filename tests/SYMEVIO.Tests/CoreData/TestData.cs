@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using SYMEVIOCore;
+using TorraVex.Date;
 using Xunit;
 
 namespace SYMEVIO.Tests.CoreData
@@ -19,6 +20,15 @@ namespace SYMEVIO.Tests.CoreData
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(Folder, f));
             Initialization.DataPath = Path.Combine(Folder, "user");
             Assert.True(Initialization.Init(Folder));
+        }
+
+        // A client born in Berlin at Birth, saved as the client wizard saves one.
+        internal static symevioClientItem NewClient(string Name, AstroDate Birth)
+        {
+            int id = DataCmd.Item.insertClient(null, Name, "Anna", 0, 2, 0, null, 1, 2);
+            ClientDate.FromValues(id, Birth, (byte)1).Save(global::TorraVex.SqlWriteMode.Insert);
+            ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(global::TorraVex.SqlWriteMode.Insert, id);
+            return symevioClientItem.FromID(id);
         }
 
         public void Dispose()
