@@ -155,6 +155,9 @@ namespace SYMEVIO.Tests.VelteVo
         [Fact]
         public void ToolTipProvider_ShowsOneTipUntilCancelledOrHidden()
         {
+            // A tip that another test's window left up stays for its AutoPopDelay.
+            foreach (frmTooltip f in Application.OpenForms.OfType<frmTooltip>().ToList())
+                f.Hide();
             using (Form frm = new Form())
             using (ToolTipProvider tips = new ToolTipProvider(8000, 350))
             {
