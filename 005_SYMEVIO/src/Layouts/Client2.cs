@@ -231,6 +231,8 @@ namespace SYMEVIO.Layouts
 			InitializeComponent();
 
 			Initialized += new EventHandler(Client2_Initialized);
+			// A window opened without settings raises no Initialized, so the mode is set here too.
+			Client2_Initialized(this, EventArgs.Empty);
 
 			_typ = LayoutType.Client2;
             // The second chart defaults to the navamsa; this is set before the parts are

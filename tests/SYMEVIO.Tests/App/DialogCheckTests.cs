@@ -68,6 +68,25 @@ namespace SYMEVIO.Tests.App
             Assert.Equal(1, _messages);
         }
 
+        // The date dialog tells of a correction only once a date that does not exist was entered.
+        [Fact]
+        public void DateDialog_ShowsTheCorrectionNoteOnlyForACorrectedDate()
+        {
+            using (var frm = new frmAstroDateEdit { ValueDate = AstroDate.FromAstroDate(2020, 2, 29, 12) })
+            {
+                Control note = frm.Controls.Find("labAutoCorrect", true)[0];
+                frm.Shown += (s, e) =>
+                {
+                    _openAfterClick.Add(note.Visible);
+                    ((ComboBox)frm.Controls.Find("cmbTag", true)[0]).SelectedIndex = 30;
+                    _openAfterClick.Add(note.Visible);
+                    frm.Close();
+                };
+                frm.StartEdit();
+            }
+            Assert.Equal(new[] { false, true }, _openAfterClick);
+        }
+
         [Fact]
         public void PositionDialog_StaysOpenWithoutAPlace()
         {

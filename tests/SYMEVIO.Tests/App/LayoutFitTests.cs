@@ -76,6 +76,25 @@ namespace SYMEVIO.Tests.App
             });
         }
 
+        // View › 2 persons, opened empty or with persons, then a person loaded into each half: the second table shows the white list.
+        [Fact]
+        public void TwoPersonWindow_ShowsTheWhiteListInTheSecondTable()
+        {
+            InMainWindow((main, client) =>
+            {
+                foreach (symevioClientItem[] clients in new[] { new symevioClientItem[0], new[] { client, client } })
+                {
+                    Program.WinManager.OpenWindow(WindowType.MultiClient, clients);
+                    foreach (symevioLayout l in Program.WinManager.CurrentWindow.Layouts)
+                    {
+                        l.SetClientInfo(null, PartUpdateMode.ClientChanged, client);
+                        Control list = l.Controls.Find("whiteListUC2", true).Single();
+                        Assert.Equal(1, ((Infragistics.Win.UltraWinTabControl.UltraTabControl)list.Controls.Find("ultraTabControl1", true).Single()).SelectedTab.Index);
+                    }
+                }
+            });
+        }
+
         // Behind the licence gate: the BTR layout is built directly, at the size of its window.
         [Fact]
         public void BtrPart_ShowsItsButtonsAndTheTimeRange_InItsShareOfTheWindow()
@@ -99,19 +118,63 @@ namespace SYMEVIO.Tests.App
             });
         }
 
-        // Client panel › Edit date opens the date optimizer in its own window, at the part's default size.
-        [Fact]
-        public void DateOptimizer_ShowsTheGaugeAndTheDashaShift_InItsDetailWindow()
+        // Client panel › Edit date and › TimePlanner open their parts in their own windows, at the parts' default sizes.
+        [Theory]
+        [InlineData(PartType.DateOptimizer, "DateOptimizerUC")]
+        [InlineData(PartType.TimePlanner, "TimePlannerUC")]
+        public void DetailWindow_ShowsEachGroupOfItsPart(PartType Part, string Name)
         {
             InMainWindow((main, client) =>
             {
                 Program.WinManager.OpenWindow(WindowType.Client, client);
                 symevioLayout layout = Program.WinManager.CurrentWindow.Layouts[0];
-                Program.WinManager.OpenInfo(layout, layout.ClientPanel, PartType.DateOptimizer);
-                Control part = main.OwnedForms.OfType<frmPartDisplayer>().Single().Controls.Find("DateOptimizerUC", true).Single();
-                AssertApart(part, "date optimizer");
-                foreach (UltraGroupBox box in part.Controls.OfType<UltraGroupBox>())
-                    AssertApart(box, "date optimizer");
+                Program.WinManager.OpenInfo(layout, layout.ClientPanel, Part);
+                Control part = main.OwnedForms.OfType<frmPartDisplayer>().Single().Controls.Find(Name, true).Single();
+                AssertApart(part, Name);
+                foreach (Control box in Descendants(part).OfType<UltraGroupBox>())
+                    AssertApart(box, Name);
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control Parent)
+        {
+            return Parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        // Client panel › Info: the first column holds its longest label, in English and German, within the part's width.
+        [Theory]
+        [InlineData(2)]
+        [InlineData(1)]
+        public void ClientInfo_ShowsEachLabelWhole(int Language)
+        {
+            InMainWindow((main, client) =>
+            {
+                symevioTools.SetCurrentLanguage(Language, true);
+                Program.WinManager.OpenWindow(WindowType.Client, client);
+                symevioLayout layout = Program.WinManager.CurrentWindow.Layouts[0];
+                Program.WinManager.OpenInfo(layout, layout.ClientPanel, PartType.ClientInfo);
+                var list = (ListView)main.OwnedForms.OfType<frmPartDisplayer>().Single().Controls.Find("Liste", true).Single();
+                symevioTools.SetCurrentLanguage(2, false);
+                Assert.NotEmpty(list.Items);
+                foreach (ListViewItem item in list.Items)
+                    Assert.True(TextRenderer.MeasureText(item.Text, list.Font).Width < list.Columns[0].Width, item.Text + " cut at " + list.Columns[0].Width);
+                Assert.True(list.Columns[0].Width + list.Columns[1].Width <= list.ClientSize.Width, "columns wider than " + list.ClientSize.Width);
+            });
+        }
+
+        // The standard window's Gochar part shows its step and time buttons whole, at the main window's first size.
+        [Fact]
+        public void GocharPart_ShowsEachButton_InTheStandardWindow()
+        {
+            InMainWindow((main, client) =>
+            {
+                main.ClientSize = new Size(1000, 700);
+                Program.WinManager.OpenWindow(WindowType.Client, client);
+                Application.DoEvents();
+                Control part = Program.WinManager.CurrentWindow.Layouts[0].Controls.Find("gocharUC1", true).Single();
+                ((Infragistics.Win.UltraWinTabControl.UltraTabPageControl)part.Parent).Tab.Selected = true;
+                Assert.InRange(part.Width, 300, 420);
+                AssertApart(part, "gochar at " + part.Width);
             });
         }
     }
