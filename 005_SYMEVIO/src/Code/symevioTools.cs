@@ -281,6 +281,21 @@ namespace SYMEVIO.Code
         }
 
         /// <summary>
+        /// Leaving a box commits its typed number, limited to Minimum..Maximum, as on Windows: Mono's NumericUpDown
+        /// keeps a typed value out of Value when the text it last wrote was the same.
+        /// </summary>
+        public static void CommitTypedValue (params NumericUpDown[] Boxes)
+        {
+            foreach (NumericUpDown box in Boxes)
+                box.Leave += delegate
+                {
+                    decimal v;
+                    if (decimal.TryParse (box.Text, out v))
+                        box.Value = Math.Max (box.Minimum, Math.Min (box.Maximum, v));
+                };
+        }
+
+        /// <summary>
         /// Since languages are postfixed to resource file names, each resource reference depends on the UI language until restart. This is used
         /// to return the current UI language in the same way as the resource file names, i.e. as string variable.
         /// </summary>

@@ -59,6 +59,7 @@ namespace SYMEVIO.Controls
         public TimeZoneUC()
         {
             InitializeComponent();
+            Code.symevioTools.CommitTypedValue(nudHours, nudMinutes);
             cmbPlusMinus.SelectedIndex = 0;
         }
 

@@ -28,6 +28,7 @@ namespace SYMEVIO.Controls
       : base()
     {
       InitializeComponent();
+      Code.symevioTools.CommitTypedValue(NumKunE);
     }
 
     /// <summary>

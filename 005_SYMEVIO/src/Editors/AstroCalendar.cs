@@ -30,6 +30,7 @@ namespace SYMEVIO.Editors
         {
             _date = AstroDate.Now;
             InitializeComponent();
+            Code.symevioTools.CommitTypedValue(udYear);
             // Years outside this span cannot be entered.
             udYear.Minimum = -2999;
             udYear.Maximum = 2999;

@@ -135,7 +135,7 @@ namespace SYMEVIO.Parts
             // Zeitstrahl
             if (Mode == PartUpdateMode.GocharDateSync) // Navigation im Zeitstrahl
             {
-                OpenDate(this.Client.GocharData.PlaceLocal.Date, false);
+                OpenDate(this.GocharDateInDashaTime, false);
             }
             else if (Mode == PartUpdateMode.ClientLoaded || Mode == PartUpdateMode.ClientDateChanged || Mode == PartUpdateMode.ViewModeChanged || Mode==PartUpdateMode.Repaint)
             {
@@ -146,7 +146,7 @@ namespace SYMEVIO.Parts
                     _dmode = DashasVarshphalMode.None; // muss nachberechnen
                     if (this.Client.HasGocharData && this.Client.GocharData.PlaceLocal.Date.HasValue) 
                     {
-                        this.OpenDate(this.Client.GocharData.PlaceLocal.Date, true);
+                        this.OpenDate(this.GocharDateInDashaTime, true);
                     
                     }
                     else
@@ -164,7 +164,7 @@ namespace SYMEVIO.Parts
 
                     if (this.Client.HasGocharData && this.Client.GocharData.PlaceLocal.Date.HasValue) 
                     {
-                        this.OpenDate(this.Client.GocharData.PlaceLocal.Date, true);
+                        this.OpenDate(this.GocharDateInDashaTime, true);
                         
                     }
                     else
@@ -583,6 +583,14 @@ namespace SYMEVIO.Parts
         }
 
 
+        /// <summary>
+        /// The transit moment in the time of the periods: birth-place local time, which SetDashaDate turns back.
+        /// </summary>
+        private AstroDate GocharDateInDashaTime
+        {
+            get { return this.Client.BirthData.PlaceLocal.GetLocalDate(this.Client.GocharData.PlaceLocal.GetUTCDate()); }
+        }
+
         private void SetDashaDate(bool Sync)
         {
             if (this.DashasT.SelectedNodes.Count != 1)
@@ -635,7 +643,7 @@ namespace SYMEVIO.Parts
 
         private void mnuGochar_Click(object sender, EventArgs e)
         {
-            this.OpenDate(this.Client.GocharData.PlaceLocal.Date, false);
+            this.OpenDate(this.GocharDateInDashaTime, false);
         }
 
 

@@ -39,7 +39,7 @@ namespace SYMEVIO.Parts
 			base.Init(Mode);
 			labCaption.Text = (Client == null) ? Lang.GocharDashaBarometer : Lang.GocharDashaBarometer + ": " + Client.DisplayName;
 			if (Client != null)
-				ShowDate(Client.GocharData.PlaceLocal.Date);
+				ShowDate(Client.BirthData.PlaceLocal.GetLocalDate(Client.GocharData.PlaceLocal.GetUTCDate()));
 		}
 
 		/// <summary>

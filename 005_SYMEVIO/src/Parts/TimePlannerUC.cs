@@ -33,6 +33,7 @@ namespace SYMEVIO.Parts
             OptimalSize.Width = 665;
             OptimalSize.Height = 650;
             this.InitializeComponent();
+            symevioTools.CommitTypedValue(nudInterval);
             groupTimelineDefaultText = this.groupTimeline.Text;
 
             this.whiteListUC1.DataSource = symevioClientDataItemType.Secondary;

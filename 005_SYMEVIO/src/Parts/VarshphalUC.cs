@@ -22,6 +22,7 @@ namespace SYMEVIO.Parts {
             OptimalSize.Width = 210;
             OptimalSize.Height = 210;
             InitializeComponent();
+            Code.symevioTools.CommitTypedValue(YearE);
         }
         /// <summary>
         /// Only client, view-mode and client-date changes reload the controls. Other modes, or a

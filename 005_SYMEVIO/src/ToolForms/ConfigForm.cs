@@ -11,6 +11,7 @@ namespace SYMEVIO.ToolForms
 		public ConfigForm()
 		{
 			InitializeComponent();
+			Code.symevioTools.CommitTypedValue(nudBTRTestKundalis);
 			Set = SYMEVIO.Properties.Settings.Default;
 		}
 

@@ -363,6 +363,7 @@ namespace SYMEVIO.ToolForms
         public frmCityEdit()
         {
             InitializeComponent();                                             
+            Code.symevioTools.CommitTypedValue(nudDST);
         }
 
         #endregion

@@ -321,7 +321,7 @@ namespace SYMEVIO.ToolForms
 		{
 			// Delete starts disabled and is re-enabled only when a selected item is found below.
 			btnDeletePrashna.Enabled = false;
-			if (this.Liste.SelectedItems.Count == 0) 
+			if (!this.CheckOK()) 
 				return;
 
 			SYMEVIOCore.PrashnaItem pi = (SYMEVIOCore.PrashnaItem)this.Liste.SelectedItems[0].Tag;

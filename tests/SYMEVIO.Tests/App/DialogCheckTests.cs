@@ -87,6 +87,28 @@ namespace SYMEVIO.Tests.App
             Assert.Equal(new[] { false, true }, _openAfterClick);
         }
 
+        // A number typed into the city editor's time zone counts once the box is left (Mono kept it out of the value).
+        [Fact]
+        public void CityEditor_TakesATypedTimeZone()
+        {
+            using (var frm = new frmCityEdit())
+            {
+                var zone = (TimeZoneUC)frm.Controls.Find("timeZoneUC1", true)[0];
+                var hours = (NumericUpDown)zone.Controls.Find("nudHours", true)[0];
+                frm.Shown += (s, e) =>
+                {
+                    ((RadioButton)frm.Controls.Find("rbManual", true)[0]).Checked = true;
+                    hours.Select();
+                    hours.Controls.OfType<TextBox>().Single().Text = "4";
+                    frm.Controls.Find("nudDST", true)[0].Select();
+                    _openAfterClick.Add(zone.TimeDecimal == 4);
+                    frm.Close();
+                };
+                frm.ShowDialog();
+            }
+            Assert.Equal(new[] { true }, _openAfterClick);
+        }
+
         [Fact]
         public void PositionDialog_StaysOpenWithoutAPlace()
         {
@@ -154,6 +176,30 @@ namespace SYMEVIO.Tests.App
             }
         }
 
+        // Text outside the DST box's limits is not kept silently: left, the box shows the value that it holds.
+        [Fact]
+        public void BTREvent_ShowsTheHeldDSTOnceAnEntryOutsideItsLimitsIsLeft()
+        {
+            using (new TestData())
+            {
+                int id = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5)).ClientID;
+                using (var frm = new frmBTREventEdit())
+                {
+                    Control dst = frm.Controls.Find("txtDST", true)[0];
+                    frm.Shown += (s, e) =>
+                    {
+                        dst.Select();
+                        dst.Text = "-1";
+                        frm.Controls.Find("txtDescription", true)[0].Select();
+                        _openAfterClick.Add(dst.Text == "0");
+                        frm.Close();
+                    };
+                    frm.Init(symevioClientItem.FromID(id), null);
+                }
+                Assert.Equal(new[] { true }, _openAfterClick);
+            }
+        }
+
         [Fact]
         public void PrashnaSearch_OpensOnlyWithAPrashnaSelected()
         {
@@ -172,13 +218,16 @@ namespace SYMEVIO.Tests.App
                         frm.Controls.Find("FrageE", true)[0].Text = "Umzug";
                         list.Items[0].Selected = true;
                         _openAfterClick.Add(ok.Enabled);
+                        list.Items[0].Selected = false;
+                        _openAfterClick.Add(ok.Enabled);
+                        list.Items[0].Selected = true;
                         ((Button)frm.Controls.Find("btnDeletePrashna", true)[0]).PerformClick();
                         _openAfterClick.Add(ok.Enabled);
                         frm.Close();
                     };
                     Assert.Null(frm.Init());
                 }
-                Assert.Equal(new[] { false, true, false }, _openAfterClick);
+                Assert.Equal(new[] { false, true, false, false }, _openAfterClick);
             }
         }
     }

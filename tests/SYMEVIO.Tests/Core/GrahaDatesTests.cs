@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -46,9 +47,8 @@ namespace SYMEVIO.Tests.Core
             Assert.Equal(k.Lagna.Rashi, kp.LagnaAmsha);
         }
 
-        // The client's dashas on 5.2.1996: Sun maha and antar dasha, Mars pratyantar.
-        [Fact]
-        public void Barometer_DrawsARowForEachRunningDashaLord_WithItsStatesAtTheTransitDate()
+        // Shows the client in the Gochar-Dasha barometer window, as the program opens it, after Transit has set the client's gochar data.
+        static void InBarometer(Action<symevioClientItem> Transit, Action<symevioClientItem, GocharDashaBarometerUC> Test)
         {
             Program.IsInDesignerMode = false;
             int version = ConfigLayout.Default.Version;                  // loads the views' layouts, as the program's start does
@@ -64,22 +64,9 @@ namespace SYMEVIO.Tests.Core
                     frm.Controls.Add(layout);
                     frm.Show();
                     symevioClientItem client = symevioClientItem.FromID(id);
-                    client.GocharData.SetDate(AstroDate.FromAstroDate(1996, 2, 5, 12));
+                    Transit(client);
                     layout.SetClientInfo(null, PartUpdateMode.ClientChanged, client);
-
-                    var part = (GocharDashaBarometerUC)layout.Controls.Find("gocharDashaBarometerUC1", true).Single();
-                    var bm = new Bitmap(part.Width, part.Height);
-                    part.DrawToBitmap(bm, part.ClientRectangle);
-                    dalvinorKundali k = new dalvinorKundali(new DatePosition(client.GocharData.PlaceLocal.GetUTCDate(), 0, 0));
-                    int nak = Array.IndexOf(GrahaEventsDBCreator.Kinds, GrahaEventsDBCreator.EventTyp.Nakshatra);
-                    Planets[] lords = { Planets.Sun, Planets.Sun, Planets.Mars };
-                    for (int l = 0; l < 3; l++)
-                    {
-                        Rectangle lane = part.Lane(l, nak);
-                        int y = lane.Top + 2, now = Enumerable.Range(lane.Left, lane.Width).First(x => bm.GetPixel(x, y).ToArgb() == Color.Red.ToArgb());
-                        Color c = GocharDashaBarometerUC.Palette[(int)k.Grahas[(int)lords[l]].Nakshatra % GocharDashaBarometerUC.Palette.Length];
-                        Assert.Equal(c.ToArgb(), bm.GetPixel(now - 1, y).ToArgb());
-                    }
+                    Test(client, (GocharDashaBarometerUC)layout.Controls.Find("gocharDashaBarometerUC1", true).Single());
                 }
             }
             finally
@@ -89,6 +76,50 @@ namespace SYMEVIO.Tests.Core
                 Program.Tips = null;
                 Program.IsInDesignerMode = true;
             }
+        }
+
+        // The client's dashas on 5.2.1996: Sun maha and antar dasha, Mars pratyantar.
+        [Fact]
+        public void Barometer_DrawsARowForEachRunningDashaLord_WithItsStatesAtTheTransitDate()
+        {
+            InBarometer(client => client.GocharData.SetDate(AstroDate.FromAstroDate(1996, 2, 5, 12)), (client, part) =>
+            {
+                var bm = new Bitmap(part.Width, part.Height);
+                part.DrawToBitmap(bm, part.ClientRectangle);
+                dalvinorKundali k = new dalvinorKundali(new DatePosition(client.GocharData.PlaceLocal.GetUTCDate(), 0, 0));
+                int nak = Array.IndexOf(GrahaEventsDBCreator.Kinds, GrahaEventsDBCreator.EventTyp.Nakshatra);
+                Planets[] lords = { Planets.Sun, Planets.Sun, Planets.Mars };
+                for (int l = 0; l < 3; l++)
+                {
+                    Rectangle lane = part.Lane(l, nak);
+                    int y = lane.Top + 2, now = Enumerable.Range(lane.Left, lane.Width).First(x => bm.GetPixel(x, y).ToArgb() == Color.Red.ToArgb());
+                    Color c = GocharDashaBarometerUC.Palette[(int)k.Grahas[(int)lords[l]].Nakshatra % GocharDashaBarometerUC.Palette.Length];
+                    Assert.Equal(c.ToArgb(), bm.GetPixel(now - 1, y).ToArgb());
+                }
+            });
+        }
+
+        // Berlin birth, New York transit 34 minutes after the Mars pratyantar dasha ended: the Rahu pratyantar runs, since the
+        // dashas count in the birth place's time; so on opening (with the dasha tree beside) and after a new transit date.
+        [Fact]
+        public void Barometer_TakesTheTransitMomentInTheTimeOfTheDashas()
+        {
+            AstroDate ny = new AstroDate();
+            InBarometer(client =>
+            {
+                var running = new List<DashaNode>();
+                new dalvinorDashas(client.BirthData.PlaceLocal).GetMahaDashas().OpenDate(AstroDate.FromAstroDate(1996, 2, 5, 12), running);
+                AstroDate utc = client.BirthData.PlaceLocal.GetUTCDate(running[2].Begin.AddDays(running[2].Duration + 34.0 / 1440));
+                ClientPosition pos = ClientPosition.FromValues(client.ClientID, "New York", "New York", "United States", 21, 0, 0, 0);
+                ny = DataCmd.Item.Atlas.GetTimeData(pos, utc).Value.GetLocalDate(utc);
+                client.GocharData.ChangePos(pos, ny);
+            }, (client, part) =>
+            {
+                var lords = (List<DashaNode>)typeof(GocharDashaBarometerUC).GetField("_lords", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(part);
+                Assert.Equal(new[] { Planets.Sun, Planets.Sun, Planets.Rahu }, lords.Select(n => n.Graha).ToArray());
+                part.FindForm().Controls.OfType<SYMEVIO.Components.symevioLayout>().Single().SetClientInfo(null, PartUpdateMode.GocharDateChanged, ny);
+                Assert.Equal(Planets.Rahu, lords[2].Graha);
+            });
         }
     }
 }

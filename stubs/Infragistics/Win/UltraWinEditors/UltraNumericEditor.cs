@@ -2,7 +2,7 @@
 // ValidationErrorEventArgs (stubs/Infragistics): a TextBox holding an int or double Value, DBNull when
 // empty and Nullable (it then shows NullText). Typed text that is a number within MinValue..MaxValue
 // becomes the Value; leaving the box with any other text raises ValidationError, whose RetainFocus keeps
-// the focus there. Mask, spin and display settings are accepted only.
+// the focus there; else the box shows its Value again. Mask, spin and display settings are accepted only.
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -116,6 +116,8 @@ namespace Infragistics.Win.UltraWinEditors
             ValidationErrorEventArgs args = new ValidationErrorEventArgs();
             ValidationError?.Invoke(this, args);
             e.Cancel = args.RetainFocus;
+            if (!e.Cancel)
+                Value = _value;
         }
     }
 
