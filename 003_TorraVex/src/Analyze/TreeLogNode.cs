@@ -97,6 +97,7 @@ namespace TorraVex.Analyze
 
 			N._sum = Conv.ToDouble(Em.GetAttribute("S"));
 			N.Tag = Em.GetAttribute("Tg");
+			N._comments.Clear();
 			// Relies on SaveNodeData writing the comment CDATA section as the first child. Without
 			// it C is null and the next line throws.
 			XmlCDataSection C = Em.FirstChild as XmlCDataSection;
