@@ -157,7 +157,7 @@ namespace TorraVex
         }
         public DataTable ExecQueryWithParams(string Sql, params Object[] Params)
         {
-            return ExecQuery(string.Format(Sql, Params));
+            return ExecQuery(string.Format(Sql, EscapeParams(Params)));
         }
         /// <summary>
         /// Runs Sql with Values as its parameters @p0, @p1, ...
@@ -217,7 +217,7 @@ namespace TorraVex
         }
         public Hashtable ExecQueryHashtableWithParams(string sql,  params Object[] Params)
         {
-            return ExecQueryHashtable(string.Format(sql, Params));
+            return ExecQueryHashtable(string.Format(sql, EscapeParams(Params)));
         }
         public HashRow ExecQueryHashRow(string sql)
         {
@@ -250,7 +250,7 @@ namespace TorraVex
         }
         public HashRow ExecQueryHashRowWithParams(string sql, params Object[] Params)
         {
-            return ExecQueryHashRow(string.Format(sql, Params));
+            return ExecQueryHashRow(string.Format(sql, EscapeParams(Params)));
         }
         public delegate DataRow GetTypedRowProc();
 
@@ -287,7 +287,19 @@ namespace TorraVex
         }
         public void ExecQueryNoResultWithParams(string Sql, params Object[] Params)
         {
-            ExecQueryNoResult(string.Format(Sql, Params));
+            ExecQueryNoResult(string.Format(Sql, EscapeParams(Params)));
+        }
+        private static object[] EscapeParams(object[] Params)
+        {
+            if (Params == null)
+                return Params;
+            object[] Escaped = new object[Params.Length];
+            for (int i = 0; i < Params.Length; i++)
+            {
+                string s = Params[i] as string;
+                Escaped[i] = s != null ? s.Replace("'", "''") : Params[i];
+            }
+            return Escaped;
         }
         public int ExecQueryReturnInsertID(string Sql)
         {
@@ -442,7 +454,7 @@ namespace TorraVex
         }
         public bool RowsExistWithParams(string Sql, params Object[] Params)
         {
-            return RowsExist(string.Format(Sql, Params));
+            return RowsExist(string.Format(Sql, EscapeParams(Params)));
         }
 
         #region Converter
