@@ -358,7 +358,7 @@ namespace TorraVex.Date
                 return FromHistoricalDate(Year, Datum.Month, Datum.Day, Datum.TimeOfDay.TotalHours);
             } catch
             {
-                return new AstroDate(0L);
+                return new AstroDate();
             }
         }
 
