@@ -66,9 +66,9 @@ namespace TorraVex.Date
         /// </summary>
         public AstroDate Middle
         {
-            // This adds the full difference to Begin, so the result lands on End rather than the
-            // point halfway between them.
-            get { return _begin.Add(_end - _begin); }
+            // This adds half the difference to Begin, so the result lands on the point halfway
+            // between Begin and End.
+            get { return _begin.AddDays((_end.JD - _begin.JD) / 2.0); }
         }
 
         /// <summary>
