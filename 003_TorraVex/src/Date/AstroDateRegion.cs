@@ -304,6 +304,13 @@ namespace TorraVex.Date
             AstroDateRange Range = FindItemByDate(Date, out Index);
             if (Index < 0)
             {
+                foreach (AstroDateRange Item in _items)
+                {
+                    if (Item.End < Date)
+                    {
+                        Passed += Item.Span;
+                    }
+                }
                 return Passed;
             }
             for (int i = 0; i < Index; i++)
@@ -382,6 +389,14 @@ namespace TorraVex.Date
                 if (RangeEnd > End)
                 {
                     RangeEnd = End;
+                }
+                if (RangeBegin < Begin)
+                {
+                    RangeBegin = Begin;
+                }
+                if (RangeEnd < Begin)
+                {
+                    RangeEnd = Begin;
                 }
                 if (RangeBegin != RangeEnd)
                 {
