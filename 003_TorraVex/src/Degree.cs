@@ -556,7 +556,7 @@ namespace TorraVex
         {
             int d, m, s;
             GetWorldFormat(out d, out m, out s);
-            return d + "°" + m.ToString("00") + "'" + s.ToString("00") + "''";
+            return (d == 0 && this.WorldFloatDeg < 0 ? "-" : "") + d + "°" + m.ToString("00") + "'" + s.ToString("00") + "''";
         }
         /// <summary>
         /// Konvertiert einen umweltbezogenen String (+180 & -180 als 0), mit & - Zeichen am ende (N, S, W, E) (W & E werden tatsächlich benutzt, N & S allerdings nicht)
