@@ -98,9 +98,9 @@ namespace TorraVex
 		public static bool AllIn<T>(this T[] a, T[] b) where T : IComparable
 		{
 			if (b.Length == 0) return true;
-			// Counts matching pairs, not distinct elements, so duplicates in a can make this true
-			// while some element of b is absent, e.g. a {1,1} and b {1,2}.
-			return SomeIn(a, b, b.Length);
+			// Every element of b must occur in a at least once.
+			for (int j = 0; j < b.Length; j++) if (!a.IsIn(b[j])) return false;
+			return true;
 		}
 		
 		public static bool SomeIn<T>(this T[] a, T[] b, int matches) where T : IComparable
@@ -176,10 +176,10 @@ namespace TorraVex
 			for (int i = 1; i < a.Length; i++)
 			{
 				//Merken, ob ein Wert vorher vorkam
-				if (P(a[i - 1], a[i])) Counter++;
+				Counter = P(a[i - 1], a[i]) ? Counter + 1 : 0;
 
-				//Zähler resetten, wenn der Max-Wert zu groß wird
-				if (Counter > RecurrencesAllowed) Counter = 0;
+				//Element auslassen, wenn der Max-Wert zu groß wird
+				if (Counter > RecurrencesAllowed) continue;
 				else Ergebnis.Add(a[i]);
 			}
 
@@ -285,18 +285,19 @@ namespace TorraVex
 			T[] Ergebnis = new T[a.Length];
 			int ColCounter = 0;
 			// Reads a as column-major with RowsCount rows and writes it row-major with Columns
-			// columns; this assumes a.Length divides evenly, otherwise some reads go past the end.
+			// columns; positions past the end of a are skipped.
 			int RowsCount = Convert.ToInt32(Math.Ceiling(a.Length / (float)Columns));
 			int RowCount = 0;
+			int n = 0;
 
-			for (int i = 0; i < a.Length; i++)
+			for (int i = 0; i < RowsCount * Columns; i++)
 			{
 				if (ColCounter == Columns)
 				{
 					ColCounter = 0;
 					RowCount++;
 				}
-				Ergebnis[i] = a[RowsCount * ColCounter + RowCount];
+				if (RowsCount * ColCounter + RowCount < a.Length) Ergebnis[n++] = a[RowsCount * ColCounter + RowCount];
 				ColCounter++;
 			}
 			return Ergebnis;
@@ -318,8 +319,9 @@ namespace TorraVex
 
 		public static T[] FindNeighbours<T>(this T[] a, T item)
 		{
-			// If item is not found index is -1, and the lookup uses that value without checking.
+			// If item is not found index is -1, and there are no neighbours.
 			int index = Array.IndexOf(a, item);
+			if (index < 0) return null;
 
 			return (a.FindNeighbours(index));
 		}
