@@ -187,12 +187,10 @@ namespace TorraVex {
                 if(P(a[i-1],a[i])) {
                     HitNumber++;
                 }
-                if (HitNumber > RecurrencesAllowed) {
-                    
-                    HitNumber = 0;
-
-                }
                 else {
+                    HitNumber = 0;
+                }
+                if (HitNumber <= RecurrencesAllowed) {
                     result.Add(a[i]);
                 }
 
@@ -625,6 +623,7 @@ namespace TorraVex {
         /// </summary>
         public static List<T> FindNeighbours<T>(this List<T> a, T item) {
             int ind = a.IndexOf(item);
+            if (ind < 0) { return new List<T>(); }
             return FindNeighbours(a, ind);
         }
         /// <summary>
@@ -737,9 +736,11 @@ namespace TorraVex {
          /// Returns whether all items exist in a corresponding array
          /// </summary>
          public static bool AllIn<T>(this List<T> a, T[] b) where T : IComparable {
-             // b.Length is the target count; with an empty array the target is 0, and the result
-             // is false because no comparison takes place.
-             return SomeIn(a, b, b.Length);
+             // An empty array gives false.
+             foreach (T item in b) {
+                 if (!IsIn(a, item)) { return false; }
+             }
+             return b.Length > 0;
          }
          /// <summary>
          /// Returns wether the items in the provided array exist in the list , that the count is matched to the matches parameter.
@@ -771,10 +772,10 @@ namespace TorraVex {
             // 7/3 gives 3.
             int rows = Convert.ToInt32(Math.Ceiling((float)a.Count / (float)Columns));
             int addr = 0;
-            for (int i = 0; i < a.Count; i++) {
+            for (int i = 0; i < rows * Columns; i++) {
                 // After Columns items, the column counter wraps and the row offset moves down one.
                 if (c == Columns) { c = 0; addr++; }
-                r.Add(a[rows * c + addr]);
+                if (rows * c + addr < a.Count) { r.Add(a[rows * c + addr]); }
                 c++;
             }
             return r;
