@@ -22,8 +22,7 @@ namespace TorraVex
 	public class HashRow : Dictionary<string, object>
 	{
 		/// <summary>
-		/// Split uses the characters of this string, so every single '*' is a separator. "1**2"
-		/// gives "1", "", "2".
+		/// Separates the entries of a list and the two parts of a Size. "1**2" gives "1", "2".
 		/// </summary>
 		private const string DelimStr = "**";
 
@@ -95,8 +94,8 @@ namespace TorraVex
 			switch (typ)
 			{
 				case HashKeyType.Bool:
-					// Only "1" is true; anything else, including "true", is false.
-					Boolean B = value == "1";
+					// "1" or "true" (any case) is true; anything else is false.
+					Boolean B = value == "1" || String.Equals(value, Boolean.TrueString, StringComparison.OrdinalIgnoreCase);
 					base.Add(key, B);
 					break;
 				case HashKeyType.Color:
@@ -109,22 +108,21 @@ namespace TorraVex
 					base.Add(key, D);
 					break;
 				case HashKeyType.Decimal:
-					base.Add(key, Conv.ToNullDecimal(value));
+					Add(key, Conv.ToNullDecimal(value));
 					break;
 				case HashKeyType.Double:
-					base.Add(key, Conv.ToNullDouble(value));
+					Add(key, Conv.ToNullDouble(value));
 					break;
 				case HashKeyType.Float:
-					base.Add(key, Conv.ToNullFloat(value));
+					Add(key, Conv.ToNullFloat(value));
 					break;
 				case HashKeyType.Int:
-					base.Add(key, Conv.ToNullInt32(value));
+					Add(key, Conv.ToNullInt32(value));
 					break;
 				case HashKeyType.Intlist:
 					{
-						// With the '*' split, "1**2" yields an empty middle entry, and
-						// Convert.ToInt32 of an empty string throws.
-						string[] S = value.Split(DelimStr.ToCharArray());
+						// Entries are separated by the whole delimiter string.
+						string[] S = value.Split(new string[] { DelimStr }, StringSplitOptions.None);
 						int[] V = new int[S.Length];
 
 						for (int i = 0; i < S.Length; i++)
@@ -135,7 +133,7 @@ namespace TorraVex
 					break;
 				case HashKeyType.Size:
 					{
-						string[] S = value.Split(DelimStr.ToCharArray());
+						string[] S = value.Split(new string[] { DelimStr }, StringSplitOptions.None);
 
 						// A value that does not split into exactly two parts is silently dropped,
 						// so the key stays absent.
@@ -151,7 +149,7 @@ namespace TorraVex
 					break;
 				case HashKeyType.Stringlist:
 					{
-						string[] V = value.Split(DelimStr.ToCharArray());
+						string[] V = value.Split(new string[] { DelimStr }, StringSplitOptions.None);
 						base.Add(key, V);
 					}
 					break;
@@ -242,8 +240,7 @@ namespace TorraVex
 		}
 
 		/// <summary>
-		/// Writes the text form read back by Add(key, value, typ); for Intlist and Size the '*'
-		/// split makes "**" come back with an empty entry between parts.
+		/// Writes the text form read back by Add(key, value, typ).
 		/// </summary>
 		public string SerializeValue(string key)
 		{
