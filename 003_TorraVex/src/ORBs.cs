@@ -80,7 +80,12 @@ namespace TorraVex
             double x, y;
 
             //Berechnung
-            x = (this._a.Longitude.FloatDeg + this._b.Longitude.FloatDeg + this._c.Longitude.FloatDeg) / 3;
+            double dB = this._b.Longitude.FloatDeg - this._a.Longitude.FloatDeg;
+            double dC = this._c.Longitude.FloatDeg - this._a.Longitude.FloatDeg;
+            if (dB > 180) dB -= 360; else if (dB < -180) dB += 360;
+            if (dC > 180) dC -= 360; else if (dC < -180) dC += 360;
+            x = this._a.Longitude.FloatDeg + (dB + dC) / 3;
+            if (x > 180) x -= 360; else if (x < -180) x += 360;
             y = (this._a.Latitude.FloatDeg + this._b.Latitude.FloatDeg + this._c.Latitude.FloatDeg) / 3;
             
             return new orbPosition(x, y);
