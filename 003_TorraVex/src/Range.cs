@@ -65,7 +65,7 @@ namespace TorraVex
 			int MaxMaxCmp = _max.CompareTo(Item._max);
 			int MaxMinCmp = _max.CompareTo(Item._min);
 
-			return (MinMinCmp <= 0 && MaxMinCmp > 0) || (MinMaxCmp < 0 && MaxMaxCmp >= 0);
+			return (MinMinCmp <= 0 && MaxMinCmp > 0) || (MinMaxCmp < 0 && MaxMaxCmp >= 0) || (MinMinCmp > 0 && MaxMaxCmp < 0);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace TorraVex
 			int MaxMaxCmp = _max.CompareTo(Item._max);
 			int MaxMinCmp = _max.CompareTo(Item._min);
 
-			return (MinMinCmp < 0 && MaxMinCmp > 0) || (MinMaxCmp < 0 && MaxMaxCmp > 0);
+			return (MinMinCmp < 0 && MaxMinCmp > 0) || (MinMaxCmp < 0 && MaxMaxCmp > 0) || (MinMinCmp > 0 && MaxMaxCmp < 0);
 		}
 
 
