@@ -200,6 +200,7 @@ namespace TorraVex
         {
             SqlFilterItem f = new SqlFilterItem(FunctionName, null, SqlFilterItemType.SQLFunction, MathConnector);
             f.Parameter = Parameter;
+            _items.Add(f);
         }
 
         public void GroupBegin()
