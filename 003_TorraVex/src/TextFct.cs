@@ -213,6 +213,10 @@ namespace TorraVex
                 if (ssss.Length == 2)
                 {
                     string key = ssss[0].Trim();
+                    if (key.Length > 1 && key[0] == '"' && key[key.Length - 1] == '"')
+                    {
+                        key = key.Substring(1, key.Length - 2);
+                    }
                     string valu = ssss[1].Trim();
                     // An empty value throws here.
                     if (valu[0] == '"' && valu[valu.Length - 1] == '"')
