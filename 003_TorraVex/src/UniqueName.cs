@@ -56,14 +56,20 @@ namespace TorraVex
                 Name = Name.ToLower();
             }
             // The stored value counts how often the base name was requested. The first repeat of
-            // "item" returns "item2" and the next returns "item3". A returned "item2" is not
-            // itself stored, so a later AddName("item2") can return a name already handed out.
+            // "item" returns "item2" and the next returns "item3". A returned "item2" is
+            // itself stored, and numbered names already in the list are skipped.
             if (names.ContainsKey(Name))
             {
                 int val = (int)names[Name];
-                val++;
+                string candidate;
+                do
+                {
+                    val++;
+                    candidate = Name + val.ToString();
+                } while (names.ContainsKey(candidate));
                 names[Name] = val;
-                return Name + val.ToString();
+                names.Add(candidate, 1);
+                return candidate;
             }
             else
             {
