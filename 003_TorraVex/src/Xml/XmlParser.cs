@@ -355,15 +355,16 @@ namespace TorraVex.Xml
             if (_node.Element == null || _node.Element.ParentNode == null)
                 return;
             XmlNode nodeParent = _node.Element.ParentNode;
-            nodeParent.RemoveChild(_node.Element);
+            XmlDocumentFragment fragment = _node.Element.OwnerDocument.CreateDocumentFragment();
             if (string.IsNullOrEmpty(XmlText))
             {
-                nodeParent.InnerXml = "&#20;";
+                fragment.InnerXml = "&#20;";
             }
             else
             {
-                nodeParent.InnerXml = XmlText;
+                fragment.InnerXml = XmlText;
             }
+            nodeParent.ReplaceChild(fragment, _node.Element);
         }
     }
     public class XmlParserFoundAttributeEventArgs : EventArgs
