@@ -87,7 +87,7 @@ namespace TorraVex
         {
             // Stops first so the running measurement is added to the total before the items go.
             this.Stop();
-            _items.Clear();
+            if (!_disabled) _items.Clear();
         }
 
         public void Start()
@@ -125,6 +125,7 @@ namespace TorraVex
         public string ToList()
         {
             StringBuilder sb = new StringBuilder();
+            if (_disabled) return sb.ToString();
 
             double diff = 0;
             for (int I = 0; I < _items.Count; I++)
