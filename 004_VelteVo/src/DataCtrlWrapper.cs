@@ -196,6 +196,7 @@ namespace VelteVo
             _parent.ExecQueryNoResult(sql);
 
             _dirty = false;
+            _createNew = false;
         }
 
         #endregion
