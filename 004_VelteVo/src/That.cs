@@ -120,8 +120,8 @@ namespace VelteVo
             public static readonly MyAppl.Audio Audio;
 
             /// <summary>
-            /// Clipboard, FileSystem and Registry are never assigned in the static constructor, so
-            /// they stay null.
+            /// Clipboard, FileSystem and Registry are obtained from the VB Computer and ServerComputer
+            /// objects in the static constructor.
             /// </summary>
             public static readonly MyServices.ClipboardProxy Clipboard;
 
@@ -176,6 +176,9 @@ namespace VelteVo
                 // The machine name is read through ServerComputer, which has no UI dependencies.
                 MyAppl.ServerComputer ServerComputerObject = new MyAppl.ServerComputer();
                 Name = ServerComputerObject.Name;
+                FileSystem = ServerComputerObject.FileSystem;
+                Registry = ServerComputerObject.Registry;
+                Clipboard = new MyAppl.Computer().Clipboard;
                 Network = new MyAppl.Network();
                 Ports = new MyAppl.Ports();
                 Screen = System.Windows.Forms.Screen.PrimaryScreen;
