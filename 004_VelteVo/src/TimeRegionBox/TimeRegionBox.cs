@@ -196,7 +196,7 @@ namespace VelteVo.TimeRegionBox
 
                 //////////////////////////////////////////////
                 //Overlay draw
-                if (_overlayRange != null)
+                if (_overlayRange != null && _totalRange != null && _totalRange.Span.Ticks != 0)
                 {
                     // Value 0 and a 20-alpha black fill. DrawDateRange always draws overlays as
                     // Full, so the period spans the whole height.
