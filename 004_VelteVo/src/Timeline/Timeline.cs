@@ -283,11 +283,21 @@ namespace VelteVo.Timeline
                     // 901.
                     _scrollBar.Maximum = _drawProvider.TotalBitmapWidth - ClientRectangle.Width + _scrollBar.LargeChange;
                     _scrollBar.Enabled = true;
+                    int maxOffset = _drawProvider.TotalBitmapWidth - ClientRectangle.Width;
+                    if (_scrollOffset > maxOffset)
+                    {
+                        _scrollOffset = maxOffset;
+                        _scrollBar.Value = maxOffset;
+                    }
 
 
                 }
                 else
+                {
                     _scrollBar.Enabled = false;
+                    _scrollOffset = 0;
+                    _scrollBar.Value = 0;
+                }
 
             }
         }
@@ -453,13 +463,13 @@ namespace VelteVo.Timeline
                     if (posx >= _drawProvider.BitmapRowDescription.Width)
                     {
 
-                        if (marker.Editable & _showNonEditableMarkers)
+                        if (marker.Editable)
                         {
 
                             g.DrawLine(markerpen, posx, _drawProvider.RectChannels.Top,
                             posx, _drawProvider.RectChannels.Bottom);
                         }
-                        else
+                        else if (_showNonEditableMarkers)
                         {
                             g.DrawLine(markerpen, posx, _drawProvider.RectChannels.Top,
                             posx, _drawProvider.RectChannels.Bottom);
