@@ -974,12 +974,14 @@ namespace VelteVo.Timeline
             {
                 resWidth = 10; //Mindestbreite
             }
-            // This creates bitmaps for an empty range without disposing earlier ones, and the code
-            // then continues and creates them again below.
+            // For an empty range earlier bitmaps are disposed first, and the cached size is reset
+            // so the code continues and creates and draws them again below.
             if (_datesInRange.Count == 0)
             {
+                ClearBitmaps();
                 _bitmapRowDescription = new Bitmap(resWidth, _desiredHeight);
                 _bitmapResultsArea = new Bitmap(_desiredWidth - resWidth, _desiredHeight);
+                _lastDrawDimension = new Size(0, 0);
             }
 
             var totalNeededWidth = _datesInRange.Count * this._minimalFrameWidth;
@@ -1004,8 +1006,8 @@ namespace VelteVo.Timeline
             _rectChannels = new Rectangle(0, _rectTimeline.Bottom + 1, resTotalWidth, _desiredHeight - _rectTimeline.Height);
             _channelHeight = System.Convert.ToInt32(Math.Floor((double)(_rectChannels.Height - ((_channelsCount - 1) * _channelBorderWidth)) / _channelsCount));
 
-            // Bitmaps created before are replaced here without being disposed, unless ClearBitmaps
-            // ran first.
+            // Bitmaps created before are disposed here and then replaced.
+            ClearBitmaps();
             _bitmapRowDescription = new Bitmap(resWidth, _desiredHeight);
             _bitmapResultsArea = new Bitmap(resTotalWidth, _desiredHeight);
 
