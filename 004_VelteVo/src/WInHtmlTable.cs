@@ -438,8 +438,10 @@ namespace VelteVo
         BackPanel = null;
       }
 
-      Graphics g = CreateGraphics();
-      DoPaint(g);
+      using (Graphics g = CreateGraphics())
+      {
+        DoPaint(g);
+      }
     }
 
         /// <summary>
