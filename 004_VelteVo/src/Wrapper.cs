@@ -120,7 +120,7 @@ namespace VelteVo
                     {
                         if (CanNull)
                         {
-                            return null;
+                            return "NULL";
                         }
                         else
                         {
@@ -133,7 +133,7 @@ namespace VelteVo
                         case DataCtrlComboBoxValueSource.Index:
                             return Box.SelectedIndex.ToString();
                         case DataCtrlComboBoxValueSource.Text:
-                            return "'"+SqlTools.DBCompatible(Box.SelectedText)+"'";
+                            return "'"+SqlTools.DBCompatible(Box.Text)+"'";
                         case DataCtrlComboBoxValueSource.GetValueFunction:
                             return ((IDataCtrlWrapperComboBoxSource)Box.SelectedItem).GetValue();
 
@@ -228,7 +228,7 @@ namespace VelteVo
 
                             try
                             {
-                                Box.SelectedText = Value.ToString();
+                                Box.SelectedIndex = Box.FindStringExact(Value.ToString());
                                 
                             }
                             catch {}
@@ -251,6 +251,12 @@ namespace VelteVo
 
                         case DataCtrlComboBoxValueSource.IdentifiedStringWithID:
 
+
+                            if (Value == DBNull.Value)
+                            {
+                                Box.SelectedIndex = -1;
+                                break;
+                            }
 
                             int id = Convert.ToInt32(Value);
 
