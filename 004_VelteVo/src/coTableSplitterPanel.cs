@@ -394,7 +394,12 @@ namespace VelteVo
             doc.Save(sw);
             String output = sw.GetStringBuilder().ToString();
             sw.Close();
-            _isDirty = false;
+            List<coTableSplitterPanel> panels = new List<coTableSplitterPanel>();
+            SearchChildSplitter(panels, this);
+            foreach (coTableSplitterPanel panel in panels)
+            {
+                panel._isDirty = false;
+            }
             return output;
         }
 
