@@ -166,6 +166,12 @@ namespace SYMEVIO.Components
                         break;
                 }
             }
+            catch
+            {
+                this.TopLevelControl.Cursor = Cursors.Default;
+                this.EndUpdate();
+                throw;
+            }
             finally
             {
                 // Fill copies each row into its own item, so the table can be disposed right
@@ -275,7 +281,7 @@ namespace SYMEVIO.Components
 
             for (int i = 0; i < SelectedIndices.Count; i++)
             {
-                if (i >= ClientItems.Count)
+                if (SelectedIndices[i] >= ClientItems.Count)
                     break;
 
                 fSelectedClients.Add(ClientItems[SelectedIndices[i]]);
