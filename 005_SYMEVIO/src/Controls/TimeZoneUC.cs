@@ -77,10 +77,11 @@ namespace SYMEVIO.Controls
                 cmbPlusMinus.SelectedIndex = 1;
 
             // The sign now lives in the combo box, so Hours and Minutes must be non-negative;
-            // seconds are dropped, and an offset of 13 hours or more would exceed nudHours.Maximum
-            // and make the Value setter throw.
+            // seconds are dropped, and nudHours.Maximum is raised when the offset's hours exceed it
+            // so the Value setter accepts them.
             NewTime = NewTime.Duration();
 
+            if (NewTime.Hours > nudHours.Maximum) nudHours.Maximum = NewTime.Hours;
             nudHours.Value = NewTime.Hours;
             nudMinutes.Value = NewTime.Minutes;
         }
