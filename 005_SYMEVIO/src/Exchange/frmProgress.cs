@@ -28,6 +28,9 @@ namespace SYMEVIO.Exchange {
         }
 
         public void DoProgressEvent(coProgressChangedEventArgs Args) {
+            if (this.IsDisposed) {
+                return;
+            }
             // Maximums are updated before the values, so each value is checked against the new
             // range.
             if (Args.TotalSteps != pbProgress.Maximum) {
