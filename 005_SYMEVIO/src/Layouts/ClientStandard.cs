@@ -76,7 +76,7 @@ namespace SYMEVIO.Layouts
                     tcMiddle.Tabs[2].Visible = false;
                     
                     tcMiddle.SelectedTab = tcMiddle.Tabs[1];
-                    tcRight.SelectedTab = tcMiddle.Tabs[0];
+                    tcRight.SelectedTab = tcRight.Tabs[0];
                 }
             }
         }
