@@ -643,7 +643,11 @@ namespace SYMEVIO.Parts
 			listBirth.BeginUpdate();
 			listBirth.Rows.Clear();
 
-			if (_btrManager.BirthTimes == null) return;
+			if (_btrManager.BirthTimes == null)
+			{
+				listBirth.EndUpdate();
+				return;
+			}
 			for (int i = 0; i < _btrManager.BirthTimes.Length; i++)
 			{
 				BTRTimeEventCombination combi = _btrManager.TimeEventCombinations[listEvents.SelectedRows[0].Index, i];
