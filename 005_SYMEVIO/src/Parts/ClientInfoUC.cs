@@ -10,8 +10,8 @@ namespace SYMEVIO.Parts
 {
 	/// <summary>
 	/// Panel with three tabs. Tab 0 lists the client's data, tab 1 holds free-text notes and tab 2
-	/// holds the follow-up to a question chart. Pending edits are saved when a text box loses focus
-	/// or the parent form closes.
+	/// holds the follow-up to a question chart. Pending edits are saved when a text box loses focus,
+	/// before Init loads the panel again, or when the parent form closes.
 	/// </summary>
 	public class ClientInfoUC : symevioPart
 	{
@@ -246,6 +246,8 @@ namespace SYMEVIO.Parts
 		public override void Init(PartUpdateMode Mode)
 		{
 			base.Init(Mode);
+			SaveNotizen();
+			SavePrashna();
 			if (Client == null) return;
 
 			if (Client is symevioPrashnaClientItem)
@@ -360,8 +362,11 @@ namespace SYMEVIO.Parts
 
 		private bool NotizenDirty;
 
+		private symevioClientItem NotizenClient;
+
 		private void LoadNotizen()
 		{
+			NotizenClient = Client;
 			// Setting Text raises TextChanged, which marks the notes dirty. The flag is cleared
 			// only after the load, so a freshly loaded note is not written back.
 			NotizenM.Text = DataCmd.Item.readClientNotizen(Client.ClientID);
@@ -370,9 +375,9 @@ namespace SYMEVIO.Parts
 
 		private void SaveNotizen()
 		{
-			// This also returns when no client is loaded, because ClientID would need one.
-			if (!NotizenDirty || Client == null) return;
-			DataCmd.Item.setClientNotizen(Client.ClientID, NotizenM.Text);
+			// This also returns when no notes were loaded, because ClientID would need a client.
+			if (!NotizenDirty || NotizenClient == null) return;
+			DataCmd.Item.setClientNotizen(NotizenClient.ClientID, NotizenM.Text);
 			NotizenDirty = false;
 		}
 
@@ -389,6 +394,7 @@ namespace SYMEVIO.Parts
 		private void LoadPrashna()
 		{
 			PrashnaItem p = ((symevioPrashnaClientItem)Client).Prashna;
+			LoadedPrashna = p;
 			labFrage.Text = p.Row.frage;
 			// A null werdegang column would throw on read, so it is checked first and shown as
 			// empty.
@@ -402,14 +408,16 @@ namespace SYMEVIO.Parts
 
 		private bool WerdegangDirty;
 
+		private PrashnaItem LoadedPrashna;
+
 		/// <summary>
-		/// The cast is reached only when WerdegangDirty is set. That happens only through the
-		/// follow-up box, which Init shows and loads only for prashna clients.
+		/// Saves into the prashna that LoadPrashna last loaded, which Init does only for prashna
+		/// clients.
 		/// </summary>
 		private void SavePrashna()
 		{
-			if (!WerdegangDirty || Client == null) return;
-			PrashnaItem p = ((symevioPrashnaClientItem)Client).Prashna;
+			if (!WerdegangDirty || LoadedPrashna == null) return;
+			PrashnaItem p = LoadedPrashna;
 			p.UpdateText(txtWerdegang.Text);
 			p.Save();
 			WerdegangDirty = false;
