@@ -404,6 +404,7 @@ namespace SYMEVIO.Parts {
                     splitContainer1.Visible = true;
                     MondI.Visible = true;
                     tabControl.Visible = true;
+                    if (HasClient) { ShowMoonPhase(false); DisplayCurrentPage(); }
                     break;
             }
         }
