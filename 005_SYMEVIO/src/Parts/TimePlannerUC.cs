@@ -191,8 +191,10 @@ namespace SYMEVIO.Parts
             }
 
             // Realize Timespan Begin and End
-            int aStart = Conv.ToInt32(this.txtSpanStart.Text, 0);
-            int aEnd = Conv.ToInt32(this.txtSpanEnd.Text, 0);
+            // Text that is no whole number counts as 0; the hours are held to what the timeline
+            // takes (start 0-23, end 0-24).
+            int aStart = Math.Max(0, Math.Min(23, Conv.ToInt32(this.txtSpanStart.Text, 0)));
+            int aEnd = Math.Max(0, Math.Min(24, Conv.ToInt32(this.txtSpanEnd.Text, 0)));
 
             // Range
             AstroDateRange range;
@@ -236,7 +238,7 @@ namespace SYMEVIO.Parts
             if (!CheckForChangedDST(range)) return;
 
             // If too much frames, stop
-            int fc = Timeline.GetFramesCountByTimeRange(range.Begin, range.End, Convert.ToInt32(this.nudInterval.Value), Convert.ToByte(this.txtSpanStart.Text), Convert.ToByte(this.txtSpanEnd.Text));
+            int fc = Timeline.GetFramesCountByTimeRange(range.Begin, range.End, Convert.ToInt32(this.nudInterval.Value), (byte)aStart, (byte)aEnd);
 
             // More than 15000 frames is refused outright; 5001 to 15000 asks the user first, and
             // Cancel stops.
@@ -259,7 +261,7 @@ namespace SYMEVIO.Parts
             PrepareTimeline();
 
             // Range definieren
-            timeline1.SetDateInterval(range.Begin, range.End, Convert.ToInt32(this.nudInterval.Value), Convert.ToByte(this.txtSpanStart.Text), Convert.ToByte(this.txtSpanEnd.Text));
+            timeline1.SetDateInterval(range.Begin, range.End, Convert.ToInt32(this.nudInterval.Value), (byte)aStart, (byte)aEnd);
             // Selecting the first frame with true runs FrameSelected, which needs that frame's
             // Item already filled by RequireDataItem.
             timeline1.SetSelectedFrame(timeline1.DrawProvider.Frames[0], true);
