@@ -902,7 +902,11 @@ namespace SYMEVIO.ToolForms {
         private void DisplayTimeZone() {
             ClientPosition birthpos = ClientPosition.FromClientBirthPosition(_clientId);
 
-            AstroDate DateTime = ClientDate.FromClientBirthdate(_clientId).Datum;
+            ClientDate birthdate = ClientDate.FromClientBirthdate(_clientId);
+            if (birthdate == null) {
+                return;
+            }
+            AstroDate DateTime = birthdate.Datum;
 
             // isusercity == 1 looks the city up among the user's own cities instead of the regular
             // atlas.
