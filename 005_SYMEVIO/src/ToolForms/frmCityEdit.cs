@@ -402,7 +402,8 @@ namespace SYMEVIO.ToolForms
 
         /// <summary>
         /// Disables OK first so every early return leaves it off. It is enabled only when all rules
-        /// pass: a name of at least 3 characters, non-empty country and province text, and either
+        /// pass: a name of at least 3 characters, non-empty country and province text other than
+        /// the prompt entry, and either
         /// exactly one selected atlas city or manual mode.
         /// </summary>
         private bool CheckOK()
@@ -416,13 +417,15 @@ namespace SYMEVIO.ToolForms
             }
 
             //Land
-            if (this.cmbCountry.Text.Length < 1)
+            if (this.cmbCountry.Text.Length < 1 || this.cmbCountry.Text == Lang.FrmCityEditPromptSelectCountry)
             {
                 return false;
             }
 
             //Provinz
-            if (this.cmbProvince.Text.Length < 1)
+            // Without a listed country the province box shows the country prompt.
+            if (this.cmbProvince.Text.Length < 1 || this.cmbProvince.Text == Lang.FrmCityEditPromptSelectProvince
+                || this.cmbProvince.Text == Lang.FrmCityEditPromptSelectCountry)
             {
                 return false;
             }
