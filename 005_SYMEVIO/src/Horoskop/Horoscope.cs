@@ -104,8 +104,8 @@ namespace SYMEVIO.Horoskop
         return;
 
       // Draws straight onto the screen, outside OnPaint; the next paint of that corner erases it.
-      var g = CreateGraphics();
-      g.DrawImageUnscaled(DragDropBmp, 1, 1);
+      using (var g = CreateGraphics())
+        g.DrawImageUnscaled(DragDropBmp, 1, 1);
     }
     protected override void OnMouseLeave(EventArgs e)
     {
