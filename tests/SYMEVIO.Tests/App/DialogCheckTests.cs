@@ -110,6 +110,39 @@ namespace SYMEVIO.Tests.App
         }
 
         [Fact]
+        public void CityEditor_TakesATypedCountryButNotThePrompts()
+        {
+            using (new TestData())
+            using (var frm = new frmCityEdit())
+            {
+                Button ok = (Button)frm.Controls.Find("btnOk", true)[0];
+                frm.Shown += (s, e) =>
+                {
+                    frm.Controls.Find("txtName", true)[0].Text = "Neustadt";
+                    ((RadioButton)frm.Controls.Find("rbManual", true)[0]).Checked = true;
+                    _openAfterClick.Add(ok.Enabled);
+                    frm.Controls.Find("cmbCountry", true)[0].Text = "Atlantis";
+                    frm.Controls.Find("cmbProvince", true)[0].Text = "Nord";
+                    frm.Controls.Find("txtName", true)[0].Text = "Neustadt am See";
+                    _openAfterClick.Add(ok.Enabled);
+                    frm.Close();
+                };
+                frm.Start(null);
+            }
+            Assert.Equal(new[] { false, true }, _openAfterClick);
+        }
+
+        [Fact]
+        public void TimeZone_ShowsAnOffsetOfThirteenHours()
+        {
+            using (var zone = new TimeZoneUC())
+            {
+                zone.TimeDecimal = -13f;
+                Assert.Equal(-13f, zone.TimeDecimal);
+            }
+        }
+
+        [Fact]
         public void PositionDialog_StaysOpenWithoutAPlace()
         {
             using (var frm = new frmPositionEdit())
@@ -145,6 +178,21 @@ namespace SYMEVIO.Tests.App
                 }
                 Assert.Equal(new[] { true, true, false }, _openAfterClick);
                 Assert.Equal("Anna", symevioClientItem.FromID(id).FirstName);
+            }
+        }
+
+        [Fact]
+        public void PersonEditor_OpensAPersonWithoutBirthTime()
+        {
+            using (new TestData())
+            {
+                int id = DataCmd.Item.insertClient(null, "Weber", "Anna", 0, 2, 0, null, 1, 2);
+                ClientPosition.FromValues(id, "Berlin", "Berlin", "Deutschland", 1, 0, 1, 1).Save(SqlWriteMode.Insert, id);
+                using (var frm = new ClientEditForm())
+                {
+                    frm.Shown += (s, e) => Click(frm, "AbbrechenB");
+                    Assert.False(frm.Init(id, ClientEditForm.EditPage.Person, out bool reload));
+                }
             }
         }
 

@@ -124,7 +124,14 @@ namespace SYMEVIO.Tests.App
                 string file = Path.Combine(db.Folder, "person.dalvinor");
                 Assert.True(new APAIO().Export(id, file));
                 DataSet set = new ExchangeDALVINORProvider(null).ReadImportData(file, false, false);
-                Assert.True(new APAIO().Import(set, new IntegerCollection { 0 }, true));
+                APAIO io = new APAIO();
+                using (frmProgress progress = new frmProgress())
+                {
+                    // The user closes the progress window while the import goes on.
+                    io.ProgressChanged += (s, args) => { progress.DoProgressEvent(args); progress.Close(); };
+                    progress.Start(true);
+                    Assert.True(io.Import(set, new IntegerCollection { 0 }, true));
+                }
 
                 int copy = data.DataPersonen.ExecQueryScalarInt("SELECT MAX(id) FROM tblclients").Value;
                 Assert.NotEqual(id, copy);

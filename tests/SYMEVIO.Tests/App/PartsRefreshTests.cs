@@ -118,6 +118,27 @@ namespace SYMEVIO.Tests.App
 
                 layout.SetClientInfo(null, PartUpdateMode.ClientChanged, paul);
                 Assert.Equal(paul.BirthData.Kundali.Moon.Nakshatra, ((ScoringDataDrawProvider)timeline.DrawProvider.Frames[0].Item).Results.Parent.NakshatraValue);
+
+                // An empty hour box counts as 0, an hour past the day as its end.
+                Find<TextBox>(layout, "txtSpanStart").Text = "";
+                Find<TextBox>(layout, "txtSpanEnd").Text = "30";
+                layout.SetClientInfo(null, PartUpdateMode.ClientChanged, anna);
+                Assert.NotEmpty(timeline.DrawProvider.Frames);
+            });
+        }
+
+        [Fact]
+        public void ClientInfoNotes_AreSavedWhenTheTransitDateMovesBeforeTheBoxIsLeft()
+        {
+            InTheProgram(frm =>
+            {
+                symevioClientItem client = TestData.NewClient("Weber", AstroDate.FromAstroDate(1975, 7, 12, 14.5));
+                Program.WinManager.OpenWindow(WindowType.Client, client);
+                symevioLayout layout = Program.WinManager.CurrentWindow.Layouts[0];
+                Program.WinManager.OpenInfo(layout, layout.ClientPanel, PartType.ClientInfo);
+                Find<TextBox>(frm.OwnedForms.OfType<frmPartDisplayer>().Single(), "NotizenM").Text = "Rückruf";
+                layout.SetClientInfo(null, PartUpdateMode.GocharDateChanged, AstroDate.FromAstroDate(2024, 1, 1, 12));
+                Assert.Equal("Rückruf", DataCmd.Item.readClientNotizen(client.ClientID));
             });
         }
 

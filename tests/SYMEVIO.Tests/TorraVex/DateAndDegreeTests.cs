@@ -30,6 +30,14 @@ namespace SYMEVIO.Tests.TorraVex
             Assert.Throws<AstroDateJulianDayOverflowException>(() => AstroDate.FromDataString("1"));
         }
 
+        // The timeline places a text only where it covers no text placed before.
+        [Fact]
+        public void RangeCollection_HasNoGapWhereAWiderRangeCoversOne()
+        {
+            Assert.True(new Range<int>(3, 5).Intersects(new Range<int>(1, 10)));
+            Assert.False(new RangeCollection<int> { new Range<int>(90, 125) }.IsGap(new Range<int>(70, 165)));
+        }
+
         [Fact]
         public void Degree_ParsesTheDegreeMinuteSecondForms()
         {

@@ -81,6 +81,26 @@ namespace SYMEVIO.Tests.VelteVo
         }
 
         [Fact]
+        public void ScrollBar_KeepsTheOffsetWithinTheRangeWhenTheTimelineGrows()
+        {
+            using (Form frm = new Form())
+            {
+                TestTimeline tl = ShowTimeline(frm);
+                HScrollBar bar = new HScrollBar { Dock = DockStyle.Bottom };
+                frm.Controls.Add(bar);
+                tl.ScrollBar = bar;
+                tl.SetDateInterval(Begin, Begin.AddDays(10), 10, null, null);
+                tl.Refresh();
+                Assert.True(bar.Enabled);
+                tl.ScrollOffset = tl.DrawProvider.TotalBitmapWidth - tl.ClientSize.Width;
+                Assert.Same(tl.DrawProvider.Frames[tl.DrawProvider.Frames.Count - 1], tl.FindFrameByOffset(tl.ClientSize.Width - 2));
+                frm.ClientSize = tl.Size = new Size(900, 300);
+                tl.Refresh();
+                Assert.Equal(tl.DrawProvider.TotalBitmapWidth - tl.ClientSize.Width, tl.ScrollOffset);
+            }
+        }
+
+        [Fact]
         public void Markers_AreDrawnAtTheirFrameAndTheUsersOnesOutliveTheComputedOnes()
         {
             TimelineMarkerCollection markers = new TimelineMarkerCollection();
