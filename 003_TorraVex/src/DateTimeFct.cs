@@ -337,15 +337,15 @@ namespace TorraVex
 			// Starts at -1, so only fully passed months count: from the 1st of a month to the 15th
 			// of the next gives 1. DateFrom > DateTo gives -1. After a month-end clamp, such as
 			// 31 to 28, later steps stay on the 28th.
-			int Räpp = -1;
-			DateTime Schleifi = DateFrom;
-			while (Schleifi <= DateTo)
+			int Months = -1;
+			DateTime StepDate = DateFrom;
+			while (StepDate <= DateTo)
 			{
-				Schleifi = Schleifi.AddMonths(1);
-				Räpp++;
+				StepDate = StepDate.AddMonths(1);
+				Months++;
 			}
 
-			return Räpp;
+			return Months;
 		}
 	}
 }
