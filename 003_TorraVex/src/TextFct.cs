@@ -205,28 +205,28 @@ namespace TorraVex
                 s = s.Substring(1, s.Length - 2).Trim();
             }
             
-            string[] ss = s.Split(',');
-            foreach (string sss in ss)
+            string[] pairs = s.Split(',');
+            foreach (string pair in pairs)
             {
-                string[] ssss = sss.Split(':');
+                string[] keyAndValue = pair.Split(':');
                 // Pairs with more or fewer than one colon are skipped.
-                if (ssss.Length == 2)
+                if (keyAndValue.Length == 2)
                 {
-                    string key = ssss[0].Trim();
+                    string key = keyAndValue[0].Trim();
                     if (key.Length > 1 && key[0] == '"' && key[key.Length - 1] == '"')
                     {
                         key = key.Substring(1, key.Length - 2);
                     }
-                    string valu = ssss[1].Trim();
+                    string value = keyAndValue[1].Trim();
                     // An empty value throws here.
-                    if (valu[0] == '"' && valu[valu.Length - 1] == '"')
+                    if (value[0] == '"' && value[value.Length - 1] == '"')
                     {
-                        valu = valu.Substring(1, valu.Length - 2);
+                        value = value.Substring(1, value.Length - 2);
                     }
                     // Only integer values are stored; other values are dropped.
-                    if (Conv.IsInt32(valu))
+                    if (Conv.IsInt32(value))
                     {
-                        ht[key] = Convert.ToInt32(valu);
+                        ht[key] = Convert.ToInt32(value);
                     }
                 }
             }
