@@ -18,9 +18,9 @@ namespace TorraVex
         }
         public static string GetCRC32(string strText)
         {
-            CRC32Provider MD5CSP = new CRC32Provider();
+            CRC32Provider crc32 = new CRC32Provider();
 
-            byte[] byteHash = MD5CSP.ComputeHash(System.Text.Encoding.ASCII.GetBytes(strText));
+            byte[] byteHash = crc32.ComputeHash(System.Text.Encoding.ASCII.GetBytes(strText));
 
             return Conv.HexBytesToString(byteHash).ToLower();
         }
