@@ -51,8 +51,7 @@ namespace TorraVex
 
 			// The leading "1" keeps zero-padded months in the number: 5 March gives 10305, inside
 			// the Fische range 10220–10320.
-			string Test = "1" + Birth.Value.ToString("MMdd");
-			int Test2 = Convert.ToInt32(Test);
+			int Test2 = Convert.ToInt32("1" + Birth.Value.ToString("MMdd"));
 			if (Test2 >= 10121 && Test2 <= 10219) return "Wassermann";
 			if (Test2 >= 10220 && Test2 <= 10320) return "Fische";
 			if (Test2 >= 10321 && Test2 <= 10420) return "Widder";
