@@ -51,21 +51,21 @@ namespace TorraVex
 
 			// The leading "1" keeps zero-padded months in the number: 5 March gives 10305, inside
 			// the Fische range 10220–10320.
-			int Test2 = Convert.ToInt32("1" + Birth.Value.ToString("MMdd"));
-			if (Test2 >= 10121 && Test2 <= 10219) return "Wassermann";
-			if (Test2 >= 10220 && Test2 <= 10320) return "Fische";
-			if (Test2 >= 10321 && Test2 <= 10420) return "Widder";
-			if (Test2 >= 10421 && Test2 <= 10520) return "Stier";
-			if (Test2 >= 10521 && Test2 <= 10621) return "Zwilling";
-			if (Test2 >= 10622 && Test2 <= 10722) return "Krebs";
-			if (Test2 >= 10723 && Test2 <= 10823) return "Löwe";
-			if (Test2 >= 10824 && Test2 <= 10923) return "Jungfrau";
-			if (Test2 >= 10924 && Test2 <= 11023) return "Waage";
-			if (Test2 >= 11024 && Test2 <= 11122) return "Skorpion";
-			if (Test2 >= 11123 && Test2 <= 11221) return "Schütze";
+			int MonthDay = Convert.ToInt32("1" + Birth.Value.ToString("MMdd"));
+			if (MonthDay >= 10121 && MonthDay <= 10219) return "Wassermann";
+			if (MonthDay >= 10220 && MonthDay <= 10320) return "Fische";
+			if (MonthDay >= 10321 && MonthDay <= 10420) return "Widder";
+			if (MonthDay >= 10421 && MonthDay <= 10520) return "Stier";
+			if (MonthDay >= 10521 && MonthDay <= 10621) return "Zwilling";
+			if (MonthDay >= 10622 && MonthDay <= 10722) return "Krebs";
+			if (MonthDay >= 10723 && MonthDay <= 10823) return "Löwe";
+			if (MonthDay >= 10824 && MonthDay <= 10923) return "Jungfrau";
+			if (MonthDay >= 10924 && MonthDay <= 11023) return "Waage";
+			if (MonthDay >= 11024 && MonthDay <= 11122) return "Skorpion";
+			if (MonthDay >= 11123 && MonthDay <= 11221) return "Schütze";
 			// Steinbock spans the year end, so it needs two tests.
-			if (Test2 >= 11222) return "Steinbock";
-			if (Test2 <= 10120) return "Steinbock";
+			if (MonthDay >= 11222) return "Steinbock";
+			if (MonthDay <= 10120) return "Steinbock";
 			return "[K/A]";
 		}
 
