@@ -161,8 +161,7 @@ namespace TorraVex
                         return " & " + Convert.ToInt32(_value) + " > 0";
 
                     case SqlFilterItemType.Int32:
-                        int v1 = Convert.ToInt32(_value);
-                        return v1.ToString();
+                        return Convert.ToInt32(_value).ToString();
                         
                     case SqlFilterItemType.Int64:
                         return Convert.ToInt64(_value).ToString();
@@ -225,8 +224,7 @@ namespace TorraVex
                         
 
                     case SqlFilterItemType.SQLFunction:
-                        string t1 = _fieldName + "(" + string.Join(",", _parameter) + ")";
-                        return t1;
+                        return _fieldName + "(" + string.Join(",", _parameter) + ")";
 
                     case SqlFilterItemType.OrIntArray:
                         return "(" + (Arrays.CombineArray(_value as Array, "(" + _fieldName + "=", ")", " OR ", "1=1", true)) + ")";
