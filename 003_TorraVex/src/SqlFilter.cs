@@ -258,16 +258,16 @@ namespace TorraVex
                 // Gruppen Klammern
                 if (o is SqlGroupItem)
                 {
-                    SqlGroupItem li = o as SqlGroupItem;
-                    SqlGroupItem lli = LastItem as SqlGroupItem;
-                    if (li.Group == SqlGroupType.BeginGroup)
+                    SqlGroupItem GroupItem = o as SqlGroupItem;
+                    SqlGroupItem LastGroupItem = LastItem as SqlGroupItem;
+                    if (GroupItem.Group == SqlGroupType.BeginGroup)
                     {
                         if (LastItem != null)
                         {
                             // An implicit AND goes before an opening bracket unless the previous
                             // item was also an opening bracket, e.g. "((": nested brackets stay
                             // adjacent.
-                            if (lli == null || lli.Group != li.Group)
+                            if (LastGroupItem == null || LastGroupItem.Group != GroupItem.Group)
                             {
                                 if (!HasConnector) sb.Append(" AND ");
                             }
