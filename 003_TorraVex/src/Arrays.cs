@@ -240,21 +240,21 @@ namespace TorraVex
 			// With IgnoreFirstRowAndColumn the first remaining line is a header and every row
 			// loses its first non-empty cell as a row label.
 			int Rows=(IgnoreFirstRowAndColumn)?A.Length-1:A.Length;
-			int TreatNameIndextAsColIndexed=(IgnoreFirstRowAndColumn)?1:0;
+			int FirstDataLine=(IgnoreFirstRowAndColumn)?1:0;
 			if(Rows<1)return null;
 
 			// The column count comes from the first data row; a later row with more cells
 			// overflows the array and shorter rows leave default values.
-			int Cols=ParseArrayLineFromString<T>(A[TreatNameIndextAsColIndexed],IgnoreFirstRowAndColumn).Length;
+			int Cols=ParseArrayLineFromString<T>(A[FirstDataLine],IgnoreFirstRowAndColumn).Length;
 			T[,] Ergebnis=new T[Rows,Cols];
 
 			int row=0;
-			for(int i=TreatNameIndextAsColIndexed;i<A.Length;i++)
+			for(int i=FirstDataLine;i<A.Length;i++)
 			{
-				T[] css=ParseArrayLineFromString<T>(A[i],IgnoreFirstRowAndColumn);
-				for(int j=0;j<css.Length;j++)
+				T[] RowValues=ParseArrayLineFromString<T>(A[i],IgnoreFirstRowAndColumn);
+				for(int j=0;j<RowValues.Length;j++)
 				{
-					Ergebnis[row,j]=css[j];
+					Ergebnis[row,j]=RowValues[j];
 				}
 				row++;
 			}
@@ -298,13 +298,13 @@ namespace TorraVex
 			A=A.Remove(line=>line.Trim().Length==0||line.Trim().StartsWith(";"));
 
 			int Rows=(IgnoreFirstRowAndColumn)?A.Length-1:A.Length;
-			int TreatNameIndextAsColIndexed=(IgnoreFirstRowAndColumn)?1:0;
+			int FirstDataLine=(IgnoreFirstRowAndColumn)?1:0;
 			if(Rows<1)return null;
 
 			T[][] Ergebnis=new T[Rows][];
 
 			int row=0;
-			for(int i=TreatNameIndextAsColIndexed;i<A.Length;i++)
+			for(int i=FirstDataLine;i<A.Length;i++)
 			{
 				T[] ts=ParseArrayLineFromString<T>(A[i],IgnoreFirstRowAndColumn);
 				Ergebnis[row]=ts;
@@ -326,19 +326,19 @@ namespace TorraVex
 			A=A.Remove(line=>line.Trim().Length==0||line.Trim().StartsWith(";"));
 
 			int Rows=(IgnoreFirstRowAndColumn)?A.Length-1:A.Length;
-			int TreatNameIndextAsColIndexed=(IgnoreFirstRowAndColumn)?1:0;
+			int FirstDataLine=(IgnoreFirstRowAndColumn)?1:0;
 			if(Rows<1)return null;
 
-			int Cols=ParseArrayLineWithSubArraysFromString<T>(A[TreatNameIndextAsColIndexed],IgnoreFirstRowAndColumn).Length;
+			int Cols=ParseArrayLineWithSubArraysFromString<T>(A[FirstDataLine],IgnoreFirstRowAndColumn).Length;
 			object[,] Ergebnis=new object[Rows,Cols];
 
 			int row=0;
-			for(int i=TreatNameIndextAsColIndexed;i<A.Length;i++)
+			for(int i=FirstDataLine;i<A.Length;i++)
 			{
-				object[] css=ParseArrayLineWithSubArraysFromString<T>(A[i],IgnoreFirstRowAndColumn);
-				for(int j=0;j<css.Length;j++)
+				object[] RowValues=ParseArrayLineWithSubArraysFromString<T>(A[i],IgnoreFirstRowAndColumn);
+				for(int j=0;j<RowValues.Length;j++)
 				{
-					Ergebnis[row,j]=css[j];
+					Ergebnis[row,j]=RowValues[j];
 				}
 				row++;
 			}
