@@ -306,8 +306,7 @@ namespace TorraVex
 			int row=0;
 			for(int i=FirstDataLine;i<A.Length;i++)
 			{
-				T[] ts=ParseArrayLineFromString<T>(A[i],IgnoreFirstRowAndColumn);
-				Ergebnis[row]=ts;
+				Ergebnis[row]=ParseArrayLineFromString<T>(A[i],IgnoreFirstRowAndColumn);
 				row++;
 			}
 
@@ -365,8 +364,7 @@ namespace TorraVex
 				// For T of string, bracketed text is kept as one value and not split.
 				if(typeof(T)!=typeof(string) && sValue.StartsWith("[") && sValue.EndsWith("]"))
 				{
-					string sValue2=sValue.Substring(1,sValue.Length-2);
-					string[] sa=sValue2.Split(',');
+					string[] sa=sValue.Substring(1,sValue.Length-2).Split(',');
 					T[] a=new T[sa.Length];
 					for(int k=0;k<sa.Length;k++)
 					{
