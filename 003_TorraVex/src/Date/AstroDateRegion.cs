@@ -45,8 +45,7 @@ namespace TorraVex.Date
                 // direkt anfügen
                 if (_combinationMode == ADRCombinationMode.Flatten)
                 {
-                    AstroDateRange t = Range.CreateNew(_items[_items.Count - 1].Begin, Range.End);
-                    _items[_items.Count - 1] = t;
+                    _items[_items.Count - 1] = Range.CreateNew(_items[_items.Count - 1].Begin, Range.End);
                 }
                 else
                 {
@@ -65,8 +64,7 @@ namespace TorraVex.Date
                 // direkt anfügen
                 if (_combinationMode == ADRCombinationMode.Flatten)
                 {
-                    AstroDateRange t = Range.CreateNew(Range.Begin, _items[0].End);
-                    _items[0] = t;
+                    _items[0] = Range.CreateNew(Range.Begin, _items[0].End);
                 }
                 else
                 {
@@ -216,8 +214,7 @@ namespace TorraVex.Date
                     {
                         // Ende muß angehängt werden
                         _actualSpan += (Range.End - Prev.End);
-                        AstroDateRange t = Prev.CreateNew(Prev.Begin, Range.End);
-                        Prev = t;
+                        Prev = Prev.CreateNew(Prev.Begin, Range.End);
                         _items[i - 1] = Prev;
                         _items.RemoveAt(i);
                     }
@@ -401,8 +398,7 @@ namespace TorraVex.Date
                 if (RangeBegin != RangeEnd)
                 {
                     // nur in gültigen Fällen
-                    AstroDateRange MyRange = Range.CreateNew(RangeBegin, RangeEnd);
-                    AddRange(MyRange);
+                    AddRange(Range.CreateNew(RangeBegin, RangeEnd));
                 }
             }// next time Range
         }
