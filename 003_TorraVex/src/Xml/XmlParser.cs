@@ -347,8 +347,7 @@ namespace TorraVex.Xml
             {
                 temp = _node.Element.OwnerDocument.CreateWhitespace(" ");
             }
-            XmlNode nodeNew = temp;
-            nodeParent.ReplaceChild(nodeNew, _node.Element);
+            nodeParent.ReplaceChild(temp, _node.Element);
         }
         public void ReplaceElementByXml(string XmlText)
         {
