@@ -338,16 +338,16 @@ namespace TorraVex.Xml
                 return;
             }
             XmlNode nodeParent = _node.Element.ParentNode;
-            XmlNode temp;
+            XmlNode nodeNew;
             if (!string.IsNullOrEmpty(Text))
             {
-                temp = _node.Element.OwnerDocument.CreateTextNode(Text);
+                nodeNew = _node.Element.OwnerDocument.CreateTextNode(Text);
             }
             else
             {
-                temp = _node.Element.OwnerDocument.CreateWhitespace(" ");
+                nodeNew = _node.Element.OwnerDocument.CreateWhitespace(" ");
             }
-            nodeParent.ReplaceChild(temp, _node.Element);
+            nodeParent.ReplaceChild(nodeNew, _node.Element);
         }
         public void ReplaceElementByXml(string XmlText)
         {
