@@ -427,9 +427,7 @@ namespace TorraVex
             {
                 return Convert.ToString(Row[DataValueFields]);
             }
-            var fieldList = DataValueFields;
-            char[] separators = {';'};
-            string[] Values = fieldList.Split(separators);
+            string[] Values = DataValueFields.Split(';');
             object[] DataValues = new object[Values.Length];
             for (int i = 0;i < Values.Length;i++)
             {
@@ -472,9 +470,7 @@ namespace TorraVex
             {
                 return Convert.ToString(Row[DataValueFields]);
             }
-            var fieldList = DataValueFields;
-            char[] separators = {';'};
-            string[] Values = fieldList.Split(separators);
+            string[] Values = DataValueFields.Split(';');
             object[] DataValues = new object[Values.Length];
             for (int i = 0;i < Values.Length;i++)
             {
@@ -517,9 +513,7 @@ namespace TorraVex
             {
                 return Convert.ToString(Row[DataValueFields]);
             }
-            var fieldList = DataValueFields;
-            char[] separators = {';'};
-            string[] Values = fieldList.Split(separators);
+            string[] Values = DataValueFields.Split(';');
             object[] DataValues = new object[Values.Length];
             for (int i = 0;i < Values.Length;i++)
             {
