@@ -282,11 +282,11 @@ namespace TorraVex
             //Sekunden auf die vollen Sekunden runden (wegen ungenauigkeit in der Division bzw. Gleitpunktarithmetik)
             sec = Convert.ToInt32(Math.Round(secVal));
             //Überlauf behandeln
-            if (sec >= 60)
+            if (sec >= MaxSecond)
             {
                 sec = 0;
                 min++;
-                if (min >= 60)
+                if (min >= MaxMinute)
                 {
                     min = 0;
                     deg += Math.Sign(val);
@@ -294,7 +294,7 @@ namespace TorraVex
                     if (deg > MaxDegree)
                         deg -= MaxDegree;
                     else
-                        if (deg < -360)
+                        if (deg < -MaxDegree)
                             deg += MaxDegree;
                 }
             }
@@ -352,7 +352,7 @@ namespace TorraVex
                 if (Reference < NextPosition)
                     return NextPosition - Reference;
                 else
-                    return new Degree(360 - Reference.FloatDeg + NextPosition.FloatDeg);
+                    return new Degree(MaxDegree - Reference.FloatDeg + NextPosition.FloatDeg);
         }
         /// <summary>
         /// This mirrors ClockDistance in the decreasing direction. Example: from 10 to 350 gives
@@ -367,7 +367,7 @@ namespace TorraVex
                 if (Reference > NextPosition)
                     return Reference - NextPosition;
                 else
-                    return new Degree(360 - NextPosition.FloatDeg + Reference.FloatDeg);
+                    return new Degree(MaxDegree - NextPosition.FloatDeg + Reference.FloatDeg);
         }
         /// <summary>
         /// Berechnng der Abstandes zwischen 2 Positionen (Ergebnis kann auch negativ sein)
