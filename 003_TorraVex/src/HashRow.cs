@@ -186,8 +186,8 @@ namespace TorraVex
 
 		public void AddRange(Dictionary<string, object> Values)
 		{
-			foreach (var Key in Values)
-				Add(Key.Key, Key.Value);
+			foreach (var Item in Values)
+				Add(Item.Key, Item.Value);
 		}
 		#endregion
 
