@@ -95,8 +95,7 @@ namespace TorraVex
 			{
 				case HashKeyType.Bool:
 					// "1" or "true" (any case) is true; anything else is false.
-					Boolean B = value == "1" || String.Equals(value, Boolean.TrueString, StringComparison.OrdinalIgnoreCase);
-					base.Add(key, B);
+					base.Add(key, value == "1" || String.Equals(value, Boolean.TrueString, StringComparison.OrdinalIgnoreCase));
 					break;
 				case HashKeyType.Color:
 					base.Add(key, ColorTranslator.FromHtml(value));
@@ -104,8 +103,7 @@ namespace TorraVex
 				case HashKeyType.DateTime:
 					// The format matches what SerializeValue writes for DateTime. Parsing uses the
 					// current culture.
-					DateTime D = DateTime.ParseExact(value, "dd.MM.yyyy HH:mm:ss", null);
-					base.Add(key, D);
+					base.Add(key, DateTime.ParseExact(value, "dd.MM.yyyy HH:mm:ss", null));
 					break;
 				case HashKeyType.Decimal:
 					Add(key, Conv.ToNullDecimal(value));
@@ -140,8 +138,7 @@ namespace TorraVex
 						if (S.Length != 2)
 							return;
 
-						Size SZ = new Size(Convert.ToInt32(S[0]), Convert.ToInt32(S[1]));
-						base.Add(key, SZ);
+						base.Add(key, new Size(Convert.ToInt32(S[0]), Convert.ToInt32(S[1])));
 					}
 					break;
 				case HashKeyType.String:
@@ -149,8 +146,7 @@ namespace TorraVex
 					break;
 				case HashKeyType.Stringlist:
 					{
-						string[] V = value.Split(new string[] { DelimStr }, StringSplitOptions.None);
-						base.Add(key, V);
+						base.Add(key, value.Split(new string[] { DelimStr }, StringSplitOptions.None));
 					}
 					break;
 			}
