@@ -186,8 +186,7 @@ namespace TorraVex
         public IDataReader ExecQueryDataReader(string Sql, out DbCommand Cmd)
         {
             Cmd = GetCommand(Sql);
-            IDataReader IData = FetchDataReader(Cmd);
-            return IData;
+            return FetchDataReader(Cmd);
         }
         public object ExecQueryScalar(string Sql)
         {
@@ -349,13 +348,11 @@ namespace TorraVex
         }
         public Hashtable ExecSPHashtable(string ProcedureName, SqlFilter Parameter)
         {
-            DataTable Tab = ExecSP(ProcedureName, Parameter);
-            return ConvertTableToHashtable(Tab);
+            return ConvertTableToHashtable(ExecSP(ProcedureName, Parameter));
         }
         public HashRow ExecSPHashRow(string ProcedureName, SqlFilter Parameter)
         {
-            DataTable Tab = ExecSP(ProcedureName, Parameter);
-            return ConvertTableToHashRow(Tab);
+            return ConvertTableToHashRow(ExecSP(ProcedureName, Parameter));
         }
         public DataRow ExecSPDataRow(string ProcedureName, SqlFilter Parameter)
         {
