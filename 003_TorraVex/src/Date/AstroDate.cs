@@ -471,32 +471,27 @@ namespace TorraVex.Date
 
         public AstroDate AddTicks(long Ticks)
         {
-            var ts = new TimeSpan(Ticks);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + new TimeSpan(Ticks).TotalDays);
             }
 
         public AstroDate AddMilliseconds(double Milliseconds)
         {
-            var ts = TimeSpan.FromMilliseconds(Milliseconds);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromMilliseconds(Milliseconds).TotalDays);
             }
 
         public AstroDate AddSeconds(double Seconds)
         {
-            var ts = TimeSpan.FromSeconds(Seconds);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromSeconds(Seconds).TotalDays);
             }
 
         public AstroDate AddMinutes(double Minutes)
         {
-            var ts = TimeSpan.FromMinutes(Minutes);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromMinutes(Minutes).TotalDays);
             }
 
         public AstroDate AddHours(double Hours)
         {
-            var ts = TimeSpan.FromHours(Hours);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromHours(Hours).TotalDays);
             }
 
         public AstroDate AddDays(double Days)
@@ -753,16 +748,14 @@ namespace TorraVex.Date
         {
             // Local to UTC subtracts the offset. TimeZone is in hours east, and DST in hours is
             // removed first. For TimeZone 1 and DST 1, JD changes by 0.
-            double JD = this.JD + ((TimeZone - DST) / 24);
-            return new AstroDate(JD);
+            return new AstroDate(this.JD + ((TimeZone - DST) / 24));
             }
 
         public AstroDate GetLocalDate(double TimeZone, int DST)
         {
             // This is the inverse of GetUTCDate. It adds TimeZone and DST back as a fraction of a
             // day: (DST - TimeZone) / 24.
-            double JD = this.JD + ((-TimeZone + DST) / 24);
-            return new AstroDate(JD);
+            return new AstroDate(this.JD + ((-TimeZone + DST) / 24));
             }
         #endregion
 
