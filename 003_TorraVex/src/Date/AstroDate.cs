@@ -550,14 +550,14 @@ namespace TorraVex.Date
         /// </summary>
         public bool DayInYearIsBeforeCurrentDayInYear()
         {
-            var tmp = System.DateTime.Now;
-            if (tmp.Month > this.Month) return true;
+            var CurrentTime = System.DateTime.Now;
+            if (CurrentTime.Month > this.Month) return true;
 
-            if (tmp.Month == this.Month)
+            if (CurrentTime.Month == this.Month)
             {
                 // Day and time are folded into hours so they can be compared in one step. For
                 // example, day 5 at 06:00 gives 5×24 + 6 = 126.
-                if (tmp.Day * 24 + tmp.TimeOfDay.TotalHours >= this.Day * 24 + this.Time.TotalHours) return true;
+                if (CurrentTime.Day * 24 + CurrentTime.TimeOfDay.TotalHours >= this.Day * 24 + this.Time.TotalHours) return true;
                 }
 
             return false;
