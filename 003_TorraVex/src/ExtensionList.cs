@@ -125,13 +125,13 @@ namespace TorraVex {
         ///  Returns an indexes list of items where the condition is abided by 2 items - the current the next item.
         /// </summary>
         public static IntegerCollection FindPairs<T>(this List<T> a, PredicateTwo<T> P) {
-            IntegerCollection CooResult = new IntegerCollection();
+            IntegerCollection result = new IntegerCollection();
             for (int i = 1; i < a.Count; i++) {
                 if (P(a[i - 1], a[i])) {
-                        CooResult.Add(i-1);
+                        result.Add(i-1);
                     }
                 }
-            return CooResult;
+            return result;
             }
         /// <summary>
         ///  Doing action to couple of items.
@@ -161,13 +161,13 @@ namespace TorraVex {
         /// </summary>
         public static List<T> Remove<T>(this List<T> a, Predicate<T> P) {
     
-            List<T> CooResult = new List<T>();
+            List<T> result = new List<T>();
                 foreach (T item in a) {
                     if (!P(item)) {
-                        CooResult.Add(item);
+                        result.Add(item);
                     }
                 }
-            return CooResult;
+            return result;
         }
         /// <summary>
         /// Removes recurring elements.~
