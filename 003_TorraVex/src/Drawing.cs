@@ -210,12 +210,12 @@ namespace TorraVex
             // call, even though it was only borrowed. The file overload disposes it a second time,
             // which Dispose tolerates.
             BackImage.Dispose();
-            Brush BurshText = new SolidBrush(Col);
+            Brush TextBrush = new SolidBrush(Col);
             Gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             Gr.TextContrast = 10; // 0 = Besser für kleine Schriften
-            Gr.DrawString(Text, Fnt, BurshText, OffX, OffY); // text auf holz zeichnen
+            Gr.DrawString(Text, Fnt, TextBrush, OffX, OffY); // text auf holz zeichnen
             Gr.Flush();
-            BurshText.Dispose();
+            TextBrush.Dispose();
             Gr.Dispose();
             Fnt.Dispose();
             return objImage;
@@ -669,8 +669,8 @@ namespace TorraVex
             }
 
             // Erstes x Pixel nach links? * Kommazahl auflösung
-            int zoffset = Convert.ToInt32((FinalImageW / 2D) - (PicWidth / 2D)) + Border;
-            int aoffset = Convert.ToInt32((FinalImageH / 2D) - (PicHeight / 2D)) + Border;
+            int xOffset = Convert.ToInt32((FinalImageW / 2D) - (PicWidth / 2D)) + Border;
+            int yOffset = Convert.ToInt32((FinalImageH / 2D) - (PicHeight / 2D)) + Border;
             // The border is taken off both sides, so the example above draws 190x140. A Border
             // larger than half the scaled size gives a negative size.
             PicWidth = PicWidth - Border * 2;
@@ -683,7 +683,7 @@ namespace TorraVex
             // instead of transparent pixels.
             SaveGraph.FillRectangle(BackBrush, 0, 0, FinalImageW, FinalImageH);
             SaveGraph.InterpolationMode = Interpolation;
-            SaveGraph.DrawImage(Source, zoffset, aoffset, PicWidth, PicHeight);
+            SaveGraph.DrawImage(Source, xOffset, yOffset, PicWidth, PicHeight);
             SaveGraph.Dispose();
 
             // Autoresize aus
