@@ -190,9 +190,9 @@ namespace TorraVex
             this._charBitmap.SetResolution(Graph.DpiX, Graph.DpiY);
             char[] CharArray = Text.ToCharArray();
             int TextWidth = this.CalcTextWidth(CharArray);
-            PointF TheFacts = Drawing.GetAlignedPointInBox(Rect, new SizeF(TextWidth, this._fontHeight), Alignment, Margin);
+            PointF TextPos = Drawing.GetAlignedPointInBox(Rect, new SizeF(TextWidth, this._fontHeight), Alignment, Margin);
 
-            float CurrPointX = TheFacts.X;
+            float CurrPointX = TextPos.X;
             for (int num = 0; num < CharArray.Length; num++)
             {
                 int Char = CharArray[num];
@@ -202,7 +202,7 @@ namespace TorraVex
                 {
                     CharData data = _charData[Char];
                     Rectangle rectangle = new Rectangle(data.PosX, data.PosY, data.TotalWidth, this._fontHeight);
-                    Graph.DrawImage(this._charBitmap, CurrPointX, TheFacts.Y, rectangle, GraphicsUnit.Pixel);
+                    Graph.DrawImage(this._charBitmap, CurrPointX, TextPos.Y, rectangle, GraphicsUnit.Pixel);
                     CurrPointX += data.TotalWidth;
                 }
             }
@@ -212,18 +212,18 @@ namespace TorraVex
             int x = 0;
             for (int i = 0; i < c.Length; i++)
             {
-                int num2 = c[i];
-                if (num2 <= 255)
+                int Code = c[i];
+                if (Code <= 255)
                 {
                     if (i < c.Length - 1)
                     {
-                        x += this._charData[num2].TotalWidth;
+                        x += this._charData[Code].TotalWidth;
                     }
                     else
                     {
                         // The last character leaves out its trailing space, so alignment does not
                         // count the space after the text.
-                        x += this._charData[num2].SpaceStart + this._charData[num2].Width;
+                        x += this._charData[Code].SpaceStart + this._charData[Code].Width;
                     }
                 }
             }
