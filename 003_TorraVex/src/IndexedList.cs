@@ -205,11 +205,11 @@ namespace TorraVex
         /// <param name="newindex">The index where the Member should move to</param>
         public void Move(int oldindex, int newindex)
         {
-            T oldtemp = this[oldindex];
+            T item = this[oldindex];
             // These calls go through the unindexed Insert and RemoveAt, so the indexes are stale
             // after a Move.
             this.RemoveAt(oldindex);
-            this.Insert(newindex, oldtemp);
+            this.Insert(newindex, item);
         }
     }
     #endregion
