@@ -39,7 +39,7 @@ namespace TorraVex.Date
             switch (Typ)
             {
                 case AstroDateCalendarType.Gregorian:
-                    u2 = (int)(Math.Abs(u) / 100) - (int)(Math.Abs(u) / 400);
+                    u2 = Math.Abs(u) / 100 - Math.Abs(u) / 400;
                     if (u < 0)
                         u2 = -u2;
                     jd1 = jd - u2 + 2;
