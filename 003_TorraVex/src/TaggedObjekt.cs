@@ -44,8 +44,7 @@ namespace TorraVex
         {
             // Only the reference is copied for reference types; both copies share the same tag
             // object.
-            TaggedObjekt<T> c = new TaggedObjekt<T>(_tag);
-            return c;
+            return new TaggedObjekt<T>(_tag);
         }
     }
 }
