@@ -230,8 +230,7 @@ namespace LanmeVel
         protected override void OnClick()
         {
             // get the tab context
-            ITabItem ti = this.GetContext(typeof(ITabItem), true) as ITabItem;
-            UltraTab tab = ti as UltraTab;
+            UltraTab tab = this.GetContext(typeof(ITabItem), true) as UltraTab;
             // Clicks whose context is not an UltraTab do nothing.
             if(tab!=null)
             {
