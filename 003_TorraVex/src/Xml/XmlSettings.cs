@@ -14,7 +14,7 @@ namespace TorraVex.Xml
 			// Without a resolver, external references in the document are not loaded.
 			doc.XmlResolver = null;
 			doc.LoadXml(Settings);
-			SettingsItem Tagesseite = null;
+			SettingsItem Item = null;
 
 			foreach (XmlNode CurNode in doc.ChildNodes)
 			{
@@ -23,13 +23,13 @@ namespace TorraVex.Xml
 					foreach (XmlNode CurSetting in CurNode.ChildNodes)
 					{
 						// Only the first Setting under the root "Settings" element is returned.
-						Tagesseite = SettingsItem.ReadItemFromXml(CurSetting, true);
-						if (Tagesseite != null) break;
+						Item = SettingsItem.ReadItemFromXml(CurSetting, true);
+						if (Item != null) break;
 					}
 				}
 			}
 
-			return Tagesseite;
+			return Item;
 		}
 
 		public static string SaveSettings(SettingsItem Item)
