@@ -471,32 +471,27 @@ namespace TorraVex.Date
 
         public AstroDate AddTicks(long Ticks)
         {
-            var ts = new TimeSpan(Ticks);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + new TimeSpan(Ticks).TotalDays);
             }
 
         public AstroDate AddMilliseconds(double Milliseconds)
         {
-            var ts = TimeSpan.FromMilliseconds(Milliseconds);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromMilliseconds(Milliseconds).TotalDays);
             }
 
         public AstroDate AddSeconds(double Seconds)
         {
-            var ts = TimeSpan.FromSeconds(Seconds);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromSeconds(Seconds).TotalDays);
             }
 
         public AstroDate AddMinutes(double Minutes)
         {
-            var ts = TimeSpan.FromMinutes(Minutes);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromMinutes(Minutes).TotalDays);
             }
 
         public AstroDate AddHours(double Hours)
         {
-            var ts = TimeSpan.FromHours(Hours);
-            return new AstroDate(this.JD + ts.TotalDays);
+            return new AstroDate(this.JD + TimeSpan.FromHours(Hours).TotalDays);
             }
 
         public AstroDate AddDays(double Days)
@@ -555,14 +550,14 @@ namespace TorraVex.Date
         /// </summary>
         public bool DayInYearIsBeforeCurrentDayInYear()
         {
-            var tmp = System.DateTime.Now;
-            if (tmp.Month > this.Month) return true;
+            var CurrentTime = System.DateTime.Now;
+            if (CurrentTime.Month > this.Month) return true;
 
-            if (tmp.Month == this.Month)
+            if (CurrentTime.Month == this.Month)
             {
                 // Day and time are folded into hours so they can be compared in one step. For
                 // example, day 5 at 06:00 gives 5×24 + 6 = 126.
-                if (tmp.Day * 24 + tmp.TimeOfDay.TotalHours >= this.Day * 24 + this.Time.TotalHours) return true;
+                if (CurrentTime.Day * 24 + CurrentTime.TimeOfDay.TotalHours >= this.Day * 24 + this.Time.TotalHours) return true;
                 }
 
             return false;
@@ -753,16 +748,14 @@ namespace TorraVex.Date
         {
             // Local to UTC subtracts the offset. TimeZone is in hours east, and DST in hours is
             // removed first. For TimeZone 1 and DST 1, JD changes by 0.
-            double JD = this.JD + ((TimeZone - DST) / 24);
-            return new AstroDate(JD);
+            return new AstroDate(this.JD + ((TimeZone - DST) / 24));
             }
 
         public AstroDate GetLocalDate(double TimeZone, int DST)
         {
             // This is the inverse of GetUTCDate. It adds TimeZone and DST back as a fraction of a
             // day: (DST - TimeZone) / 24.
-            double JD = this.JD + ((-TimeZone + DST) / 24);
-            return new AstroDate(JD);
+            return new AstroDate(this.JD + ((-TimeZone + DST) / 24));
             }
         #endregion
 
