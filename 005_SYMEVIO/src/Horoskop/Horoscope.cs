@@ -54,19 +54,19 @@ namespace SYMEVIO.Horoskop
       var x = e.X;
       var y = e.Y;
 
-      int? recIndex = null;
+      int? blockNr = null;
       int? bhava = null;
-      int? grahaIndex = null;
-      int? rashi = null;
-      int? drekana = null;
+      int? raashiNr = null;
+      int? rotatedBhava = null;
+      int? rotatedRaashi = null;
 
-      bool isLagna = false;
+      bool isOverRaashi = false;
       dalvinorUIObject clickedUi = null;
 
-      // recIndex is filled by the hit test but not passed on to the event arguments.
-      if (!_uiProvider.HitTest(e.X, e.Y, _hkBase, out recIndex, out bhava, out grahaIndex, out rashi, out drekana, out isLagna, out clickedUi))
+      // blockNr is filled by the hit test but not passed on to the event arguments.
+      if (!_uiProvider.HitTest(e.X, e.Y, _hkBase, out blockNr, out bhava, out raashiNr, out rotatedBhava, out rotatedRaashi, out isOverRaashi, out clickedUi))
         return null;
-      return new HorClickEventArgs(e.X, e.Y, bhava, grahaIndex, rashi, drekana, isLagna, clickedUi, e.Button);
+      return new HorClickEventArgs(e.X, e.Y, bhava, raashiNr, rotatedBhava, rotatedRaashi, isOverRaashi, clickedUi, e.Button);
     }
 
     private void BaseMouseClick(object sender, MouseEventArgs e)
