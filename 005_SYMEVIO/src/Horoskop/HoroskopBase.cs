@@ -427,22 +427,19 @@ namespace SYMEVIO.Horoskop
                     // Overlays come from OrigiginalBirthData, not the primary item, and are
                     // aligned by raashi to the primary view's first cusp.
                     dalvinorKundaliDataView s = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.Upagraha);
-                    dalvinorKundaliDataView t = s.CopyAsOverlayByRaashi(primaryView.FirstCusp);
-                    this._views.Add(t);
+                    this._views.Add(s.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Graha-Drishtis
                 if (_showGrahaDrishtis)
                 {
                     dalvinorKundaliDataView x = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.GrahaDrishtis);
-                    dalvinorKundaliDataView y = x.CopyAsOverlayByRaashi(primaryView.FirstCusp);
-                    this._views.Add(y);
+                    this._views.Add(x.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Lord-Drishtis
                 if (_showLordDrishtis)
                 {
                     dalvinorKundaliDataView L = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.LordDrishtis);
-                    dalvinorKundaliDataView P = L.CopyAsOverlayByRaashi(primaryView.FirstCusp);
-                    this._views.Add(P);
+                    this._views.Add(L.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
 
 
@@ -475,8 +472,7 @@ namespace SYMEVIO.Horoskop
             // Requires a primary view, so CreateView must have run with a client before this is
             // called.
             dalvinorKundaliDataView s = this._views.GetPrimaryView();
-            dalvinorKundaliDataView t = View.CopyAsOverlayByRaashi(s.FirstCusp);
-            this._views.Add(t);
+            this._views.Add(View.CopyAsOverlayByRaashi(s.FirstCusp));
 
             this._uiObjects = this._views.CollectUIObjects(true);
             this.RefreshKundali();
@@ -493,8 +489,7 @@ namespace SYMEVIO.Horoskop
 
             // The bhava offset is relative to the current rotation. For example, HorDrehung 2 with
             // _drehung -3 gives 5.
-            dalvinorKundaliDataView t = View.CopyAsOverlayByBhava(s.FirstCusp, HorDrehung - _drehung);
-            this._views.Add(t);
+            this._views.Add(View.CopyAsOverlayByBhava(s.FirstCusp, HorDrehung - _drehung));
 
             this._uiObjects = this._views.CollectUIObjects(true);
             this.RefreshKundali();
