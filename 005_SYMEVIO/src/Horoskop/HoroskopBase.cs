@@ -426,20 +426,20 @@ namespace SYMEVIO.Horoskop
                 {
                     // Overlays come from OrigiginalBirthData, not the primary item, and are
                     // aligned by raashi to the primary view's first cusp.
-                    dalvinorKundaliDataView s = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.Upagraha);
-                    this._views.Add(s.CopyAsOverlayByRaashi(primaryView.FirstCusp));
+                    dalvinorKundaliDataView upagrahaView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.Upagraha);
+                    this._views.Add(upagrahaView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Graha-Drishtis
                 if (_showGrahaDrishtis)
                 {
-                    dalvinorKundaliDataView x = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.GrahaDrishtis);
-                    this._views.Add(x.CopyAsOverlayByRaashi(primaryView.FirstCusp));
+                    dalvinorKundaliDataView grahaDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.GrahaDrishtis);
+                    this._views.Add(grahaDrishtiView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Lord-Drishtis
                 if (_showLordDrishtis)
                 {
-                    dalvinorKundaliDataView L = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.LordDrishtis);
-                    this._views.Add(L.CopyAsOverlayByRaashi(primaryView.FirstCusp));
+                    dalvinorKundaliDataView lordDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.LordDrishtis);
+                    this._views.Add(lordDrishtiView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
 
 
@@ -471,8 +471,8 @@ namespace SYMEVIO.Horoskop
 
             // Requires a primary view, so CreateView must have run with a client before this is
             // called.
-            dalvinorKundaliDataView s = this._views.GetPrimaryView();
-            this._views.Add(View.CopyAsOverlayByRaashi(s.FirstCusp));
+            dalvinorKundaliDataView primaryView = this._views.GetPrimaryView();
+            this._views.Add(View.CopyAsOverlayByRaashi(primaryView.FirstCusp));
 
             this._uiObjects = this._views.CollectUIObjects(true);
             this.RefreshKundali();
@@ -485,11 +485,11 @@ namespace SYMEVIO.Horoskop
                 return;
             }
 
-            dalvinorKundaliDataView s = this._views.GetPrimaryView();
+            dalvinorKundaliDataView primaryView = this._views.GetPrimaryView();
 
             // The bhava offset is relative to the current rotation. For example, HorDrehung 2 with
             // _drehung -3 gives 5.
-            this._views.Add(View.CopyAsOverlayByBhava(s.FirstCusp, HorDrehung - _drehung));
+            this._views.Add(View.CopyAsOverlayByBhava(primaryView.FirstCusp, HorDrehung - _drehung));
 
             this._uiObjects = this._views.CollectUIObjects(true);
             this.RefreshKundali();
@@ -505,17 +505,17 @@ namespace SYMEVIO.Horoskop
             if (!Conv.IsIntegerInRange((long)BhavaNr, 1, 12))
                 return;
 
-            var s = PrimaryView;
+            var primaryView = PrimaryView;
 
             Planets PlanetInBhava = Mjpublic.CBLst[BhavaNr, 1];
 
-            dalvinorUIObject PlanetObject = s.Items.FindGraha(PlanetInBhava);
+            dalvinorUIObject PlanetObject = primaryView.Items.FindGraha(PlanetInBhava);
             if (PlanetObject == null)
                 return;
 
             // Rotates so the planet's bhava part lands at position 1. For example, part 4 gives
             // _drehung = 1 - 4 = -3.
-            this._drehung = 1 - s.Bhavas.PositionInPartNr(PlanetObject.Position);
+            this._drehung = 1 - primaryView.Bhavas.PositionInPartNr(PlanetObject.Position);
             this._markBhava = BhavaNr;
 
 
@@ -562,8 +562,8 @@ namespace SYMEVIO.Horoskop
         {
             _markBhava = null;
             this._showRaashiRekhas = Rekhas;
-            dalvinorKundaliDataView P = PrimaryView;
-            if ((P != null) && (P.KundaliTyp.ID != KTyp.Munth) && (P.KundaliTyp.IsAmsh))
+            dalvinorKundaliDataView primaryView = PrimaryView;
+            if ((primaryView != null) && (primaryView.KundaliTyp.ID != KTyp.Munth) && (primaryView.KundaliTyp.IsAmsh))
             {
                 //single chart rao: never!
                 _showRaashiRekhas = false;
@@ -577,8 +577,8 @@ namespace SYMEVIO.Horoskop
         {
             _markBhava = null;
             this._showUpagrahas = Show;
-            dalvinorKundaliDataView P = PrimaryView;
-            if ((P != null) && (P.KundaliTyp.ID != KTyp.Munth) && (P.KundaliTyp.IsAmsh))
+            dalvinorKundaliDataView primaryView = PrimaryView;
+            if ((primaryView != null) && (primaryView.KundaliTyp.ID != KTyp.Munth) && (primaryView.KundaliTyp.IsAmsh))
             {
                 //single chart rao: never!
                 _showUpagrahas = false;
