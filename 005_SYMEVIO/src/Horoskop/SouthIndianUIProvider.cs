@@ -168,22 +168,22 @@ namespace SYMEVIO.Horoskop
 
             // Math.Round and Convert.ToInt32 in GetBlockNrFromPosition both round half to even, so
             // hit cells line up with the drawn lines.
-            float xx = (float)Math.Round(_sz.Width / 4);
-            float yy = (float)Math.Round(_sz.Height / 4);
+            float cellWidth = (float)Math.Round(_sz.Width / 4);
+            float cellHeight = (float)Math.Round(_sz.Height / 4);
 
             Pen MainPen = new Pen(MainColor, _lineWidth);
 
             // The middle horizontal and vertical lines are split so that they skip the central 2x2
             // area.
-            Graph.DrawLine(0, yy, xx * 4, yy, MainPen);
-            Graph.DrawLine(0, yy * 2, xx, yy * 2, MainPen);
-            Graph.DrawLine(xx * 3, yy * 2, xx * 4, yy * 2, MainPen);
-            Graph.DrawLine(0, yy * 3, xx * 4, yy * 3, MainPen);
+            Graph.DrawLine(0, cellHeight, cellWidth * 4, cellHeight, MainPen);
+            Graph.DrawLine(0, cellHeight * 2, cellWidth, cellHeight * 2, MainPen);
+            Graph.DrawLine(cellWidth * 3, cellHeight * 2, cellWidth * 4, cellHeight * 2, MainPen);
+            Graph.DrawLine(0, cellHeight * 3, cellWidth * 4, cellHeight * 3, MainPen);
 
-            Graph.DrawLine(xx, 0, xx, yy * 4, MainPen);
-            Graph.DrawLine(xx * 2, 0, xx * 2, yy, MainPen);
-            Graph.DrawLine(xx * 2, yy * 3, xx * 2, yy * 4, MainPen);
-            Graph.DrawLine(xx * 3, 0, xx * 3, yy * 4, MainPen);
+            Graph.DrawLine(cellWidth, 0, cellWidth, cellHeight * 4, MainPen);
+            Graph.DrawLine(cellWidth * 2, 0, cellWidth * 2, cellHeight, MainPen);
+            Graph.DrawLine(cellWidth * 2, cellHeight * 3, cellWidth * 2, cellHeight * 4, MainPen);
+            Graph.DrawLine(cellWidth * 3, 0, cellWidth * 3, cellHeight * 4, MainPen);
 
             MainPen.Dispose();
 
@@ -240,32 +240,32 @@ namespace SYMEVIO.Horoskop
             // and so on. The centre area, the strip below _sz and points outside the grid give
             // null. Rectangle.Contains excludes the right and bottom edges, so a point on a line
             // goes to the cell right of or below it.
-            int xx = Convert.ToInt32(_sz.Width / 4);
-            int yy = Convert.ToInt32(_sz.Height / 4);
+            int cellWidth = Convert.ToInt32(_sz.Width / 4);
+            int cellHeight = Convert.ToInt32(_sz.Height / 4);
 
-            Rectangle rc = new Rectangle(0, 0, xx, yy);
+            Rectangle rc = new Rectangle(0, 0, cellWidth, cellHeight);
             if (rc.Contains(xpos, ypos)) return 12;
-            rc.X = xx;
+            rc.X = cellWidth;
             if (rc.Contains(xpos, ypos)) return 1;
-            rc.X = 2 * xx;
+            rc.X = 2 * cellWidth;
             if (rc.Contains(xpos, ypos)) return 2;
-            rc.X = 3 * xx;
+            rc.X = 3 * cellWidth;
             if (rc.Contains(xpos, ypos)) return 3;
-            rc.Y = yy;
+            rc.Y = cellHeight;
             if (rc.Contains(xpos, ypos)) return 4;
-            rc.Y = yy * 2;
+            rc.Y = cellHeight * 2;
             if (rc.Contains(xpos, ypos)) return 5;
-            rc.Y = yy * 3;
+            rc.Y = cellHeight * 3;
             if (rc.Contains(xpos, ypos)) return 6;
-            rc.X = xx * 2;
+            rc.X = cellWidth * 2;
             if (rc.Contains(xpos, ypos)) return 7;
-            rc.X = xx;
+            rc.X = cellWidth;
             if (rc.Contains(xpos, ypos)) return 8;
             rc.X = 0;
             if (rc.Contains(xpos, ypos)) return 9;
-            rc.Y = yy * 2;
+            rc.Y = cellHeight * 2;
             if (rc.Contains(xpos, ypos)) return 10;
-            rc.Y = yy;
+            rc.Y = cellHeight;
             if (rc.Contains(xpos, ypos)) return 11;
 
             return null;
