@@ -225,13 +225,13 @@ namespace SYMEVIO.Horoskop {
     }
 
     public override int? GetRashiFromPosition (dalvinorKundaliDataView PrimaryView, int Drehung, int xpos, int ypos) {
-      int? tmp;
-      tmp = GetBlockNrFromPosition (xpos, ypos);
-      if (!tmp.HasValue) {
+      int? blockNr;
+      blockNr = GetBlockNrFromPosition (xpos, ypos);
+      if (!blockNr.HasValue) {
         return null;
       }
 
-      int bhava = (new RoundInt (tmp.Value - Drehung, 1, 12)).Value;
+      int bhava = (new RoundInt (blockNr.Value - Drehung, 1, 12)).Value;
       return PrimaryView.Bhavas.GetPart (bhava).Middle.SegmentFrom30Part;
     }
 
