@@ -145,9 +145,9 @@ namespace SYMEVIO.Code
                         relKundali = relKundali - 60.0;
                         double maxBar = Item.Rect.Height / 40.0;
                         int barSize = Convert.ToInt32(Math.Round(relKundali * maxBar));
-                        Brush pen = new SolidBrush(Color.CornflowerBlue);
-                        g.FillRectangle(pen, Item.Rect.Left, Item.Rect.Bottom - barSize, Item.Rect.Width, barSize);
-                        pen.Dispose();
+                        Brush barBrush = new SolidBrush(Color.CornflowerBlue);
+                        g.FillRectangle(barBrush, Item.Rect.Left, Item.Rect.Bottom - barSize, Item.Rect.Width, barSize);
+                        barBrush.Dispose();
                     }
                     break;
             }
