@@ -99,7 +99,7 @@ namespace SYMEVIO.Code
             #region Sum fixed column widths
             int TotalSizedInPixel = 0;
             int MinSizesInPixel = 0;
-            int TotalFreeSpaceInPercent = 0;
+            int TotalFreeSpaceInPixel = 0;
             bool TotalFreeSpaceAvailable = false;
             int NumberOfAutogrowedColumns = 0;
             int TotalMinSizeInPixel = 0;
@@ -130,11 +130,11 @@ namespace SYMEVIO.Code
                 }
 
                 // see how many space is left to other columns
-                TotalFreeSpaceInPercent = TotalAvailableColumnWidth - TotalSizedInPixel;
+                TotalFreeSpaceInPixel = TotalAvailableColumnWidth - TotalSizedInPixel;
 
                 // Leaves all widths unchanged when the free space is below 10 px per non-fixed
                 // column.
-                if (TotalFreeSpaceInPercent - MinSizesInPixel < 0)
+                if (TotalFreeSpaceInPixel - MinSizesInPixel < 0)
                     return;
                 #endregion
 
@@ -173,8 +173,8 @@ namespace SYMEVIO.Code
 
                     // Free space is recomputed after autogrow columns took their content width,
                     // and checked again against the remaining minimums.
-                    TotalFreeSpaceInPercent = TotalAvailableColumnWidth - TotalSizedInPixel;
-                    if (TotalFreeSpaceInPercent - MinSizesInPixel < 0)
+                    TotalFreeSpaceInPixel = TotalAvailableColumnWidth - TotalSizedInPixel;
+                    if (TotalFreeSpaceInPixel - MinSizesInPixel < 0)
                         return;
                     #endregion
                 }
@@ -191,7 +191,7 @@ namespace SYMEVIO.Code
                             // 120 px. Once resized, Width is in pixels, so this only holds if
                             // Width is reset to a percentage before the next call, which happens
                             // on every grid resize.
-                            int NewColumnWidth = Convert.ToInt32(TotalFreeSpaceInPercent * col.Width / 100.0);
+                            int NewColumnWidth = Convert.ToInt32(TotalFreeSpaceInPixel * col.Width / 100.0);
                             col.Width = NewColumnWidth;
                             TotalMinSizeInPixel += NewColumnWidth;
                         }
@@ -201,7 +201,7 @@ namespace SYMEVIO.Code
                 {
                     // Integer division, so e.g. 100 px over 3 columns gives 33 each. The leftover
                     // pixel is handed to the last column below.
-                    int offsetWidth = Convert.ToInt32(TotalFreeSpaceInPercent / NumberOfAutogrowedColumns);
+                    int offsetWidth = Convert.ToInt32(TotalFreeSpaceInPixel / NumberOfAutogrowedColumns);
                     foreach (iGCol col in winTab.Cols)
                     {
                         if (col.MinWidth == -1)
