@@ -140,7 +140,7 @@ namespace SYMEVIO.Components
                     _new = this.Nodes.Add(_child.Caption);
                 // Special folders get the closed and open folder icons. Every other node gets
                 // image 0 both as its normal and its selected icon.
-                if ((int)_child.Typ == (int)symevioClientNodeType.Special)
+                if (_child.Typ == symevioClientNodeType.Special)
                 {
                     _new.ImageIndex = 1;
                     _new.SelectedImageIndex = 2;

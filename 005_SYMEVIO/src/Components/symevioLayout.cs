@@ -261,7 +261,7 @@ namespace SYMEVIO.Components {
 			this._settings = Settings;
 			// Only the first child entry is read; its Typ decides whether it holds a client
 			// object, a client ID or a saved client configuration.
-			SettingsItem c = (SettingsItem)_settings.ChildValues[0];
+			SettingsItem c = _settings.ChildValues[0];
 			if (c.Typ == (int)SettingsArgTypes.Klient) {
 				this.SetClientInfo(null,PartUpdateMode.ClientChanged,(symevioClientItem)c.Value);
 			} else if (c.Typ == (int)SettingsArgTypes.KlientID) {
