@@ -721,7 +721,7 @@ namespace SYMEVIO.Horoskop
         }
         else
         {
-            Font textfont = GetStandardFont((int)_uiProvider.DrawFontSize / 2);
+            Font textfont = GetStandardFont(_uiProvider.DrawFontSize / 2);
             Graph.PrintAlignedText(Text, TextSquare, textfont, textbrush, ContentAlignment.MiddleLeft, 0, false);
             textfont.Dispose();
             

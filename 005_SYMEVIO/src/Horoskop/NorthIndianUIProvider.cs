@@ -187,7 +187,7 @@ namespace SYMEVIO.Horoskop {
 
       // Inner diamond through the four edge midpoints; the first point is repeated to close it.
       Graph.DrawLines (p, middleRed, _lineWidth);
-      Graph.DrawRectangle (new RectangleF (0F, 0F, (float)(_sz.Width) - 1, (float)(_sz.Height) - 1), lightRed, Color.Empty);
+      Graph.DrawRectangle (new RectangleF (0F, 0F, _sz.Width - 1, _sz.Height - 1), lightRed, Color.Empty);
 
     }
 
