@@ -47,7 +47,7 @@ namespace SYMEVIO.Code
                     // The seed mixes the day's distance with the line's pixel offset, so the same
                     // day and line always yield the same colour from 1 to 8; Next excludes its
                     // upper bound, so 9 never appears.
-                    Random rnd = new Random(_results.QualityDay.TarabalaDistance + (int)Item.Line.PixelOffset);
+                    Random rnd = new Random(_results.QualityDay.TarabalaDistance + Item.Line.PixelOffset);
                     clr = TarabalaDistanceToColor(rnd.Next(1, 9));
                     break;
                 case ScoringResultItem.ScoreType.KundaliPoints:
