@@ -247,9 +247,7 @@ namespace SYMEVIO.Components
             e.Item.SubItems.Add(Item.NodeCaption);
 
             // The place column shows "M" when the birth city is a user city, otherwise "O".
-            string Place = Item.IsUserCity ? "M" : "O";
-
-            e.Item.SubItems.Add(Place);
+            e.Item.SubItems.Add(Item.IsUserCity ? "M" : "O");
 
             // Image indexes follow the order of imageList1 keys: 0 unknown, 1 male, 2 female. Any
             // other gender value gets icon 0.
@@ -362,12 +360,9 @@ namespace SYMEVIO.Components
         {
             Clear();
 
-            symevioClientDisplayItem Item;
-
             foreach (DataRow r in Table.Rows)
             {
-                Item = new symevioClientDisplayItem(TorraVex.BaseDataManager.ConvertDataRowToHashtable(r));
-                Add(Item);
+                Add(new symevioClientDisplayItem(TorraVex.BaseDataManager.ConvertDataRowToHashtable(r)));
             }
         }
 

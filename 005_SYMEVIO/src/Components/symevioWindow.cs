@@ -191,8 +191,7 @@ namespace SYMEVIO.Components
 
         public void UpdateCaption()
         {
-            string cap = Program.WinManager.WindowProperties[(int)_typ].GetCaption(_layouts);
-            _caption = cap;
+            _caption = Program.WinManager.WindowProperties[(int)_typ].GetCaption(_layouts);
             if (WindowCaptionChanged !=null)
             {
                 WindowCaptionChanged(this, new EventArgs());
