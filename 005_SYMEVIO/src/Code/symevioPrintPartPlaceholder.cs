@@ -96,8 +96,7 @@ namespace SYMEVIO.Code {
         }
 
         public void PutPart(SYMEVIO.Code.PartType Typ) {
-            SYMEVIO.Code.symevioPart NewPart = symevioObjectFactory.CreatePart(Typ);
-            PutPart(NewPart);
+            PutPart(symevioObjectFactory.CreatePart(Typ));
         }
 
         /// <summary>

@@ -121,12 +121,10 @@ namespace SYMEVIO.Code
 			if (Tab == null || Tab.TabPage.Controls.Count == 0)
 				return null;
 			
-			symevioWindow wnd;
 			foreach (Control c in Tab.TabPage.Controls)
 				if (c is symevioWindow)
 				{
-					wnd = c as symevioWindow;
-					return wnd;
+					return c as symevioWindow;
 				}
 			return null;
 		}
