@@ -183,8 +183,7 @@ namespace SYMEVIO.Controls
 
         public void DataSetValue(object Value)
         {
-            TorraVex.Degree degree = TorraVex.Degree.FromDataString(Value.ToString());
-            this.Value = degree;
+            this.Value = TorraVex.Degree.FromDataString(Value.ToString());
         }
 
         public bool DataCheckValue()

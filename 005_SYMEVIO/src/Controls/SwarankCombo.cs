@@ -19,9 +19,7 @@ namespace SYMEVIO.Controls
         {
             this.Items.Clear();
 
-            SYMEVIOCore.SwarankItemCollection C = SYMEVIOCore.vedStrings.GetSwarank();
-
-            foreach (SYMEVIOCore.SwarankItem i in C)
+            foreach (SYMEVIOCore.SwarankItem i in SYMEVIOCore.vedStrings.GetSwarank())
             {
                 this.Items.Add(i);
             }
