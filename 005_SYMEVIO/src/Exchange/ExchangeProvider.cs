@@ -114,8 +114,7 @@ namespace SYMEVIO.Exchange {
 			if (neg) {
 				d = -d;
 			}
-			Degree de = new Degree(d,m,s);
-			return de;
+			return new Degree(d,m,s);
 		}
 
 		protected static TimeSpan ConvertTimeFromSYMEVIO (object ATime) {

@@ -238,8 +238,7 @@ namespace SYMEVIO.Exchange
 				ds.Dispose();
 				ds = null;
 
-				string s = string.Format(Lang.ImportFileError, ex.Message);
-				MessageBox.Show(s, Lang.ImportError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(string.Format(Lang.ImportFileError, ex.Message), Lang.ImportError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 				return null;
 			}
