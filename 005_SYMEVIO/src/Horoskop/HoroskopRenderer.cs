@@ -194,8 +194,7 @@ namespace SYMEVIO.Horoskop
             if (_base.ShowRaashiRekhas)
             {
 
-                string rekha = View.Kundali.Raashis[Rashi].Rekhas.ToString();
-                Graph.PrintAlignedText(rekha, Mask, rekhafont, markbrush, _uiProvider.RekhaAligments[i - 1]);
+                Graph.PrintAlignedText(View.Kundali.Raashis[Rashi].Rekhas.ToString(), Mask, rekhafont, markbrush, _uiProvider.RekhaAligments[i - 1]);
             }
 
             Graph.PrintAlignedText(Rashi.ToString(), Mask, textfont, textbrush, ContentAlignment.MiddleCenter);
