@@ -350,9 +350,7 @@ namespace SYMEVIO
 
                 if (dbRestoreDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string dir = Initialization.GetDataPath();
-
-                    string DBSource = Path.Combine(dir, "userdata.sdf");
+                    string DBSource = Path.Combine(Initialization.GetDataPath(), "userdata.sdf");
 
                     // The data layer is shut down before the copy so the database file is released
                     // for overwriting. It is then initialized again from the start directory.
