@@ -231,7 +231,7 @@ namespace SYMEVIO.Components
         {
             // Children are added in _layouts order, which is the order Init reads them back by
             // index.
-            SettingsItem s = new SettingsItem(1, (int)_typ);
+            SettingsItem s = new SettingsItem(SettingsItemType.Window, (int)_typ);
 
             for (int i = 0; i < _layouts.Length; i++)
             {
