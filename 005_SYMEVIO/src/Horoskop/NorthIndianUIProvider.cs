@@ -25,7 +25,7 @@ namespace SYMEVIO.Horoskop {
       _sz = Dimension;
       // The chart is drawn 16 units shorter than the given height. _fullSz keeps the whole size,
       // and _minSize below is also taken from the full size.
-      _sz.Height = Dimension.Height - 16;
+      _sz.Height = Dimension.Height - HoroskopRenderer.BottomInfoHeight;
       _minSize = Math.Min (Dimension.Width, Dimension.Height);
       _lineWidth = Math.Max (1F, _minSize / 350);
       if (_lineWidth < 1) {

@@ -33,7 +33,7 @@ namespace SYMEVIO.Horoskop
             // size. Example: 700x716 gives _sz 700x700, _minSize 700, line width 2, font 25 (21 on
             // the printer), Avastha5 17, degree 10, Rekha 14, planet box 35, planet border margin
             // 30.
-            _sz.Height = Dimension.Height - 16;
+            _sz.Height = Dimension.Height - HoroskopRenderer.BottomInfoHeight;
             _minSize = Math.Min(Dimension.Width, Dimension.Height);
             _lineWidth = (float)Math.Round(Math.Max(1, _minSize / 350));
             _borderWidth = 10;
