@@ -32,7 +32,7 @@ namespace SYMEVIO.Horoskop {
         _lineWidth = 1;
       }
 
-      _borderWidth = 10;
+      _borderWidth = HoroskopRenderer.StandardBorderWidth;
 
       _minFontSize = 7;
       _defaultFontSize = 10;

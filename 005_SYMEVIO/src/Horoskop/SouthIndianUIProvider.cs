@@ -36,7 +36,7 @@ namespace SYMEVIO.Horoskop
             _sz.Height = Dimension.Height - HoroskopRenderer.BottomInfoHeight;
             _minSize = Math.Min(Dimension.Width, Dimension.Height);
             _lineWidth = (float)Math.Round(Math.Max(1, _minSize / 350));
-            _borderWidth = 10;
+            _borderWidth = HoroskopRenderer.StandardBorderWidth;
 
             _minFontSize = 7;
             _defaultFontSize = 10;
