@@ -111,7 +111,7 @@ namespace SYMEVIO.Horoskop
     {
       base.OnMouseLeave(e);
       // Repaints the 17x17 corner so the marker drawn on mouse enter disappears.
-      Invalidate(new Rectangle(0, 0, 17, 17));
+      Invalidate(new Rectangle(0, 0, HoroskopRenderer.DragAnchorSize, HoroskopRenderer.DragAnchorSize));
     }
 
     static Horoscope()
