@@ -64,7 +64,7 @@ namespace SYMEVIO
             vedStrings.UseSanskrit = Properties.Settings.Default.LanguageUseSanskrit;
 
             if (!Drawing.FontExists(HoroskopRenderer.FontName))
-                HoroskopRenderer.FontName = "Arial";
+                HoroskopRenderer.FontName = HoroskopRenderer.AlternateFontName;
 
             // A missing or broken style file is reported, but start-up continues.
             try
