@@ -33,11 +33,11 @@ namespace SYMEVIO.Exchange {
 			// including null or empty input, maps to 3.
 			string g = Convert.ToString(Gender).Trim().ToLower();
 			if (g == "m") {
-				return 1;
+				return (int)SYMEVIOCore.GenderType.Male;
 			} else if (g == "f") {
-				return 2;
+				return (int)SYMEVIOCore.GenderType.Female;
 			} else {
-				return 3;
+				return (int)SYMEVIOCore.GenderType.Unknown;
 			}
 		}
 
