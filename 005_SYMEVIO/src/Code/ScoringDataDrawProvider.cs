@@ -47,7 +47,7 @@ namespace SYMEVIO.Code
                     // The seed mixes the day's distance with the line's pixel offset, so the same
                     // day and line always yield the same colour from 1 to 8; Next excludes its
                     // upper bound, so 9 never appears.
-                    Random rnd = new Random(_results.QualityDay.TarabalaDistance + (int)Item.Line.PixelOffset);
+                    Random rnd = new Random(_results.QualityDay.TarabalaDistance + Item.Line.PixelOffset);
                     clr = TarabalaDistanceToColor(rnd.Next(1, 9));
                     break;
                 case ScoringResultItem.ScoreType.KundaliPoints:
@@ -145,9 +145,9 @@ namespace SYMEVIO.Code
                         relKundali = relKundali - 60.0;
                         double maxBar = Item.Rect.Height / 40.0;
                         int barSize = Convert.ToInt32(Math.Round(relKundali * maxBar));
-                        Brush pen = new SolidBrush(Color.CornflowerBlue);
-                        g.FillRectangle(pen, Item.Rect.Left, Item.Rect.Bottom - barSize, Item.Rect.Width, barSize);
-                        pen.Dispose();
+                        Brush barBrush = new SolidBrush(Color.CornflowerBlue);
+                        g.FillRectangle(barBrush, Item.Rect.Left, Item.Rect.Bottom - barSize, Item.Rect.Width, barSize);
+                        barBrush.Dispose();
                     }
                     break;
             }

@@ -191,8 +191,7 @@ namespace SYMEVIO.Components
 
         public void UpdateCaption()
         {
-            string cap = Program.WinManager.WindowProperties[(int)_typ].GetCaption(_layouts);
-            _caption = cap;
+            _caption = Program.WinManager.WindowProperties[(int)_typ].GetCaption(_layouts);
             if (WindowCaptionChanged !=null)
             {
                 WindowCaptionChanged(this, new EventArgs());
@@ -232,7 +231,7 @@ namespace SYMEVIO.Components
         {
             // Children are added in _layouts order, which is the order Init reads them back by
             // index.
-            SettingsItem s = new SettingsItem(1, (int)_typ);
+            SettingsItem s = new SettingsItem(SettingsItemType.Window, (int)_typ);
 
             for (int i = 0; i < _layouts.Length; i++)
             {

@@ -25,14 +25,14 @@ namespace SYMEVIO.Horoskop {
       _sz = Dimension;
       // The chart is drawn 16 units shorter than the given height. _fullSz keeps the whole size,
       // and _minSize below is also taken from the full size.
-      _sz.Height = Dimension.Height - 16;
+      _sz.Height = Dimension.Height - HoroskopRenderer.BottomInfoHeight;
       _minSize = Math.Min (Dimension.Width, Dimension.Height);
       _lineWidth = Math.Max (1F, _minSize / 350);
       if (_lineWidth < 1) {
         _lineWidth = 1;
       }
 
-      _borderWidth = 10;
+      _borderWidth = HoroskopRenderer.StandardBorderWidth;
 
       _minFontSize = 7;
       _defaultFontSize = 10;
@@ -187,7 +187,7 @@ namespace SYMEVIO.Horoskop {
 
       // Inner diamond through the four edge midpoints; the first point is repeated to close it.
       Graph.DrawLines (p, middleRed, _lineWidth);
-      Graph.DrawRectangle (new RectangleF (0F, 0F, (float)(_sz.Width) - 1, (float)(_sz.Height) - 1), lightRed, Color.Empty);
+      Graph.DrawRectangle (new RectangleF (0F, 0F, _sz.Width - 1, _sz.Height - 1), lightRed, Color.Empty);
 
     }
 
@@ -225,13 +225,13 @@ namespace SYMEVIO.Horoskop {
     }
 
     public override int? GetRashiFromPosition (dalvinorKundaliDataView PrimaryView, int Drehung, int xpos, int ypos) {
-      int? tmp;
-      tmp = GetBlockNrFromPosition (xpos, ypos);
-      if (!tmp.HasValue) {
+      int? blockNr;
+      blockNr = GetBlockNrFromPosition (xpos, ypos);
+      if (!blockNr.HasValue) {
         return null;
       }
 
-      int bhava = (new RoundInt (tmp.Value - Drehung, 1, 12)).Value;
+      int bhava = (new RoundInt (blockNr.Value - Drehung, 1, 12)).Value;
       return PrimaryView.Bhavas.GetPart (bhava).Middle.SegmentFrom30Part;
     }
 
