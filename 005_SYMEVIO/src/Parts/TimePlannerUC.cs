@@ -313,22 +313,22 @@ namespace SYMEVIO.Parts
                 ttEclipse.ToolTipText = Lang.PromptNothingFound;
                 return;
             }
-            string ss = "";
-            string ttt = "";
+            string eclipseText = "";
+            string eclipseToolTip = "";
             foreach (BaseEclipse e in eclist)
             {
-                ss += vedStrings.EclipseTypToString(e.Typ) + " " + e.GetTimeOfMaximumEclipse().ToDateString() + ". ";
+                eclipseText += vedStrings.EclipseTypToString(e.Typ) + " " + e.GetTimeOfMaximumEclipse().ToDateString() + ". ";
                 // ToolTip
-                ttt += vedStrings.EclipseTypToString(e.Typ).ToUpper() + "\n" +
+                eclipseToolTip += vedStrings.EclipseTypToString(e.Typ).ToUpper() + "\n" +
                     Lang.Global + ": " + vedStrings.EclipseStyleToString(e.StyleGlobal) + ", " +
                     Lang.Local + ": " + vedStrings.EclipseStyleToString(e.StyleLocalArea) + "\n" +
                     Lang.EclipseMaxGlobal + ": " + e.GetTimeOfMaximumEclipse().ToDateTimeString(AstroDate.AstroDateFormatLevel.Normal) + "\n\n";
             }
             // The more-details hint is appended only after at least one eclipse, since an empty
             // list already returned above.
-            if (ttt.Length > 0) ttt += "\n" + Lang.FrmTimeOptimizerEclipseMoreDetails;
-            labEclipse.Text = ss;
-            ttEclipse.ToolTipText = ttt;
+            if (eclipseToolTip.Length > 0) eclipseToolTip += "\n" + Lang.FrmTimeOptimizerEclipseMoreDetails;
+            labEclipse.Text = eclipseText;
+            ttEclipse.ToolTipText = eclipseToolTip;
         }
 
         private void chkAktuell_CheckedChanged(object sender, EventArgs e)
