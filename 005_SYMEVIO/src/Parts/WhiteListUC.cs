@@ -288,7 +288,7 @@ namespace SYMEVIO.Parts
         {
             // Courier New at 11 pixels in regular style. It is used for the Av6 header and the Av6
             // cells.
-            Font fbold = new Font("Courier New", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
+            Font courierFont = new Font("Courier New", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
 
             // Kundali
             dalvinorGraha[] g = Client.GetKundali(_dataSource).Grahas;
@@ -302,7 +302,7 @@ namespace SYMEVIO.Parts
             winTab.Cols.Add("").Tag = vedStrings.ListCaptionToString((int)WhiteListTable.Av129Hint);
             GridTools.AddColumn(winTab, Lang.Rank, vedStrings.ListCaptionToString((int)WhiteListTable.Av129Rank), iGContentAlignment.MiddleRight);
             winTab.Cols.Add(Lang.TabAV6).Tag = vedStrings.ListCaptionToString((int)WhiteListTable.Av6);
-            winTab.Cols[winTab.Cols.Count - 1].ColHdrStyle.Font= fbold;
+            winTab.Cols[winTab.Cols.Count - 1].ColHdrStyle.Font= courierFont;
             GridTools.AddColumn(winTab, Lang.TabAV12Char, vedStrings.ListCaptionToString((int)WhiteListTable.Av12), iGContentAlignment.MiddleRight);
             GridTools.AddColumn(winTab, Lang.TabComparableShadbalaShort, vedStrings.ListCaptionToString((int)WhiteListTable.Cs), iGContentAlignment.MiddleRight);
             GridTools.AddColumn(winTab, Lang.TabTotalVimshopakaBalaShort, vedStrings.ListCaptionToString((int)WhiteListTable.TotalVimshopakaBala), iGContentAlignment.MiddleRight);
@@ -374,7 +374,7 @@ namespace SYMEVIO.Parts
                     vedStrings.DignityToString(gr.Dignity, gr.Typ)
                     );
                 
-                // av6 , hier mit kürzerer Schrift als oben bei den Spaltenerstellungen Font=fbold
+                // av6 , hier mit kürzerer Schrift als oben bei den Spaltenerstellungen Font=courierFont
                 iGCell c = row.Cells[6];
                 GridTools.AddCell(row, 6,
                     vedStrings.Avastha6ToString(gr.Av6, false),
@@ -382,7 +382,7 @@ namespace SYMEVIO.Parts
                     );
                 // Set after the value so this cell uses the same 11-pixel Courier New as the Av6
                 // header.
-                c.Font = fbold;
+                c.Font = courierFont;
 
                 // av12 
                 s = (int)gr.AV12 + ". "
@@ -559,10 +559,10 @@ namespace SYMEVIO.Parts
 
                 // Helpinformationen zum Nakshatra besorgen
                 //---
-                Hashtable nr = Program.KundaliHelpSet.GetRowByObjektNr(HelpKundaliTable.Nakshatras, (int)gr.Nakshatra);
+                Hashtable helpRow = Program.KundaliHelpSet.GetRowByObjektNr(HelpKundaliTable.Nakshatras, (int)gr.Nakshatra);
                 // The help row is looked up by nakshatra number. Its name, e and i fields form the
                 // tooltip shared by the number column and the name column.
-                s = nr["name"] + " | " + nr["e"] + " | " + nr["i"];
+                s = helpRow["name"] + " | " + helpRow["e"] + " | " + helpRow["i"];
 
                 // Shown as nakshatra number, a dot, then the paada, e.g. "4.2".
                 GridTools.AddCell (row, 7, ((int)gr.Nakshatra).ToString() + "." + gr.NakPaada, s);
@@ -672,7 +672,7 @@ namespace SYMEVIO.Parts
         /// </summary>
         private void PrintWhitePage3()
         {
-            Font fbold = new Font("Courier New", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
+            Font courierFont = new Font("Courier New", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
 
             // Kundali
             dalvinorGraha[] g = Client.GetKundali(_dataSource).Grahas;
@@ -729,7 +729,7 @@ namespace SYMEVIO.Parts
                     s,
                     vedStrings.DashvargaYogaToString(s)
                     );
-                c.Font = fbold;
+                c.Font = courierFont;
                 string hint = "";
                 s = gr.VargottamasCount.ToString();
                 if (gr.VargottamasExtra != ' ')
