@@ -20,10 +20,10 @@ namespace SYMEVIO.Parts
             OptimalSize.Width = 420;
             OptimalSize.Height = 205;
             InitializeComponent();
-            ParentChanged += new EventHandler(ClientInfoUC_ParentChanged);
+            ParentChanged += new EventHandler(PrashnaUC_ParentChanged);
         }
 
-        private void ClientInfoUC_ParentChanged(object sender, EventArgs e)
+        private void PrashnaUC_ParentChanged(object sender, EventArgs e)
         {
             if (ParentForm != null)
             {
