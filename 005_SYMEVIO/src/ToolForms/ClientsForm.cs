@@ -20,7 +20,7 @@ namespace SYMEVIO.ToolForms
         private static int LastUsedFolderID;
         private bool MultiMode;
         private ActionManager Action;
-        private symevioClientItem _tempClient;
+        private symevioClientItem _selectedClient;
         #endregion
 
         #region Constructor
@@ -43,7 +43,7 @@ namespace SYMEVIO.ToolForms
         #region Properties
         public symevioClientItem Client
         {
-            get { return _tempClient; }
+            get { return _selectedClient; }
         }
 
         public bool GocharVisible
@@ -164,16 +164,16 @@ namespace SYMEVIO.ToolForms
             cmnDeleteClient.Enabled = (Liste.SelectedClients.Count > 0);
             CheckOK();
 
-            // With zero or several persons selected, the preview is cleared, and _tempClient keeps
-            // its last single selection.
+            // With zero or several persons selected, the preview is cleared, and _selectedClient
+            // keeps its last single selection.
             if (Liste.SelectedClients.Count != 1)
             {
                 horoscope1.HkBase.CreateView(null, false, true);
                 return;
             }
 
-            _tempClient = Liste.SelectedClients[0].CreateClientItem();
-            horoscope1.HkBase.CreateView(_tempClient, false, true);
+            _selectedClient = Liste.SelectedClients[0].CreateClientItem();
+            horoscope1.HkBase.CreateView(_selectedClient, false, true);
         }
 
         private void Liste_DoubleClick(object sender, EventArgs e)
