@@ -138,13 +138,13 @@ namespace SYMEVIO.ToolForms
 			{
 				if (f.ValuePosition != null)
 				{
-          SYMEVIOCore.ClientPosition fld = f.ValuePosition;
-					fld.Save(TorraVex.SqlWriteMode.Insert, 0);
+          SYMEVIOCore.ClientPosition newPosition = f.ValuePosition;
+					newPosition.Save(TorraVex.SqlWriteMode.Insert, 0);
           SYMEVIOCore.DataSets.DBDefinitions.tblpositionsDataTable tbl = SYMEVIOCore.ClientPosition.FromClient(0);
 					// When the new place is the only one, it becomes the birth place
 					// automatically.
 					if (tbl.Rows.Count == 1)
-						SYMEVIOCore.ClientPosition.SetAsClientBirthPosition(0, fld.Row.posid);
+						SYMEVIOCore.ClientPosition.SetAsClientBirthPosition(0, newPosition.Row.posid);
 					tbl.Dispose();
 				}
 				DisplayPositions();
