@@ -98,10 +98,10 @@ namespace SYMEVIO.Printing
         {
             if (string.IsNullOrEmpty(e.IncludeFilename))
             {
-                string sw = e.Node.Element.GetAttribute("PartType");
-                if (!string.IsNullOrEmpty(sw))
+                string partType = e.Node.Element.GetAttribute("PartType");
+                if (!string.IsNullOrEmpty(partType))
                 {
-                    PrintablePartIdentifier pp = PrintablePart.FindIdentifierById(sw, true);
+                    PrintablePartIdentifier pp = PrintablePart.FindIdentifierById(partType, true);
                     if (pp != null)
                     {
                         // Each part's configuration form is shown at most once per printer
