@@ -400,7 +400,7 @@ namespace SYMEVIO.Printing
         /// Sets the row style to bold when the node has child periods, and to normal otherwise. The
         /// style stays normal when no node resolves for that cell.
         /// </summary>
-        public static void DashasNodeFound(object sender, XmlParserFoundAttributeEventArgs e)
+        public static void DashasAttributeFound(object sender, XmlParserFoundAttributeEventArgs e)
         {
             string TagName;
             SYMEVIOCore.DashaNode DNode;
@@ -711,9 +711,9 @@ namespace SYMEVIO.Printing
 					break;
 
 				case "KundaliInfo":
-					var CurHBase = ((SYMEVIO.Horoskop.HoroskopBase)Printer.Parser.Cache["Kundali_HKBase"]).PrimaryView;
-					if (CurHBase != null)
-						e.ReplaceElementByText(CurHBase.KundaliTyp.Name + " (" + vedStrings.KundaliMeaningToString(CurHBase.KundaliTyp.ID) + ")");
+					var PrimaryView = ((SYMEVIO.Horoskop.HoroskopBase)Printer.Parser.Cache["Kundali_HKBase"]).PrimaryView;
+					if (PrimaryView != null)
+						e.ReplaceElementByText(PrimaryView.KundaliTyp.Name + " (" + vedStrings.KundaliMeaningToString(PrimaryView.KundaliTyp.ID) + ")");
 					break;
 			}
 		}
