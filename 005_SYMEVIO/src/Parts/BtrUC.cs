@@ -678,10 +678,10 @@ namespace SYMEVIO.Parts
 					// At a balance of 0.5 or more, the darker fill colour is kept. For example, a
 					// balance of 0.73 shows "73%" in the darker colour, while 0.2 shows "20%" in
 					// the lighter one.
-					bool even = combi.Lords[j].Balance >= 0.5;
-					cellCol2 = even ? cellCol2 : cellCol1;
+					bool atLeastHalf = combi.Lords[j].Balance >= 0.5;
+					cellCol2 = atLeastHalf ? cellCol2 : cellCol1;
 					string pct = String.Format("{0:0}%", combi.Lords[j].Balance * 100);
-					GridTools.AddCell(row, j + 1, vedStrings.GrahaAbrToString(combi.Lords[j].Graha, vedStrings.UseSanskrit), new object[] { pct, combi.Lords[j].Balance, bgCol, cellCol2, markColor, even });
+					GridTools.AddCell(row, j + 1, vedStrings.GrahaAbrToString(combi.Lords[j].Graha, vedStrings.UseSanskrit), new object[] { pct, combi.Lords[j].Balance, bgCol, cellCol2, markColor, atLeastHalf });
 				}
 			}
 			listBirth.EndUpdate();
