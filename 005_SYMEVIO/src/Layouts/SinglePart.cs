@@ -57,13 +57,13 @@ namespace SYMEVIO.Layouts
 			{
 				// The WhiteList parts are switched to the tab mode of their type after Init.
 				case PartType.WhiteList:
-					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.WhiteList;
+					((WhiteListUC)pt).TabMode = WhiteListUC.WhiteListTabMode.WhiteList;
 					break;
 				case PartType.HoraTable:
-					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.HoraTable;
+					((WhiteListUC)pt).TabMode = WhiteListUC.WhiteListTabMode.HoraTable;
 					break;
 				case PartType.TrimshamshTable:
-					((WhiteListUC)(object)pt).TabMode = WhiteListUC.WhiteListTabMode.TrimshamshTable;
+					((WhiteListUC)pt).TabMode = WhiteListUC.WhiteListTabMode.TrimshamshTable;
 					break;
 				default:
 					break;
