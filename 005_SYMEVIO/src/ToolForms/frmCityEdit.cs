@@ -481,7 +481,7 @@ namespace SYMEVIO.ToolForms
             //Country
             if (Convert.ToInt32(row["countryid"])>-1)
             {
-                VelteVo.IdentifiedTools.SelectID(cmbCountry, (int)Convert.ToInt32(row["countryid"]));
+                VelteVo.IdentifiedTools.SelectID(cmbCountry, Convert.ToInt32(row["countryid"]));
             }
             else
             {
@@ -490,7 +490,7 @@ namespace SYMEVIO.ToolForms
             //Province
             if (Convert.ToInt32(row["provinceid"]) > -1)
             {
-                VelteVo.IdentifiedTools.SelectID(cmbProvince, (int)Convert.ToInt32(row["provinceid"])); 
+                VelteVo.IdentifiedTools.SelectID(cmbProvince, Convert.ToInt32(row["provinceid"])); 
             }
             else
             {
@@ -683,7 +683,7 @@ namespace SYMEVIO.ToolForms
 
             // Only reached with a real list item at index 1 or higher, so the cast to
             // IdentifiedItem<int> holds.
-            DataTable provinces = DataCmd.Item.Atlas.ReadProvinces((int)((IdentifiedItem<int>)cmbCountry.SelectedItem).Value);
+            DataTable provinces = DataCmd.Item.Atlas.ReadProvinces(((IdentifiedItem<int>)cmbCountry.SelectedItem).Value);
             VelteVo.IdentifiedTools.FillComboWithIdentifiedIds(cmbProvince, provinces, "name", "id"); 
             
             provinces.Dispose();

@@ -118,9 +118,9 @@ namespace SYMEVIO.ToolForms
 
 		private void lnkCityCheck_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			using (Form frm = new frmCityCheck())
+			using (frmCityCheck frm = new frmCityCheck())
 			{
-				((frmCityCheck)frm).Start();
+				frm.Start();
 			}
 		}
 
