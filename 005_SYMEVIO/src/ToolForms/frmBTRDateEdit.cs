@@ -113,8 +113,7 @@ namespace SYMEVIO.ToolForms
 			// used.
 			if (DateSelection == null)
 			{
-				DatePosition zoned = this._client.BirthData.PlaceLocal;
-				DateSelection = new AstroDateRange(zoned.Date, this._client.BirthData.PlaceLocal.Date.AddMinutes(10.0));
+				DateSelection = new AstroDateRange(this._client.BirthData.PlaceLocal.Date, this._client.BirthData.PlaceLocal.Date.AddMinutes(10.0));
 			}
 
 			// The ascendant list must be filled before matching, since the child lists are built
@@ -216,9 +215,7 @@ namespace SYMEVIO.ToolForms
 
 			if (Selector.Index == 0)
 			{
-				DatePosition zonedPos = this._client.BirthData.PlaceLocal;
-
-				ranges = dalvinorAmsh.GetLagnaRanges(zonedPos.Date, this._client.BirthData.PlaceLocal.GetZonePosition());
+				ranges = dalvinorAmsh.GetLagnaRanges(this._client.BirthData.PlaceLocal.Date, this._client.BirthData.PlaceLocal.GetZonePosition());
 			}
 			else
 			{
