@@ -48,11 +48,7 @@ namespace SYMEVIO.ToolForms {
 
       DisplayEreignis (Event);
 
-      DialogResult result;
-
-      result = this.ShowDialog ();
-
-      if (result == DialogResult.OK) {
+      if (this.ShowDialog () == DialogResult.OK) {
         if (CheckValues ()) {
           // ExtractProperties reads boxDate.Value.Value, so it may only run after CheckValues has
           // confirmed a date is set.
