@@ -346,8 +346,7 @@ namespace SYMEVIO.Parts
         private void timeline1_RequireDataItem(object sender, VelteVo.Timeline.TimelineRequireDataItemEventArgs e)
         {
             bool isNew = false;
-            ScoringDataDrawProvider tp = new ScoringDataDrawProvider(_scoringCache.CalcAndInsertResults(e.Frame.Date, ref isNew));
-            e.Frame.Item = tp;
+            e.Frame.Item = new ScoringDataDrawProvider(_scoringCache.CalcAndInsertResults(e.Frame.Date, ref isNew));
         }
 
         private void timeline1_FrameSelected(object sender, VelteVo.Timeline.TimelineFrameSelectedEventArgs e)
