@@ -163,12 +163,12 @@ namespace SYMEVIO.Parts
         {
             timeline1.Rows.Clear();
             timeline1.Rows.AddHeader(Lang.TOResultHourQualityTitle, null, Lang.TOResultHourQuality);
-            timeline1.Rows.AddScore(1, Lang.TOResultLagnaShortCaption, Lang.TOResultLagnaLongCaption, Lang.TOResultLagna, 2);
-            timeline1.Rows.AddScore(2, Lang.TOResultEnergyShortCaption, Lang.TOResultEnergyLongCaption, Lang.TOResultEnergy);
+            timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.KundaliPoints, Lang.TOResultLagnaShortCaption, Lang.TOResultLagnaLongCaption, Lang.TOResultLagna, 2);
+            timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.KundaliBar, Lang.TOResultEnergyShortCaption, Lang.TOResultEnergyLongCaption, Lang.TOResultEnergy);
             timeline1.Rows.AddHeader(Lang.TOResultDayQualityTitle, null, Lang.TOResultDayQuality);
-            timeline1.Rows.AddScore(3, Lang.TOResultMuhurtaTotalShortCaption, Lang.TOResultMuhurtaTotalLongCaption, Lang.TOResultMuhurtaTotal, 2);
-            timeline1.Rows.AddScore(4, Lang.TOResultTarabalaTitle, null, Lang.TOResultTarabala);
-            timeline1.Rows.AddScore(5, Lang.TOResultChandrabalaTitle, null, Lang.TOResultChandrabala);
+            timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.MuhurtaTotal, Lang.TOResultMuhurtaTotalShortCaption, Lang.TOResultMuhurtaTotalLongCaption, Lang.TOResultMuhurtaTotal, 2);
+            timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.Tarabala, Lang.TOResultTarabalaTitle, null, Lang.TOResultTarabala);
+            timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.Chandrabala, Lang.TOResultChandrabalaTitle, null, Lang.TOResultChandrabala);
             timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.Nakshatra, Lang.Nakshatra, null, Lang.TOResultNakshatra);
             timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.Tithi, Lang.Tithi, null, Lang.TOResultTithi);
             timeline1.Rows.AddScore((int)ScoringResultItem.ScoreType.Weekday, Lang.Weekday, null, Lang.TOResultWeekday);
@@ -428,8 +428,7 @@ namespace SYMEVIO.Parts
             else
             {
                 // Row DataIndex values are the ScoreType ids given to AddScore in PrepareTimeline;
-                // rows with plain ids 1 to 5 that match no case keep the default caption and an
-                // empty text.
+                // rows whose score type has no case keep the default caption and an empty text.
                 switch ((ScoringResultItem.ScoreType)e.Row.DataIndex)
                 {
                     #region Tithi
