@@ -106,8 +106,9 @@ namespace SYMEVIO.Parts
 			// Returns null until Init has created the selection manager and a window is in view.
 			if (_selectionManager == null || _selectionManager.ViewedRange == null)
 				return null;
-			// 7 is the settings item id under which the viewed window is stored as a data string.
-			return new TorraVex.Xml.SettingsItem(7, _selectionManager.ViewedRange.SaveToDataString());
+			// The viewed window is stored as a data string under the BirthDateRange code, which the
+			// BTR layout reads back.
+			return new TorraVex.Xml.SettingsItem((int)SettingsCodes.BirthDateRange, _selectionManager.ViewedRange.SaveToDataString());
 		}
 
 		public void LoadFromDateRange(AstroDateRange Range)
