@@ -32,8 +32,9 @@ namespace SYMEVIO.ToolForms
 
         private void btnLanguage_Click(object sender, EventArgs e)
         {
-            // The numbers are those of symevioTools.SetCurrentLanguage and Settings.LanguageID.
-            _language = (sender == btnDeutsch) ? 1 : 2;
+            // The Sprachen values are also those of symevioTools.SetCurrentLanguage and
+            // Settings.LanguageID.
+            _language = (sender == btnDeutsch) ? (int)SYMEVIOCore.Sprachen.Deutsch : (int)SYMEVIOCore.Sprachen.Englisch;
             DialogResult = DialogResult.OK;
         }
 
