@@ -519,10 +519,10 @@ namespace SYMEVIO.Printing
 
             var Now = TorraVex.Date.AstroDate.Now;
 
-            // With no "dashas_iswysiwyg" entry, a fixed two-column layout is built: the maha
+            // With no CONF_ISWYSIWYG entry, a fixed two-column layout is built: the maha
             // dashas on the left, paired row by row with sub-periods around the current date on
             // the right.
-            if (Printer.Config.ContainsKey("dashas_iswysiwyg") == false)
+            if (Printer.Config.ContainsKey(frmConfigDashas.CONF_ISWYSIWYG) == false)
             {
                 FlowByRow = false;
 
@@ -583,7 +583,7 @@ namespace SYMEVIO.Printing
             {
                 // The WYSIWYG mode prints exactly what the bound DashasUC shows. If no matching
                 // control is found, the list stays empty and no rows are printed.
-                if (Printer.Config.ReadAsBool("dashas_iswysiwyg"))
+                if (Printer.Config.ReadAsBool(frmConfigDashas.CONF_ISWYSIWYG))
                 {
                     FlowByRow = true;
                     var CurrentElement = e.ParentNodes.GetLastNode().Element;
@@ -599,9 +599,9 @@ namespace SYMEVIO.Printing
                     FlowByRow = true;
                     // These config entries are cast directly. They must be present and of type
                     // AstroDate, or this step throws.
-                    var StartDate = (AstroDate)Printer.Config["dashas_startdate"];
-                    var EndDate = (AstroDate)Printer.Config["dashas_enddate"];
-                    var MaxLevel = Printer.Config.ReadInt32("dashas_maxlevel");
+                    var StartDate = (AstroDate)Printer.Config[frmConfigDashas.CONF_STARTDATE];
+                    var EndDate = (AstroDate)Printer.Config[frmConfigDashas.CONF_ENDDATE];
+                    var MaxLevel = Printer.Config.ReadInt32(frmConfigDashas.CONF_MAXLEVEL);
                     var DashaNavigator = new dalvinorDashas(
                              Printer.Client.OrigiginalBirthData.PlaceLocal,
                              Printer.Client.OrigiginalBirthData.PlaceLocal,
