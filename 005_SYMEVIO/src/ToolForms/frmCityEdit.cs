@@ -509,8 +509,8 @@ namespace SYMEVIO.ToolForms
                 // and disables the manual one.
                 rbAtlasCity.Checked = true;
 
-                HashRow a = DataCmd.Item.Atlas.GetCity(AtlasID.Value, false);
-                if (a == null)
+                HashRow atlasCity = DataCmd.Item.Atlas.GetCity(AtlasID.Value, false);
+                if (atlasCity == null)
                 {
                     return;
                 }
@@ -518,15 +518,15 @@ namespace SYMEVIO.ToolForms
                 // passes without a search.
                 lvAtlasCity.Items.Clear();
 
-                var item = lvAtlasCity.Items.Add(a["cityname"].ToString());
+                var item = lvAtlasCity.Items.Add(atlasCity["cityname"].ToString());
 
-                item.SubItems.Add(a["provincename"].ToString());
-                item.SubItems.Add(a["countryname"].ToString());
+                item.SubItems.Add(atlasCity["provincename"].ToString());
+                item.SubItems.Add(atlasCity["countryname"].ToString());
 
-                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(a["latitude"])).ToWorldPositionString(false));        
-                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(a["longitude"])).ToWorldPositionString(true));
+                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(atlasCity["latitude"])).ToWorldPositionString(false));        
+                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(atlasCity["longitude"])).ToWorldPositionString(true));
 
-                item.Tag = new SYMEVIOCore.CityIdentifier(Convert.ToInt32(a["id"]), Convert.ToByte(row["isuser"]));     
+                item.Tag = new SYMEVIOCore.CityIdentifier(Convert.ToInt32(atlasCity["id"]), Convert.ToByte(row["isuser"]));     
                 item.Selected = true;
             }
             else //oder manuel
