@@ -110,7 +110,7 @@ namespace SYMEVIO.Parts
             // A Repaint keeps the filter dates and model that were already set.
             if (Mode == PartUpdateMode.ClientLoaded || Mode == PartUpdateMode.ClientDateChanged || Mode== PartUpdateMode.ViewModeChanged)
             {
-                DatePosition tmppos= this.Client.BirthData.PlaceLocal;
+                DatePosition startPos= this.Client.BirthData.PlaceLocal;
                 if (this.Client.Mode== symevioClientItem.ViewMode.Varshphal)
                 {
                     if (this._dmode == DashasVarshphalMode.None)
@@ -119,17 +119,17 @@ namespace SYMEVIO.Parts
                     }
                     // In Varshphal view the periods are calculated from the first Varshphal date
                     // instead of the birth time. The original birth data is passed separately.
-                    tmppos.SetTime(this.Client.FirstVarshphalDateLocal);
+                    startPos.SetTime(this.Client.FirstVarshphalDateLocal);
                 }
                 else
                 {
                     this._dmode = DashasVarshphalMode.None;
                 }
-                this._filterMinDate = tmppos.Date;
+                this._filterMinDate = startPos.Date;
                 // Reloading or switching the view always drops any end filter that the user set
                 // through mnuStartDate.
                 this._filterMaxDate = null;
-                this._dashas= new dalvinorDashas(tmppos, this.Client.OrigiginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
+                this._dashas= new dalvinorDashas(startPos, this.Client.OrigiginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
             }
 
             // Zeitstrahl
