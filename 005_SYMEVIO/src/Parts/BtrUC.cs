@@ -106,8 +106,9 @@ namespace SYMEVIO.Parts
 			// Returns null until Init has created the selection manager and a window is in view.
 			if (_selectionManager == null || _selectionManager.ViewedRange == null)
 				return null;
-			// 7 is the settings item id under which the viewed window is stored as a data string.
-			return new TorraVex.Xml.SettingsItem(7, _selectionManager.ViewedRange.SaveToDataString());
+			// The viewed window is stored as a data string under the BirthDateRange code, which the
+			// BTR layout reads back.
+			return new TorraVex.Xml.SettingsItem((int)SettingsCodes.BirthDateRange, _selectionManager.ViewedRange.SaveToDataString());
 		}
 
 		public void LoadFromDateRange(AstroDateRange Range)
@@ -678,10 +679,10 @@ namespace SYMEVIO.Parts
 					// At a balance of 0.5 or more, the darker fill colour is kept. For example, a
 					// balance of 0.73 shows "73%" in the darker colour, while 0.2 shows "20%" in
 					// the lighter one.
-					bool even = combi.Lords[j].Balance >= 0.5;
-					cellCol2 = even ? cellCol2 : cellCol1;
+					bool atLeastHalf = combi.Lords[j].Balance >= 0.5;
+					cellCol2 = atLeastHalf ? cellCol2 : cellCol1;
 					string pct = String.Format("{0:0}%", combi.Lords[j].Balance * 100);
-					GridTools.AddCell(row, j + 1, vedStrings.GrahaAbrToString(combi.Lords[j].Graha, vedStrings.UseSanskrit), new object[] { pct, combi.Lords[j].Balance, bgCol, cellCol2, markColor, even });
+					GridTools.AddCell(row, j + 1, vedStrings.GrahaAbrToString(combi.Lords[j].Graha, vedStrings.UseSanskrit), new object[] { pct, combi.Lords[j].Balance, bgCol, cellCol2, markColor, atLeastHalf });
 				}
 			}
 			listBirth.EndUpdate();

@@ -481,7 +481,7 @@ namespace SYMEVIO.ToolForms
             //Country
             if (Convert.ToInt32(row["countryid"])>-1)
             {
-                VelteVo.IdentifiedTools.SelectID(cmbCountry, (int)Convert.ToInt32(row["countryid"]));
+                VelteVo.IdentifiedTools.SelectID(cmbCountry, Convert.ToInt32(row["countryid"]));
             }
             else
             {
@@ -490,7 +490,7 @@ namespace SYMEVIO.ToolForms
             //Province
             if (Convert.ToInt32(row["provinceid"]) > -1)
             {
-                VelteVo.IdentifiedTools.SelectID(cmbProvince, (int)Convert.ToInt32(row["provinceid"])); 
+                VelteVo.IdentifiedTools.SelectID(cmbProvince, Convert.ToInt32(row["provinceid"])); 
             }
             else
             {
@@ -509,8 +509,8 @@ namespace SYMEVIO.ToolForms
                 // and disables the manual one.
                 rbAtlasCity.Checked = true;
 
-                HashRow a = DataCmd.Item.Atlas.GetCity(AtlasID.Value, false);
-                if (a == null)
+                HashRow atlasCity = DataCmd.Item.Atlas.GetCity(AtlasID.Value, false);
+                if (atlasCity == null)
                 {
                     return;
                 }
@@ -518,15 +518,15 @@ namespace SYMEVIO.ToolForms
                 // passes without a search.
                 lvAtlasCity.Items.Clear();
 
-                var item = lvAtlasCity.Items.Add(a["cityname"].ToString());
+                var item = lvAtlasCity.Items.Add(atlasCity["cityname"].ToString());
 
-                item.SubItems.Add(a["provincename"].ToString());
-                item.SubItems.Add(a["countryname"].ToString());
+                item.SubItems.Add(atlasCity["provincename"].ToString());
+                item.SubItems.Add(atlasCity["countryname"].ToString());
 
-                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(a["latitude"])).ToWorldPositionString(false));        
-                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(a["longitude"])).ToWorldPositionString(true));
+                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(atlasCity["latitude"])).ToWorldPositionString(false));        
+                item.SubItems.Add(Atlas.AtlasPositionToDegree(Convert.ToInt32(atlasCity["longitude"])).ToWorldPositionString(true));
 
-                item.Tag = new SYMEVIOCore.CityIdentifier(Convert.ToInt32(a["id"]), Convert.ToByte(row["isuser"]));     
+                item.Tag = new SYMEVIOCore.CityIdentifier(Convert.ToInt32(atlasCity["id"]), Convert.ToByte(row["isuser"]));     
                 item.Selected = true;
             }
             else //oder manuel
@@ -683,7 +683,7 @@ namespace SYMEVIO.ToolForms
 
             // Only reached with a real list item at index 1 or higher, so the cast to
             // IdentifiedItem<int> holds.
-            DataTable provinces = DataCmd.Item.Atlas.ReadProvinces((int)((IdentifiedItem<int>)cmbCountry.SelectedItem).Value);
+            DataTable provinces = DataCmd.Item.Atlas.ReadProvinces(((IdentifiedItem<int>)cmbCountry.SelectedItem).Value);
             VelteVo.IdentifiedTools.FillComboWithIdentifiedIds(cmbProvince, provinces, "name", "id"); 
             
             provinces.Dispose();
