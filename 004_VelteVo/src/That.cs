@@ -1,6 +1,6 @@
 using System;
 using Microsoft.VisualBasic.ApplicationServices;
-using MyAppl = Microsoft.VisualBasic.Devices;
+using Devices = Microsoft.VisualBasic.Devices;
 using MyServices = Microsoft.VisualBasic.MyServices;
 
 namespace VelteVo
@@ -117,7 +117,7 @@ namespace VelteVo
             /// <summary>
             /// Fields are filled once in the static constructor and are readonly after that.
             /// </summary>
-            public static readonly MyAppl.Audio Audio;
+            public static readonly Devices.Audio Audio;
 
             /// <summary>
             /// Clipboard, FileSystem and Registry are obtained from the VB Computer and ServerComputer
@@ -125,36 +125,36 @@ namespace VelteVo
             /// </summary>
             public static readonly MyServices.ClipboardProxy Clipboard;
 
-            public static readonly MyAppl.Clock Clock;
+            public static readonly Devices.Clock Clock;
 
             public static readonly MyServices.FileSystemProxy FileSystem;
 
             // Special case. Shadows handler declared in My.MyComputer.
-            static MyAppl.NetworkAvailableEventHandler EventNetworkAvailableEventHandler;
+            static Devices.NetworkAvailableEventHandler EventNetworkAvailableEventHandler;
 
-            public static event MyAppl.NetworkAvailableEventHandler NetworkAvailableEventHandler
+            public static event Devices.NetworkAvailableEventHandler NetworkAvailableEventHandler
             {
                 add
                 {
-                    EventNetworkAvailableEventHandler = (MyAppl.NetworkAvailableEventHandler)System.Delegate.Combine(EventNetworkAvailableEventHandler, value);
+                    EventNetworkAvailableEventHandler = (Devices.NetworkAvailableEventHandler)System.Delegate.Combine(EventNetworkAvailableEventHandler, value);
                 }
                 remove
                 {
-                    EventNetworkAvailableEventHandler = (MyAppl.NetworkAvailableEventHandler)System.Delegate.Remove(EventNetworkAvailableEventHandler, value);
+                    EventNetworkAvailableEventHandler = (Devices.NetworkAvailableEventHandler)System.Delegate.Remove(EventNetworkAvailableEventHandler, value);
                 }
             }
 
-            public static readonly MyAppl.ComputerInfo Info;
+            public static readonly Devices.ComputerInfo Info;
 
-            public static readonly MyAppl.Keyboard Keyboard;
+            public static readonly Devices.Keyboard Keyboard;
 
-            public static readonly MyAppl.Mouse Mouse;
+            public static readonly Devices.Mouse Mouse;
 
             public static readonly string Name;
 
-            public static readonly MyAppl.Network Network;
+            public static readonly Devices.Network Network;
 
-            public static readonly MyAppl.Ports Ports;
+            public static readonly Devices.Ports Ports;
 
             public static readonly MyServices.RegistryProxy Registry;
 
@@ -165,22 +165,22 @@ namespace VelteVo
 
             static Computer()
             {
-                EventNetworkAvailableEventHandler = delegate (object sender, MyAppl.NetworkAvailableEventArgs e)
+                EventNetworkAvailableEventHandler = delegate (object sender, Devices.NetworkAvailableEventArgs e)
                 {
                 };
-                Audio = new MyAppl.Audio();
-                Clock = new MyAppl.Clock();
-                Info = new MyAppl.ComputerInfo();
-                Keyboard = new MyAppl.Keyboard();
-                Mouse = new MyAppl.Mouse();
+                Audio = new Devices.Audio();
+                Clock = new Devices.Clock();
+                Info = new Devices.ComputerInfo();
+                Keyboard = new Devices.Keyboard();
+                Mouse = new Devices.Mouse();
                 // The machine name is read through ServerComputer, which has no UI dependencies.
-                MyAppl.ServerComputer ServerComputerObject = new MyAppl.ServerComputer();
+                Devices.ServerComputer ServerComputerObject = new Devices.ServerComputer();
                 Name = ServerComputerObject.Name;
                 FileSystem = ServerComputerObject.FileSystem;
                 Registry = ServerComputerObject.Registry;
-                Clipboard = new MyAppl.Computer().Clipboard;
-                Network = new MyAppl.Network();
-                Ports = new MyAppl.Ports();
+                Clipboard = new Devices.Computer().Clipboard;
+                Network = new Devices.Network();
+                Ports = new Devices.Ports();
                 Screen = System.Windows.Forms.Screen.PrimaryScreen;
             }
 
