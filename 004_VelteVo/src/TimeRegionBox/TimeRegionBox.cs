@@ -448,9 +448,9 @@ namespace VelteVo.TimeRegionBox
                 List<AstroDate> timePoints = _totalRange.GetTimePoints(out interval);
 
                 Rectangle rect = new Rectangle(0, 0, Width, Height);
-                Pen penPance = new Pen(Color.FromArgb(100, 0, 0, 0), 1);
-                Font fontPance = new Font("Arial", 7);
-                Brush brushPance = new SolidBrush(Color.FromArgb(0, 0, 0));
+                Pen penTimeLine = new Pen(Color.FromArgb(100, 0, 0, 0), 1);
+                Font fontTimeLine = new Font("Arial", 7);
+                Brush brushTimeLine = new SolidBrush(Color.FromArgb(0, 0, 0));
                 // Starting at 0 means the first time line must also be at least 20 px from the
                 // left edge. Example: points at 0, 15, 30, 45, 50 draw lines at 30 and 50 only.
                 float lastX = 0;
@@ -466,7 +466,7 @@ namespace VelteVo.TimeRegionBox
                     if (_x.Value - lastX < 20)
                         continue;
 
-                    Graph.DrawLine(penPance, _x.Value, 0, _x.Value, Height);
+                    Graph.DrawLine(penTimeLine, _x.Value, 0, _x.Value, Height);
 
                     string text = "";
 
@@ -492,13 +492,13 @@ namespace VelteVo.TimeRegionBox
                         default:
                             break;
                     }
-                    Graph.DrawString(text, fontPance, brushPance, new PointF(_x.Value, 0));
+                    Graph.DrawString(text, fontTimeLine, brushTimeLine, new PointF(_x.Value, 0));
                     lastX = _x.Value;
                 }
 
-                penPance.Dispose();
-                fontPance.Dispose();
-                brushPance.Dispose();
+                penTimeLine.Dispose();
+                fontTimeLine.Dispose();
+                brushTimeLine.Dispose();
             }
 
             if (_zeroLine == BarZeroLine.Middle)
@@ -654,13 +654,13 @@ namespace VelteVo.TimeRegionBox
             // Scale in pixels per tick. Example: Width 1000 and a 10-day span map a date 2.5 days
             // after Begin to x = 250. Dates after End give x beyond Width. Callers must ensure
             // TotalRange is set with a nonzero span.
-            double pixelsPerSecond = (double)Rect.Width / TotalRange.Span.Ticks;
+            double pixelsPerTick = (double)Rect.Width / TotalRange.Span.Ticks;
 
             TimeSpan timeSpan = Date - TotalRange.Begin;
             if (timeSpan.Ticks < 0)
                 return null;
 
-            return System.Convert.ToInt32(pixelsPerSecond * timeSpan.Ticks);
+            return System.Convert.ToInt32(pixelsPerTick * timeSpan.Ticks);
         }
 
         private AstroDate? GetDateAtPixel(Rectangle Rect, int PixelX)
@@ -670,11 +670,11 @@ namespace VelteVo.TimeRegionBox
 
             // Fraction of the width. Example: x = 250 of 1000 gives 0.25, so Begin plus a quarter
             // of the span.
-            double timestampAtPixel = (double)PixelX / Rect.Width;
+            double fractionOfWidth = (double)PixelX / Rect.Width;
 
             AstroDate beginDay = TotalRange.Begin;
 
-            return beginDay.AddTicks(System.Convert.ToInt64(timestampAtPixel * TotalRange.Span.Ticks));
+            return beginDay.AddTicks(System.Convert.ToInt64(fractionOfWidth * TotalRange.Span.Ticks));
         }
 
         private TimeRegionBoxItemCollection GetDateRangesAtPixel(Rectangle Rect, int PixelX, out AstroDate? Date)
