@@ -711,14 +711,14 @@ namespace VelteVo.Timeline
             }
 
             // 2. Tageswechsel zeichnen (ohne Text)
-            for (int x = 0; x < dataRows.GetLength(0); x++)
+            for (int y = 0; y < dataRows.GetLength(0); y++)
             {
-                if (dataRows[x, 0].Line.Typ == TimelineRow.RowTyp.Score)
+                if (dataRows[y, 0].Line.Typ == TimelineRow.RowTyp.Score)
                 { //nur einmal benötigt - darf aber nicht bei allen Trennstrichen unter z.B. Header (soll unten trotzdem bis zur Trennstrichlinie reichen)
-                    for (int y = 0; y < dataRows.GetLength(1); y++)
+                    for (int x = 0; x < dataRows.GetLength(1); x++)
                     {
                         //Tageswechsel markieren (bezieht sich auf Tagedatum, nicht Positionsdatum)
-                        var curData = dataRows[x, y];
+                        var curData = dataRows[y, x];
                         // The day of the frame date is compared, so a change of month is also
                         // caught because the day number changes.
                         if (curData.PriorFrame != null && curData.Frame.Date.Day != curData.PriorFrame.Date.Day)
@@ -732,14 +732,14 @@ namespace VelteVo.Timeline
             }
 
             // 3. Inhaltstexte und OwnerDraw im Textbegleitmodus zeichnen
-            for (int x = 0; x < dataRows.GetLength(0); x++)
+            for (int y = 0; y < dataRows.GetLength(0); y++)
             {
                 bool stopRect = false;
                 var realPositions = new RangeCollection<int>();
                 // Frames are visited right to left, so the frame farther right claims its text
                 // space first and an overlapping frame to its left must use its alternative text
                 // or none.
-                for (int y = dataRows.GetLength(1) - 1; y >= 0; y--)
+                for (int x = dataRows.GetLength(1) - 1; x >= 0; x--)
                 {
                     // rückwärts, damit zuerst der leere Files belegt wird (2. Zeichnungsversuch)
                     if (stopRect)
@@ -747,7 +747,7 @@ namespace VelteVo.Timeline
                         break;
                     }
 
-                    TimelineData tData = dataRows[x, y];
+                    TimelineData tData = dataRows[y, x];
 
                     if (tData.OwnerDraw && tData.DrawStage == TimelineData.OwnerDrawStage.BeforeText)
                     {
@@ -842,17 +842,17 @@ namespace VelteVo.Timeline
             RangeCollection<int> usedSpace = new RangeCollection<int>();
 
             AstroDate lastDate = _frames[0].Date;
-            AstroDate halfDayPosition = lastDate.AddDays(0.5);
+            AstroDate lastDay = lastDate.AddDays(0.5);
 
             foreach (TimelineFrame tFrame in _frames)
             {
                 // A day label is drawn at the first frame whose calendar date is later than the
                 // tracked date; the first day gets no label because the tracked date starts half a
                 // day after the first frame.
-                if (!(tFrame.Date.Date <= halfDayPosition.Date))
+                if (!(tFrame.Date.Date <= lastDay.Date))
                 {
                     AstroDate tmpDate = tFrame.Date;
-                    halfDayPosition = tmpDate.Date;
+                    lastDay = tmpDate.Date;
                     var tmpLabel = String.Format("{0:00}.", tFrame.Date.Day);
                     DrawLegendItem(G, tFrame, usedSpace, tmpLabel, timeFnt, fntBrush, markerLinePen, -10, 8);
                 }
