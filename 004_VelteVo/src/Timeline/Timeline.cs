@@ -173,16 +173,16 @@ namespace VelteVo.Timeline
 
             if (FrameHit == null) return;
 
-            TimelineFrame hittedFrame = FindFrameByOffset(e.X);
-            TimelineRow rrow = FindRowByOffset(e.Y);
+            TimelineFrame hitFrame = FindFrameByOffset(e.X);
+            TimelineRow hitRow = FindRowByOffset(e.Y);
 
-            if (hittedFrame != null && rrow != null)
+            if (hitFrame != null && hitRow != null)
             {
-                TimelineMarker managedMarker = _markers.FindMarkerByDate(hittedFrame.Date);
+                TimelineMarker managedMarker = _markers.FindMarkerByDate(hitFrame.Date);
 
                 // The sender here is the MouseEventArgs, not the control, unlike RowDescriptionHit
                 // and FrameSelected.
-                FrameHit(e, new TimelineFrameHitEventArgs(hittedFrame, rrow, managedMarker, e.X, e.Y));
+                FrameHit(e, new TimelineFrameHitEventArgs(hitFrame, hitRow, managedMarker, e.X, e.Y));
 
             }
         }
