@@ -336,7 +336,7 @@ namespace VelteVo
       }
       XPos = fBorderWidth; YPos = fBorderWidth + fColumns.RealHeight + CellHeightGain;
 
-      int RowY2 = fBorderWidth + fColumns.RealHeight + CellHeightGain;
+      int FirstRowY = fBorderWidth + fColumns.RealHeight + CellHeightGain;
 
       foreach (WinHtmlTableRow CurRow in this.fRows)
       {
@@ -346,12 +346,12 @@ namespace VelteVo
 
         int ColIndex = 0;
 
-        int RowHeight = 0;
+        int RemPixel = 0;
         // The remainder goes out one pixel per data row, from the top, until it is used up. The
         // header never gets any of it, and pixels left after the last row stay blank.
         if (CellHeightRem > 0)
         {
-          RowHeight = 1;
+          RemPixel = 1;
           CellHeightRem--;
         }
 
@@ -361,16 +361,16 @@ namespace VelteVo
           // Cells are matched to columns by position, so a row may not have more cells than there
           // are columns.
           WinHtmlTableColumn CurCol = fColumns[ColIndex];
-          CurCell.ItemRect = DrawCell(Graph, ref XPos, YPos, CurCol, CellStyle, CurCell.Text, CurRow.RealHeight + CellHeightGain + RowHeight, fCellPadding);
+          CurCell.ItemRect = DrawCell(Graph, ref XPos, YPos, CurCol, CellStyle, CurCell.Text, CurRow.RealHeight + CellHeightGain + RemPixel, fCellPadding);
           ColIndex++;
         }
-        YPos += (CurRow.RealHeight + CellHeightGain + RowHeight);
+        YPos += (CurRow.RealHeight + CellHeightGain + RemPixel);
 
         if (RowStyle.CanDrawBorder)
         {
           // The rectangle runs from the top of the first data row down to the bottom of the
           // current row.
-          Graph.DrawRectangle(RowStyle.Border, fBorderWidth, RowY2, Width - fBorderWidth * 2, YPos - RowY2);
+          Graph.DrawRectangle(RowStyle.Border, fBorderWidth, FirstRowY, Width - fBorderWidth * 2, YPos - FirstRowY);
         }
          
         XPos = fBorderWidth;
@@ -508,9 +508,9 @@ namespace VelteVo
 
         foreach (WinHtmlTableCell CurCell in CurRow.Cells)
         {
-          int MaxHeight = Convert.ToInt32(Math.Ceiling(CurCell.Style.Font.GetHeight(g)));
+          int CellHeight = Convert.ToInt32(Math.Ceiling(CurCell.Style.Font.GetHeight(g)));
 
-          RowHeight = Math.Max(MaxHeight, RowHeight);
+          RowHeight = Math.Max(CellHeight, RowHeight);
         }
 
         CurRow.RealHeight = RowHeight + AddedHeight;
