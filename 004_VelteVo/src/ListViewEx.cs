@@ -24,7 +24,7 @@ namespace VelteVo
             View = View.Details;
         }
 
-        private void GetTip(bool Special,string Text)
+        private void ShowTip(bool Special,string Text)
         {
             /* Die Routine wird aufgerufen, wenn eine spezialisierte Routine ein ToolTip auslösen will. 
              * Wir erhalten eine Bool die sagt ob der Normale Timing benutzt werden soll, oder eine
@@ -99,14 +99,14 @@ namespace VelteVo
                 }
 
                 //Tip anzeigen
-                GetTip(false,SubItem.ToolTipText);
+                ShowTip(false,SubItem.ToolTipText);
                 return;
             } 
             
             //Das ganze Item
             if (EventInfo.Item != null && EventInfo.Item.ToolTipText.Length > 0)
             {
-                GetTip(false,EventInfo.Item.ToolTipText);
+                ShowTip(false,EventInfo.Item.ToolTipText);
             }
         }
 
@@ -142,7 +142,7 @@ namespace VelteVo
 
                 if (Column.ToolTipText.Length == 0) return;
 
-                GetTip(true,Column.ToolTipText);
+                ShowTip(true,Column.ToolTipText);
             }
         }
     }

@@ -738,7 +738,7 @@ namespace VelteVo
     /// <summary>
     /// Reuses one ToolTip and creates it only on first need.
     /// </summary>
-    private void GetTip(string Text)
+    private void ShowTip(string Text)
     {
       if (Tip == null)
       {
@@ -770,7 +770,7 @@ namespace VelteVo
       {
         if (CurColumn.ToolTipText.Length > 0)
         {
-          GetTip(CurColumn.ToolTipText);
+          ShowTip(CurColumn.ToolTipText);
           ToolTipFound = true;
         }
       }
@@ -784,7 +784,7 @@ namespace VelteVo
           {
             if (CurCell.ToolTipText.Length > 0)
             {
-              GetTip(CurCell.ToolTipText);
+              ShowTip(CurCell.ToolTipText);
               ToolTipFound = true;
               break;
             }
