@@ -176,7 +176,7 @@ namespace VelteVo
             if (dragger != null)
             {
                 _isDirty = true;
-                switch (dragger.Splitter.Orin)
+                switch (dragger.Splitter.Orientation)
                 {
                     case (Orientation.Vertical):
                         SetColumnWidth(dragger, e.X);
@@ -193,7 +193,7 @@ namespace VelteVo
                 if (prop != null)
                 {
 
-                    switch (prop.Orin)
+                    switch (prop.Orientation)
                     {
                         case (Orientation.Vertical):
                             Cursor = Cursors.VSplit;
@@ -465,16 +465,16 @@ namespace VelteVo
 
     public class TableSplitterProperties
     {
-        private Orientation _orin;
+        private Orientation _orientation;
         private Int32 _index;
         private SizeType _sizeType;
         private Int32[] _pixelSize;
 
-        public Orientation Orin
+        public Orientation Orientation
         {
             get
             {
-                return _orin;
+                return _orientation;
             }
         }
         public Int32 Index
@@ -502,9 +502,9 @@ namespace VelteVo
         public TableSplitterProperties(TableLayoutStyle SplitterLayout, Int32 SplitterIndex, Int32[] PixelSize)
         {
             if (SplitterLayout is ColumnStyle)
-                _orin = Orientation.Vertical;
+                _orientation = Orientation.Vertical;
             else
-                _orin = Orientation.Horizontal;
+                _orientation = Orientation.Horizontal;
 
             _pixelSize = PixelSize;
 
