@@ -638,7 +638,7 @@ namespace VelteVo
       {
         // Text columns share the spare width evenly only when there are no percent columns.
         // Integer division drops the remainder, and the left-over step below handles it.
-        int WidthGain = Convert.ToInt32(WidthLeft / AutoSizeTextCols);
+        int WidthGain = WidthLeft / AutoSizeTextCols;
 
         foreach (WinHtmlTableColumn CurCol in fColumns)
         {
@@ -1107,7 +1107,7 @@ namespace VelteVo
     {
       fWidth = -1;
       fWidthType = ColumnWidthType.AutoSizeText;
-      fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+      fRealWidth = WinHtmlTable.MinColumnWidth;
       fCaption = Caption;
       fToolTipText = "";
     }
@@ -1116,7 +1116,7 @@ namespace VelteVo
     {
       fWidth = -1;
       fWidthType = ColumnWidthType.AutoSizeText;
-      fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+      fRealWidth = WinHtmlTable.MinColumnWidth;
       fCaption = Caption;
       fToolTipText = ToolTipText;
     }
@@ -1131,12 +1131,12 @@ namespace VelteVo
       if (fWidth >= 0 && Width <= 1.0)
       {
         fWidthType = ColumnWidthType.AutoSizePercent;
-        fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+        fRealWidth = WinHtmlTable.MinColumnWidth;
       }
       else if (fWidth < 0)
       {
         fWidthType = ColumnWidthType.AutoSizeText;
-        fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+        fRealWidth = WinHtmlTable.MinColumnWidth;
       }
       else
       {
