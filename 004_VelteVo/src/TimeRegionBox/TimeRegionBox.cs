@@ -604,7 +604,7 @@ namespace VelteVo.TimeRegionBox
                     {
                         case eDrawType.Full:
                             Graph.FillRectangle(brush, drawingRect);
-                            Graph.DrawRectangle(pen, Rectangle.Round(drawingRect));
+                            Graph.DrawRectangle(pen, drawingRect);
                             break;
                         case eDrawType.Bar:
                             Graph.FillRectangle(brush, drawingRect);
