@@ -672,9 +672,7 @@ namespace VelteVo.TimeRegionBox
             // of the span.
             double fractionOfWidth = (double)PixelX / Rect.Width;
 
-            AstroDate beginDay = TotalRange.Begin;
-
-            return beginDay.AddTicks(System.Convert.ToInt64(fractionOfWidth * TotalRange.Span.Ticks));
+            return TotalRange.Begin.AddTicks(System.Convert.ToInt64(fractionOfWidth * TotalRange.Span.Ticks));
         }
 
         private TimeRegionBoxItemCollection GetDateRangesAtPixel(Rectangle Rect, int PixelX, out AstroDate? Date)
