@@ -229,10 +229,7 @@ namespace VelteVo.Timeline
             region.FillCollection
                 (new AstroDateRange(Min, Max), SpanStart, SpanEnd);
 
-            AstroDateCollection outFrames = region.GetFrames(IntervalMinutes);
-
-
-            return outFrames.Count;
+            return region.GetFrames(IntervalMinutes).Count;
 
         }
 
@@ -401,10 +398,8 @@ namespace VelteVo.Timeline
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             int rad = 50;
 
-            Rectangle rClient = ClientRectangle;
-
             Rectangle roundrect = new Rectangle(
-                rClient.Width / 2 - rad,
+                ClientRectangle.Width / 2 - rad,
                 ClientRectangle.Height / 2 - rad, rad * 2, rad * 2);
 
 

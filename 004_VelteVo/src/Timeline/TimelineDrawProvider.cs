@@ -597,8 +597,7 @@ namespace VelteVo.Timeline
                     // Progress is a percentage from 0 up to just under 100; the last frame reports
                     // (n-1)/n, never 100.
                     int progress = System.Convert.ToInt32(((float)i / (float)_datesInRange.Count) * 100);
-                    TimelineRequireDataItemEventArgs ra = new TimelineRequireDataItemEventArgs(tmpFrame, progress);
-                    RequireDataItem(this, ra);
+                    RequireDataItem(this, new TimelineRequireDataItemEventArgs(tmpFrame, progress));
                 }
             }
 
@@ -841,8 +840,7 @@ namespace VelteVo.Timeline
 
             RangeCollection<int> usedSpace = new RangeCollection<int>();
 
-            AstroDate lastDate = _frames[0].Date;
-            AstroDate lastDay = lastDate.AddDays(0.5);
+            AstroDate lastDay = _frames[0].Date.AddDays(0.5);
 
             foreach (TimelineFrame tFrame in _frames)
             {
@@ -851,8 +849,7 @@ namespace VelteVo.Timeline
                 // day after the first frame.
                 if (!(tFrame.Date.Date <= lastDay.Date))
                 {
-                    AstroDate tmpDate = tFrame.Date;
-                    lastDay = tmpDate.Date;
+                    lastDay = tFrame.Date.Date;
                     var tmpLabel = String.Format("{0:00}.", tFrame.Date.Day);
                     DrawLegendItem(G, tFrame, usedSpace, tmpLabel, timeFnt, fntBrush, markerLinePen, -10, 8);
                 }
@@ -866,8 +863,7 @@ namespace VelteVo.Timeline
             {
                 if (tFrame.Date.Hour != lastHour)
                 {
-                    AstroDate tmpDate = tFrame.Date;
-                    lastHour = tmpDate.Hour;
+                    lastHour = tFrame.Date.Hour;
                     var tmpLabel = String.Format("{0:00}:{1:00}", tFrame.Date.Hour, tFrame.Date.Minute);
                     DrawLegendItem(G, tFrame, usedSpace, tmpLabel, this.Font, fntBrush, markerLinePen, 0, 4);
                 }
