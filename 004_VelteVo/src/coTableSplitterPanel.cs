@@ -95,8 +95,7 @@ namespace VelteVo
                 xPos += w[index];
                 if (P.X > (xPos - 5) && P.X < (xPos + 5))
                 {
-                    TableSplitterProperties prop = new TableSplitterProperties(ColumnStyles[index], index, w);
-                    return prop;
+                    return new TableSplitterProperties(ColumnStyles[index], index, w);
                 }
             }
 
@@ -106,8 +105,7 @@ namespace VelteVo
                 yPos += h[index];
                 if (P.Y > (yPos - 5) && P.Y < (yPos + 5))
                 {
-                    TableSplitterProperties prop = new TableSplitterProperties(RowStyles[index], index, h);
-                    return prop;
+                    return new TableSplitterProperties(RowStyles[index], index, h);
                 }
             }
 
@@ -241,9 +239,7 @@ namespace VelteVo
             XmlElement Root = doc.DocumentElement;
             if (Root.Name == "SplitterPanel")
             {
-                coTableSplitterPanel P = LoadSplitterPanel(Root, MasterControl, HandledControls);
-
-                return P;
+                return LoadSplitterPanel(Root, MasterControl, HandledControls);
             }
             return null;
 
