@@ -583,10 +583,9 @@ namespace VelteVo
         {
           if (CurCol.WidthType == WinHtmlTableColumn.ColumnWidthType.AutoSizeText)
           {
-            WinHtmlStyle KeyStyle = fHeaderStyle;
             // Measures the header with the header font and keeps the widest of the header and all
             // cells in this column.
-            SizeF HeaderSize = graphics.MeasureString(CurCol.Caption, KeyStyle.Font);
+            SizeF HeaderSize = graphics.MeasureString(CurCol.Caption, fHeaderStyle.Font);
 
             SizeF CellSize = HeaderSize;
 
