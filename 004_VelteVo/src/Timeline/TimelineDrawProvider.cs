@@ -236,7 +236,7 @@ namespace VelteVo.Timeline
         /// <summary>
         /// Gibt die Breite der Trennlinie zwischen zwei Tagen im Ergebnisbereich an.
         /// </summary>
-        private int _dayDividerLineWidth = 2;
+        private int _dayDividerLineWidth = ChapterChangeLineWidth;
         /// <summary>
         /// Gibt den Zeitachsenlegendenrand (links und rechts) an
         /// </summary>
