@@ -336,7 +336,7 @@ namespace VelteVo
       }
       XPos = fBorderWidth; YPos = fBorderWidth + fColumns.RealHeight + CellHeightGain;
 
-      int RowY2 = fBorderWidth + fColumns.RealHeight + CellHeightGain;
+      int FirstRowY = fBorderWidth + fColumns.RealHeight + CellHeightGain;
 
       foreach (WinHtmlTableRow CurRow in this.fRows)
       {
@@ -346,12 +346,12 @@ namespace VelteVo
 
         int ColIndex = 0;
 
-        int RowHeight = 0;
+        int RemPixel = 0;
         // The remainder goes out one pixel per data row, from the top, until it is used up. The
         // header never gets any of it, and pixels left after the last row stay blank.
         if (CellHeightRem > 0)
         {
-          RowHeight = 1;
+          RemPixel = 1;
           CellHeightRem--;
         }
 
@@ -361,16 +361,16 @@ namespace VelteVo
           // Cells are matched to columns by position, so a row may not have more cells than there
           // are columns.
           WinHtmlTableColumn CurCol = fColumns[ColIndex];
-          CurCell.ItemRect = DrawCell(Graph, ref XPos, YPos, CurCol, CellStyle, CurCell.Text, CurRow.RealHeight + CellHeightGain + RowHeight, fCellPadding);
+          CurCell.ItemRect = DrawCell(Graph, ref XPos, YPos, CurCol, CellStyle, CurCell.Text, CurRow.RealHeight + CellHeightGain + RemPixel, fCellPadding);
           ColIndex++;
         }
-        YPos += (CurRow.RealHeight + CellHeightGain + RowHeight);
+        YPos += (CurRow.RealHeight + CellHeightGain + RemPixel);
 
         if (RowStyle.CanDrawBorder)
         {
           // The rectangle runs from the top of the first data row down to the bottom of the
           // current row.
-          Graph.DrawRectangle(RowStyle.Border, fBorderWidth, RowY2, Width - fBorderWidth * 2, YPos - RowY2);
+          Graph.DrawRectangle(RowStyle.Border, fBorderWidth, FirstRowY, Width - fBorderWidth * 2, YPos - FirstRowY);
         }
          
         XPos = fBorderWidth;
@@ -508,9 +508,9 @@ namespace VelteVo
 
         foreach (WinHtmlTableCell CurCell in CurRow.Cells)
         {
-          int MaxHeight = Convert.ToInt32(Math.Ceiling(CurCell.Style.Font.GetHeight(g)));
+          int CellHeight = Convert.ToInt32(Math.Ceiling(CurCell.Style.Font.GetHeight(g)));
 
-          RowHeight = Math.Max(MaxHeight, RowHeight);
+          RowHeight = Math.Max(CellHeight, RowHeight);
         }
 
         CurRow.RealHeight = RowHeight + AddedHeight;
@@ -583,10 +583,9 @@ namespace VelteVo
         {
           if (CurCol.WidthType == WinHtmlTableColumn.ColumnWidthType.AutoSizeText)
           {
-            WinHtmlStyle KeyStyle = fHeaderStyle;
             // Measures the header with the header font and keeps the widest of the header and all
             // cells in this column.
-            SizeF HeaderSize = graphics.MeasureString(CurCol.Caption, KeyStyle.Font);
+            SizeF HeaderSize = graphics.MeasureString(CurCol.Caption, fHeaderStyle.Font);
 
             SizeF CellSize = HeaderSize;
 
@@ -638,7 +637,7 @@ namespace VelteVo
       {
         // Text columns share the spare width evenly only when there are no percent columns.
         // Integer division drops the remainder, and the left-over step below handles it.
-        int WidthGain = Convert.ToInt32(WidthLeft / AutoSizeTextCols);
+        int WidthGain = WidthLeft / AutoSizeTextCols;
 
         foreach (WinHtmlTableColumn CurCol in fColumns)
         {
@@ -738,7 +737,7 @@ namespace VelteVo
     /// <summary>
     /// Reuses one ToolTip and creates it only on first need.
     /// </summary>
-    private void GetTip(string Text)
+    private void ShowTip(string Text)
     {
       if (Tip == null)
       {
@@ -770,7 +769,7 @@ namespace VelteVo
       {
         if (CurColumn.ToolTipText.Length > 0)
         {
-          GetTip(CurColumn.ToolTipText);
+          ShowTip(CurColumn.ToolTipText);
           ToolTipFound = true;
         }
       }
@@ -784,7 +783,7 @@ namespace VelteVo
           {
             if (CurCell.ToolTipText.Length > 0)
             {
-              GetTip(CurCell.ToolTipText);
+              ShowTip(CurCell.ToolTipText);
               ToolTipFound = true;
               break;
             }
@@ -1107,7 +1106,7 @@ namespace VelteVo
     {
       fWidth = -1;
       fWidthType = ColumnWidthType.AutoSizeText;
-      fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+      fRealWidth = WinHtmlTable.MinColumnWidth;
       fCaption = Caption;
       fToolTipText = "";
     }
@@ -1116,7 +1115,7 @@ namespace VelteVo
     {
       fWidth = -1;
       fWidthType = ColumnWidthType.AutoSizeText;
-      fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+      fRealWidth = WinHtmlTable.MinColumnWidth;
       fCaption = Caption;
       fToolTipText = ToolTipText;
     }
@@ -1131,12 +1130,12 @@ namespace VelteVo
       if (fWidth >= 0 && Width <= 1.0)
       {
         fWidthType = ColumnWidthType.AutoSizePercent;
-        fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+        fRealWidth = WinHtmlTable.MinColumnWidth;
       }
       else if (fWidth < 0)
       {
         fWidthType = ColumnWidthType.AutoSizeText;
-        fRealWidth = Convert.ToInt32(WinHtmlTable.MinColumnWidth);
+        fRealWidth = WinHtmlTable.MinColumnWidth;
       }
       else
       {

@@ -95,8 +95,7 @@ namespace VelteVo
                 xPos += w[index];
                 if (P.X > (xPos - 5) && P.X < (xPos + 5))
                 {
-                    TableSplitterProperties prop = new TableSplitterProperties(ColumnStyles[index], index, w);
-                    return prop;
+                    return new TableSplitterProperties(ColumnStyles[index], index, w);
                 }
             }
 
@@ -106,8 +105,7 @@ namespace VelteVo
                 yPos += h[index];
                 if (P.Y > (yPos - 5) && P.Y < (yPos + 5))
                 {
-                    TableSplitterProperties prop = new TableSplitterProperties(RowStyles[index], index, h);
-                    return prop;
+                    return new TableSplitterProperties(RowStyles[index], index, h);
                 }
             }
 
@@ -176,7 +174,7 @@ namespace VelteVo
             if (dragger != null)
             {
                 _isDirty = true;
-                switch (dragger.Splitter.Orin)
+                switch (dragger.Splitter.Orientation)
                 {
                     case (Orientation.Vertical):
                         SetColumnWidth(dragger, e.X);
@@ -193,7 +191,7 @@ namespace VelteVo
                 if (prop != null)
                 {
 
-                    switch (prop.Orin)
+                    switch (prop.Orientation)
                     {
                         case (Orientation.Vertical):
                             Cursor = Cursors.VSplit;
@@ -241,9 +239,7 @@ namespace VelteVo
             XmlElement Root = doc.DocumentElement;
             if (Root.Name == "SplitterPanel")
             {
-                coTableSplitterPanel P = LoadSplitterPanel(Root, MasterControl, HandledControls);
-
-                return P;
+                return LoadSplitterPanel(Root, MasterControl, HandledControls);
             }
             return null;
 
@@ -465,16 +461,16 @@ namespace VelteVo
 
     public class TableSplitterProperties
     {
-        private Orientation _orin;
+        private Orientation _orientation;
         private Int32 _index;
         private SizeType _sizeType;
         private Int32[] _pixelSize;
 
-        public Orientation Orin
+        public Orientation Orientation
         {
             get
             {
-                return _orin;
+                return _orientation;
             }
         }
         public Int32 Index
@@ -502,9 +498,9 @@ namespace VelteVo
         public TableSplitterProperties(TableLayoutStyle SplitterLayout, Int32 SplitterIndex, Int32[] PixelSize)
         {
             if (SplitterLayout is ColumnStyle)
-                _orin = Orientation.Vertical;
+                _orientation = Orientation.Vertical;
             else
-                _orin = Orientation.Horizontal;
+                _orientation = Orientation.Horizontal;
 
             _pixelSize = PixelSize;
 

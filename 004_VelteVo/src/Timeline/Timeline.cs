@@ -173,16 +173,16 @@ namespace VelteVo.Timeline
 
             if (FrameHit == null) return;
 
-            TimelineFrame hittedFrame = FindFrameByOffset(e.X);
-            TimelineRow rrow = FindRowByOffset(e.Y);
+            TimelineFrame hitFrame = FindFrameByOffset(e.X);
+            TimelineRow hitRow = FindRowByOffset(e.Y);
 
-            if (hittedFrame != null && rrow != null)
+            if (hitFrame != null && hitRow != null)
             {
-                TimelineMarker managedMarker = _markers.FindMarkerByDate(hittedFrame.Date);
+                TimelineMarker managedMarker = _markers.FindMarkerByDate(hitFrame.Date);
 
                 // The sender here is the MouseEventArgs, not the control, unlike RowDescriptionHit
                 // and FrameSelected.
-                FrameHit(e, new TimelineFrameHitEventArgs(hittedFrame, rrow, managedMarker, e.X, e.Y));
+                FrameHit(e, new TimelineFrameHitEventArgs(hitFrame, hitRow, managedMarker, e.X, e.Y));
 
             }
         }
@@ -229,10 +229,7 @@ namespace VelteVo.Timeline
             region.FillCollection
                 (new AstroDateRange(Min, Max), SpanStart, SpanEnd);
 
-            AstroDateCollection outFrames = region.GetFrames(IntervalMinutes);
-
-
-            return outFrames.Count;
+            return region.GetFrames(IntervalMinutes).Count;
 
         }
 
@@ -401,10 +398,8 @@ namespace VelteVo.Timeline
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             int rad = 50;
 
-            Rectangle rClient = ClientRectangle;
-
             Rectangle roundrect = new Rectangle(
-                rClient.Width / 2 - rad,
+                ClientRectangle.Width / 2 - rad,
                 ClientRectangle.Height / 2 - rad, rad * 2, rad * 2);
 
 

@@ -236,7 +236,7 @@ namespace VelteVo.Timeline
         /// <summary>
         /// Gibt die Breite der Trennlinie zwischen zwei Tagen im Ergebnisbereich an.
         /// </summary>
-        private int _dayDividerLineWidth = 2;
+        private int _dayDividerLineWidth = ChapterChangeLineWidth;
         /// <summary>
         /// Gibt den Zeitachsenlegendenrand (links und rechts) an
         /// </summary>
@@ -597,8 +597,7 @@ namespace VelteVo.Timeline
                     // Progress is a percentage from 0 up to just under 100; the last frame reports
                     // (n-1)/n, never 100.
                     int progress = System.Convert.ToInt32(((float)i / (float)_datesInRange.Count) * 100);
-                    TimelineRequireDataItemEventArgs ra = new TimelineRequireDataItemEventArgs(tmpFrame, progress);
-                    RequireDataItem(this, ra);
+                    RequireDataItem(this, new TimelineRequireDataItemEventArgs(tmpFrame, progress));
                 }
             }
 
@@ -711,14 +710,14 @@ namespace VelteVo.Timeline
             }
 
             // 2. Tageswechsel zeichnen (ohne Text)
-            for (int x = 0; x < dataRows.GetLength(0); x++)
+            for (int y = 0; y < dataRows.GetLength(0); y++)
             {
-                if (dataRows[x, 0].Line.Typ == TimelineRow.RowTyp.Score)
+                if (dataRows[y, 0].Line.Typ == TimelineRow.RowTyp.Score)
                 { //nur einmal benötigt - darf aber nicht bei allen Trennstrichen unter z.B. Header (soll unten trotzdem bis zur Trennstrichlinie reichen)
-                    for (int y = 0; y < dataRows.GetLength(1); y++)
+                    for (int x = 0; x < dataRows.GetLength(1); x++)
                     {
                         //Tageswechsel markieren (bezieht sich auf Tagedatum, nicht Positionsdatum)
-                        var curData = dataRows[x, y];
+                        var curData = dataRows[y, x];
                         // The day of the frame date is compared, so a change of month is also
                         // caught because the day number changes.
                         if (curData.PriorFrame != null && curData.Frame.Date.Day != curData.PriorFrame.Date.Day)
@@ -732,14 +731,14 @@ namespace VelteVo.Timeline
             }
 
             // 3. Inhaltstexte und OwnerDraw im Textbegleitmodus zeichnen
-            for (int x = 0; x < dataRows.GetLength(0); x++)
+            for (int y = 0; y < dataRows.GetLength(0); y++)
             {
                 bool stopRect = false;
                 var realPositions = new RangeCollection<int>();
                 // Frames are visited right to left, so the frame farther right claims its text
                 // space first and an overlapping frame to its left must use its alternative text
                 // or none.
-                for (int y = dataRows.GetLength(1) - 1; y >= 0; y--)
+                for (int x = dataRows.GetLength(1) - 1; x >= 0; x--)
                 {
                     // rückwärts, damit zuerst der leere Files belegt wird (2. Zeichnungsversuch)
                     if (stopRect)
@@ -747,7 +746,7 @@ namespace VelteVo.Timeline
                         break;
                     }
 
-                    TimelineData tData = dataRows[x, y];
+                    TimelineData tData = dataRows[y, x];
 
                     if (tData.OwnerDraw && tData.DrawStage == TimelineData.OwnerDrawStage.BeforeText)
                     {
@@ -841,18 +840,16 @@ namespace VelteVo.Timeline
 
             RangeCollection<int> usedSpace = new RangeCollection<int>();
 
-            AstroDate lastDate = _frames[0].Date;
-            AstroDate halfDayPosition = lastDate.AddDays(0.5);
+            AstroDate lastDay = _frames[0].Date.AddDays(0.5);
 
             foreach (TimelineFrame tFrame in _frames)
             {
                 // A day label is drawn at the first frame whose calendar date is later than the
                 // tracked date; the first day gets no label because the tracked date starts half a
                 // day after the first frame.
-                if (!(tFrame.Date.Date <= halfDayPosition.Date))
+                if (!(tFrame.Date.Date <= lastDay.Date))
                 {
-                    AstroDate tmpDate = tFrame.Date;
-                    halfDayPosition = tmpDate.Date;
+                    lastDay = tFrame.Date.Date;
                     var tmpLabel = String.Format("{0:00}.", tFrame.Date.Day);
                     DrawLegendItem(G, tFrame, usedSpace, tmpLabel, timeFnt, fntBrush, markerLinePen, -10, 8);
                 }
@@ -866,8 +863,7 @@ namespace VelteVo.Timeline
             {
                 if (tFrame.Date.Hour != lastHour)
                 {
-                    AstroDate tmpDate = tFrame.Date;
-                    lastHour = tmpDate.Hour;
+                    lastHour = tFrame.Date.Hour;
                     var tmpLabel = String.Format("{0:00}:{1:00}", tFrame.Date.Hour, tFrame.Date.Minute);
                     DrawLegendItem(G, tFrame, usedSpace, tmpLabel, this.Font, fntBrush, markerLinePen, 0, 4);
                 }
