@@ -77,10 +77,9 @@ namespace SYMEVIOCore
 		/// </summary>
 		public Degree ApparentAltitudeOfSunAboveHorizon;
 		/// <summary>
-		/// Unlike the fields above it, this angle carries no stated meaning or unit beyond being a
-		/// Degree.
+		/// The elongation of the moon (its angular distance from the sun). Solar eclipse only.
 		/// </summary>
-		public Degree Variable;
+		public Degree ElongationOfMoon;
 	}
 
 	/// <summary>

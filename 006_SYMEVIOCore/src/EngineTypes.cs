@@ -84,7 +84,7 @@ namespace SYMEVIOCore
                 TimeOfThirdContact = Opt(t[3]), TimeOfFourthContact = Opt(t[4]) };
             Attr = new SolEclipseAttr { FractionOfSolarDiameterCoveredByMoon = a[0], RatioOfLunarDiameterToSolarOne = a[1], FractionOfSolarDiscCoveredByMoon = a[2],
                 DiameterOfCoreShadowKM = a[3], AzimuthOfSun = new Degree(a[4]), TrueAltitudeOfSunAboveHorizon = new Degree(a[5]),
-                ApparentAltitudeOfSunAboveHorizon = new Degree(a[6]), Variable = new Degree(a[7]) };
+                ApparentAltitudeOfSunAboveHorizon = new Degree(a[6]), ElongationOfMoon = new Degree(a[7]) };
             return (swEphem.se_EclipseCodes)style;
         }
     }
