@@ -127,11 +127,10 @@ namespace SYMEVIOCore
         {
             get
             {
-                // This is the birth year plus VarshphalYear, minus the annual-chart year. For a
-                // 1980 birth, VarshphalYear 41 and a 2020 chart, num is 1, which shifts the date
-                // by 1/365.25 days (about 3.9 minutes).
-                double num = (this._originalBirthData.PlaceLocal.Date.AstroYear + this.VarshphalYearValue) - this._varshBirthData.PlaceLocal.Date.AstroYear;
-                return new AstroDate(this._varshBirthData.PlaceLocal.Date.JD + ((1.0 / 365.25) * num));
+                // Moves the annual-chart Julian day by the birth year plus VarshphalYear, minus the
+                // annual-chart year, divided by 365.25 days. For a 1980 birth, VarshphalYear 41 and a
+                // 2020 chart this is 1 / 365.25 days (about 3.9 minutes).
+                return new AstroDate(this._varshBirthData.PlaceLocal.Date.JD + (1.0 / 365.25) * ((this._originalBirthData.PlaceLocal.Date.AstroYear + this.VarshphalYearValue) - this._varshBirthData.PlaceLocal.Date.AstroYear));
             }
         }
 
