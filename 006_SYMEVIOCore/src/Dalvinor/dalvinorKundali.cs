@@ -380,8 +380,7 @@ namespace SYMEVIOCore
         private typJyoVargaData AmshaOf(dalvinorGraha g, KTyp Typ)
         {
             typJyoVargaData a = new typJyoVargaData();
-            double lon = g.Longitude.FloatDeg;
-            a.Raashi = ChartRaashi(Typ, lon, out a.Ratio);
+            a.Raashi = ChartRaashi(Typ, g.Longitude.FloatDeg, out a.Ratio);
             a.LagnaAmsha = FirstRaashi(Typ);
             a.Bhava = House(a.LagnaAmsha, a.Raashi);
             a.Division = Typ == KTyp.ChaturtamshaSurya ? 4 : Typ == KTyp.KarakamsaD9 ? 9 : Typ == KTyp.Ashtottari ? 108 : (int)Typ <= 60 ? (int)Typ : 1;
