@@ -28,7 +28,7 @@ namespace SYMEVIOCore
             {
                 double jd = K.JdUT;
                 for (int i = 0; i < 8; i++)
-                    jd -= (dalvinorKundali.Norm(dalvinorKundali.Calc(jd, 1)[0] - dalvinorKundali.Calc(jd, 0)[0] - elongation + 180) - 180) / 12.19;
+                    jd -= (dalvinorKundali.Norm(dalvinorKundali.Calc(jd, (int)swEphem.se_Planets.MOON)[0] - dalvinorKundali.Calc(jd, (int)swEphem.se_Planets.SUN)[0] - elongation + 180) - 180) / 12.19;
                 return K.PosData.GetLocalDate(new AstroDate(jd));
             };
             int nr = K.Astro.Tithi;

@@ -342,13 +342,13 @@ namespace SYMEVIOCore
         internal void CalcVarshphalDates()
         {
             DatePosition b = this._originalBirthData.PlaceLocal;
-            double jd = b.GetUTCDate().JD, sun = dalvinorKundali.Calc(jd, 0)[0], moon = dalvinorKundali.Calc(jd, 1)[0];
-            double sr = NextReturn(jd + this.VarshphalYearValue * vedSettings.SiderealYearLength - 10, 0, sun);
+            double jd = b.GetUTCDate().JD, sun = dalvinorKundali.Calc(jd, (int)swEphem.se_Planets.SUN)[0], moon = dalvinorKundali.Calc(jd, (int)swEphem.se_Planets.MOON)[0];
+            double sr = NextReturn(jd + this.VarshphalYearValue * vedSettings.SiderealYearLength - 10, (int)swEphem.se_Planets.SUN, sun);
             List<double> l = new List<double>();
             if (!this.UseLunarModeFlag)
                 l.Add(sr);
             else
-                for (double m = NextReturn(sr, 1, moon), end = NextReturn(sr + 1, 0, sun); m < end; m = NextReturn(m + 1, 1, moon))
+                for (double m = NextReturn(sr, (int)swEphem.se_Planets.MOON, moon), end = NextReturn(sr + 1, (int)swEphem.se_Planets.SUN, sun); m < end; m = NextReturn(m + 1, (int)swEphem.se_Planets.MOON, moon))
                     l.Add(m);
             this.DatePositions = l.Select(u =>
             {
@@ -359,10 +359,10 @@ namespace SYMEVIOCore
             this.VarshphalDatesIndex = this.DatesIndexValue;
         }
 
-        // The first moment from JdUT on at which the Sun (0) or the Moon (1) stands at Lon: mean motion, then Newton's method.
+        // The first moment from JdUT on at which the Sun or the Moon (Planet) stands at Lon: mean motion, then Newton's method.
         static double NextReturn(double JdUT, int Planet, double Lon)
         {
-            JdUT += dalvinorKundali.Norm(Lon - dalvinorKundali.Calc(JdUT, Planet)[0]) / (Planet == 0 ? 0.9856 : 13.1764);
+            JdUT += dalvinorKundali.Norm(Lon - dalvinorKundali.Calc(JdUT, Planet)[0]) / (Planet == (int)swEphem.se_Planets.SUN ? 0.9856 : 13.1764);
             for (int i = 0; i < 6; i++)
             {
                 double[] x = dalvinorKundali.Calc(JdUT, Planet);

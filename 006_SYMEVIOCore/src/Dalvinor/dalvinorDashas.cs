@@ -43,7 +43,7 @@ namespace SYMEVIOCore
             {
                 Lords = vedSettings.NAKRulers.Take(9).Select(c => (Planets)(c - '0')).ToArray();
                 Shares = Enumerable.Range(0, 9).Select(i => int.Parse(vedSettings.DASADUR.Substring(i * 2, 2)) / MaxDashaYears).ToArray();
-                double nak = dalvinorKundali.Calc((Mode == DashasVarshphalMode.Normal ? DasaPos : Birth).GetUTCDate().JD, 1)[0] * 27 / 360;
+                double nak = dalvinorKundali.Calc((Mode == DashasVarshphalMode.Normal ? DasaPos : Birth).GetUTCDate().JD, (int)swEphem.se_Planets.MOON)[0] * 27 / 360;
                 FirstLord = (int)nak % 9;
                 if (Mode == DashasVarshphalMode.KalamritDasha)
                     FirstLord = (FirstLord + (int)Math.Round((DasaPos.Date.JD - Birth.Date.JD) / vedSettings.SiderealYearLength)) % 9;

@@ -15,7 +15,8 @@ namespace SYMEVIOCore
     {
         private const int Flags = (int)(swEphem.se_CalcFlag.SEFLG_SWIEPH | swEphem.se_CalcFlag.SEFLG_SIDEREAL | swEphem.se_CalcFlag.SEFLG_SPEED);
         // Swiss Ephemeris numbers of Sun to Rahu (mean node)
-        private static readonly int[] SweIndex = { 0, 1, 4, 2, 5, 3, 6, 10 };
+        private static readonly int[] SweIndex = { (int)swEphem.se_Planets.SUN, (int)swEphem.se_Planets.MOON, (int)swEphem.se_Planets.MARS, (int)swEphem.se_Planets.MERCURY,
+            (int)swEphem.se_Planets.JUPITER, (int)swEphem.se_Planets.VENUS, (int)swEphem.se_Planets.SATURN, (int)swEphem.se_Planets.MEAN_NODE };
         // mean daily motion and combustion orb of Sun to Saturn; deepest exaltation (absolute degrees)
         private static readonly double[] MeanSpeed = { 0.9856, 13.1764, 0.524, 0.9856, 0.0831, 0.9856, 0.0335 };
         private static readonly double[] CombustOrb = { 0, 12, 17, 14, 11, 10, 15 };
@@ -95,7 +96,7 @@ namespace SYMEVIOCore
             r.DashamLagna = new Degree(ascmc[1]);
 
             // special lagnas, upagrahas (BPHS 3): Gulika and the others at the eighth parts of day or night
-            double sunRise = Calc(rise, 0)[0];
+            double sunRise = Calc(rise, (int)swEphem.se_Planets.SUN)[0];
             GhatiLagna = Norm(sunRise + (JdUT - rise) * 1800);
             BhavaLagna = Norm(sunRise + (JdUT - rise) * 360);
             double[] u = Upagrahas;
@@ -482,7 +483,7 @@ namespace SYMEVIOCore
         private double Rise(double JdUT, swEphem.se_RiseTrans Mode)
         {
             double t = 0;
-            swEphem.RiseTrans(JdUT, 0, null, (int)swEphem.se_CalcFlag.SEFLG_SWIEPH, (int)Mode, new double[] { GeoLon, GeoLat, 0 }, 0, 0, ref t, new StringBuilder(256));
+            swEphem.RiseTrans(JdUT, (int)swEphem.se_Planets.SUN, null, (int)swEphem.se_CalcFlag.SEFLG_SWIEPH, (int)Mode, new double[] { GeoLon, GeoLat, 0 }, 0, 0, ref t, new StringBuilder(256));
             return t;
         }
 
