@@ -63,7 +63,7 @@ namespace SYMEVIOCore
             GrahaList[9] = NewGraha(Planets.Ketu, Norm(GrahaList[8].Longitude.FloatDeg + 180));
             double[] cusps = new double[13], ascmc = new double[10];
             swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, GeoLat, GeoLon, 'O', cusps, ascmc);
-            GrahaList[0] = GrahaList[10] = NewGraha(Planets.Lagna, ascmc[0]);
+            GrahaList[0] = GrahaList[10] = NewGraha(Planets.Lagna, ascmc[(int)swEphem.se_HousePoints.SE_ASC]);
             int L = Lagna.Rashi;
             double sun = Sun.Longitude.FloatDeg, moon = Moon.Longitude.FloatDeg, elong = Norm(moon - sun);
             for (int b = 1; b <= 12; b++)
@@ -93,7 +93,7 @@ namespace SYMEVIOCore
             r.Yoga = (int)(Norm(sun + moon) * 3 / 40) + 1;
             r.Ayanamsh = new Degree(ayanamsha);
             r.SiderealTime = new AstroDate(Position.Date.Date.JD + Norm(swEphem.SidTime(JdUT) * 15 + GeoLon) / 360);
-            r.DashamLagna = new Degree(ascmc[1]);
+            r.DashamLagna = new Degree(ascmc[(int)swEphem.se_HousePoints.SE_MC]);
 
             // special lagnas, upagrahas (BPHS 3): Gulika and the others at the eighth parts of day or night
             double sunRise = Calc(rise, (int)swEphem.se_Planets.SUN)[0];
@@ -210,7 +210,7 @@ namespace SYMEVIOCore
             }
             for (int b = 1; b <= 12; b++)
             {
-                BhavaData bd = new BhavaData { Nr = (byte)b, Raashi = (byte)((L + b - 2) % 12 + 1), Madhya = cusps[b], Sandhi = Sandhis[b], LKMadhya = Norm(ascmc[0] + 30 * (b - 1)), BKRaashi = RaashiOf(cusps[b]) };
+                BhavaData bd = new BhavaData { Nr = (byte)b, Raashi = (byte)((L + b - 2) % 12 + 1), Madhya = cusps[b], Sandhi = Sandhis[b], LKMadhya = Norm(ascmc[(int)swEphem.se_HousePoints.SE_ASC] + 30 * (b - 1)), BKRaashi = RaashiOf(cusps[b]) };
                 bd.LKLord = (int)Lord(bd.Raashi);
                 bd.Rekhas = RaashiList[bd.Raashi].Rekhas;
                 for (int p = 1; p <= 9; p++)
@@ -477,7 +477,7 @@ namespace SYMEVIOCore
         {
             double[] ascmc = new double[10];
             swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, GeoLat, GeoLon, 'O', new double[13], ascmc);
-            return ascmc[0];
+            return ascmc[(int)swEphem.se_HousePoints.SE_ASC];
         }
 
         private double Rise(double JdUT, swEphem.se_RiseTrans Mode)
