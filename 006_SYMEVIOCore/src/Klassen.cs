@@ -189,7 +189,7 @@ namespace SYMEVIOCore
           case Planets.Saturn: FullTime = 19; break;
           case Planets.Rahu: FullTime = 18; break;
           case Planets.Ketu: FullTime = 7; break;
-          default: FullTime = 120; break;
+          default: FullTime = dalvinorDashas.MaxDashaYears; break;
         }
         if (SecondHalf)
         {
