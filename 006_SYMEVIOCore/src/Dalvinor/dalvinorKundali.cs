@@ -15,7 +15,8 @@ namespace SYMEVIOCore
     {
         private const int Flags = (int)(swEphem.se_CalcFlag.SEFLG_SWIEPH | swEphem.se_CalcFlag.SEFLG_SIDEREAL | swEphem.se_CalcFlag.SEFLG_SPEED);
         // Swiss Ephemeris numbers of Sun to Rahu (mean node)
-        private static readonly int[] SweIndex = { 0, 1, 4, 2, 5, 3, 6, 10 };
+        private static readonly int[] SweIndex = { (int)swEphem.se_Planets.SUN, (int)swEphem.se_Planets.MOON, (int)swEphem.se_Planets.MARS, (int)swEphem.se_Planets.MERCURY,
+            (int)swEphem.se_Planets.JUPITER, (int)swEphem.se_Planets.VENUS, (int)swEphem.se_Planets.SATURN, (int)swEphem.se_Planets.MEAN_NODE };
         // mean daily motion and combustion orb of Sun to Saturn; deepest exaltation (absolute degrees)
         private static readonly double[] MeanSpeed = { 0.9856, 13.1764, 0.524, 0.9856, 0.0831, 0.9856, 0.0335 };
         private static readonly double[] CombustOrb = { 0, 12, 17, 14, 11, 10, 15 };
@@ -62,7 +63,7 @@ namespace SYMEVIOCore
             GrahaList[9] = NewGraha(Planets.Ketu, Norm(GrahaList[8].Longitude.FloatDeg + 180));
             double[] cusps = new double[13], ascmc = new double[10];
             swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, GeoLat, GeoLon, 'O', cusps, ascmc);
-            GrahaList[0] = GrahaList[10] = NewGraha(Planets.Lagna, ascmc[0]);
+            GrahaList[0] = GrahaList[10] = NewGraha(Planets.Lagna, ascmc[(int)swEphem.se_HousePoints.SE_ASC]);
             int L = Lagna.Rashi;
             double sun = Sun.Longitude.FloatDeg, moon = Moon.Longitude.FloatDeg, elong = Norm(moon - sun);
             for (int b = 1; b <= 12; b++)
@@ -92,10 +93,10 @@ namespace SYMEVIOCore
             r.Yoga = (int)(Norm(sun + moon) * 3 / 40) + 1;
             r.Ayanamsh = new Degree(ayanamsha);
             r.SiderealTime = new AstroDate(Position.Date.Date.JD + Norm(swEphem.SidTime(JdUT) * 15 + GeoLon) / 360);
-            r.DashamLagna = new Degree(ascmc[1]);
+            r.DashamLagna = new Degree(ascmc[(int)swEphem.se_HousePoints.SE_MC]);
 
             // special lagnas, upagrahas (BPHS 3): Gulika and the others at the eighth parts of day or night
-            double sunRise = Calc(rise, 0)[0];
+            double sunRise = Calc(rise, (int)swEphem.se_Planets.SUN)[0];
             GhatiLagna = Norm(sunRise + (JdUT - rise) * 1800);
             BhavaLagna = Norm(sunRise + (JdUT - rise) * 360);
             double[] u = Upagrahas;
@@ -209,7 +210,7 @@ namespace SYMEVIOCore
             }
             for (int b = 1; b <= 12; b++)
             {
-                BhavaData bd = new BhavaData { Nr = (byte)b, Raashi = (byte)((L + b - 2) % 12 + 1), Madhya = cusps[b], Sandhi = Sandhis[b], LKMadhya = Norm(ascmc[0] + 30 * (b - 1)), BKRaashi = RaashiOf(cusps[b]) };
+                BhavaData bd = new BhavaData { Nr = (byte)b, Raashi = (byte)((L + b - 2) % 12 + 1), Madhya = cusps[b], Sandhi = Sandhis[b], LKMadhya = Norm(ascmc[(int)swEphem.se_HousePoints.SE_ASC] + 30 * (b - 1)), BKRaashi = RaashiOf(cusps[b]) };
                 bd.LKLord = (int)Lord(bd.Raashi);
                 bd.Rekhas = RaashiList[bd.Raashi].Rekhas;
                 for (int p = 1; p <= 9; p++)
@@ -380,8 +381,7 @@ namespace SYMEVIOCore
         private typJyoVargaData AmshaOf(dalvinorGraha g, KTyp Typ)
         {
             typJyoVargaData a = new typJyoVargaData();
-            double lon = g.Longitude.FloatDeg;
-            a.Raashi = ChartRaashi(Typ, lon, out a.Ratio);
+            a.Raashi = ChartRaashi(Typ, g.Longitude.FloatDeg, out a.Ratio);
             a.LagnaAmsha = FirstRaashi(Typ);
             a.Bhava = House(a.LagnaAmsha, a.Raashi);
             a.Division = Typ == KTyp.ChaturtamshaSurya ? 4 : Typ == KTyp.KarakamsaD9 ? 9 : Typ == KTyp.Ashtottari ? 108 : (int)Typ <= 60 ? (int)Typ : 1;
@@ -477,13 +477,13 @@ namespace SYMEVIOCore
         {
             double[] ascmc = new double[10];
             swEphem.HousesEx(JdUT, (int)swEphem.se_CalcFlag.SEFLG_SIDEREAL, GeoLat, GeoLon, 'O', new double[13], ascmc);
-            return ascmc[0];
+            return ascmc[(int)swEphem.se_HousePoints.SE_ASC];
         }
 
         private double Rise(double JdUT, swEphem.se_RiseTrans Mode)
         {
             double t = 0;
-            swEphem.RiseTrans(JdUT, 0, null, (int)swEphem.se_CalcFlag.SEFLG_SWIEPH, (int)Mode, new double[] { GeoLon, GeoLat, 0 }, 0, 0, ref t, new StringBuilder(256));
+            swEphem.RiseTrans(JdUT, (int)swEphem.se_Planets.SUN, null, (int)swEphem.se_CalcFlag.SEFLG_SWIEPH, (int)Mode, new double[] { GeoLon, GeoLat, 0 }, 0, 0, ref t, new StringBuilder(256));
             return t;
         }
 
