@@ -38,7 +38,7 @@ namespace SYMEVIOCore
         public int ClientID { get { return this._clientID; } }
 
         [System.ComponentModel.Description("Speichert die Original Geburtsdaten (Für Varshphal)")]
-        public symevioClientDataItem OrigiginalBirthData
+        public symevioClientDataItem OriginalBirthData
         {
             get
             {

@@ -424,21 +424,21 @@ namespace SYMEVIO.Horoskop
                 //display Upagraha
                 if (_showUpagrahas)
                 {
-                    // Overlays come from OrigiginalBirthData, not the primary item, and are
+                    // Overlays come from OriginalBirthData, not the primary item, and are
                     // aligned by raashi to the primary view's first cusp.
-                    dalvinorKundaliDataView upagrahaView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.Upagraha);
+                    dalvinorKundaliDataView upagrahaView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OriginalBirthData.Kundali, KTyp.Upagraha);
                     this._views.Add(upagrahaView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Graha-Drishtis
                 if (_showGrahaDrishtis)
                 {
-                    dalvinorKundaliDataView grahaDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.GrahaDrishtis);
+                    dalvinorKundaliDataView grahaDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OriginalBirthData.Kundali, KTyp.GrahaDrishtis);
                     this._views.Add(grahaDrishtiView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
                 //display Lord-Drishtis
                 if (_showLordDrishtis)
                 {
-                    dalvinorKundaliDataView lordDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OrigiginalBirthData.Kundali, KTyp.LordDrishtis);
+                    dalvinorKundaliDataView lordDrishtiView = new dalvinorKundaliDataView(Client.BirthData.PlaceLocal, Client.OriginalBirthData.Kundali, KTyp.LordDrishtis);
                     this._views.Add(lordDrishtiView.CopyAsOverlayByRaashi(primaryView.FirstCusp));
                 }
 

@@ -280,22 +280,22 @@ namespace SYMEVIO.Parts
 			Liste.BeginUpdate();
 			Liste.Items.Clear();
 			string Titel = Client is symevioPrashnaClientItem ? Lang.Prashna : Lang.Person;
-			dalvinorDashas ds = new dalvinorDashas(Client.OrigiginalBirthData.PlaceLocal);
+			dalvinorDashas ds = new dalvinorDashas(Client.OriginalBirthData.PlaceLocal);
 			ListViewGroup Gruppe = Liste.Groups.Add("Person", Titel);
 			AddItem(Lang.Name, Client.DisplayName, Gruppe);
 			AddItem(Lang.Gender, vedStrings.GenderToString(Client.Gender), Gruppe);
-			AddItem(Lang.BirthplaceCountry, Client.OrigiginalBirthData.Pos.Row.city + "(" + Client.OrigiginalBirthData.Pos.Row.country + ")", Gruppe);
-			AddItem(Lang.BirthplaceDetails, Client.OrigiginalBirthData.PlaceLocal.Longitude.ToWorldPositionString(true) + ", " + Client.OrigiginalBirthData.PlaceLocal.Latitude.ToWorldPositionString(false), Gruppe);
-			AddItem(Lang.ActualBirthtime, Client.OrigiginalBirthData.PlaceLocal.Date.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.FullTimeSeconds), Gruppe);
-			AddItem(Lang.DefaultBirthtime, Client.OrigiginalBirthData.DefaultTimeLocal.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.FullTimeSeconds), Gruppe);
-			AddItem(Lang.TimezoneLong + " / " + Lang.DSTLong, Client.OrigiginalBirthData.PlaceLocal.TimeZoneString + " / " + Client.OrigiginalBirthData.PlaceLocal.DST.ToString(), Gruppe);
-			AddItem(Lang.DashasWhenBirth, vedStrings.DashaItemsToString(dalvinorKundali.GetDashasRunning(Client.OrigiginalBirthData.PlaceLocal), "", true, false), Gruppe);
+			AddItem(Lang.BirthplaceCountry, Client.OriginalBirthData.Pos.Row.city + "(" + Client.OriginalBirthData.Pos.Row.country + ")", Gruppe);
+			AddItem(Lang.BirthplaceDetails, Client.OriginalBirthData.PlaceLocal.Longitude.ToWorldPositionString(true) + ", " + Client.OriginalBirthData.PlaceLocal.Latitude.ToWorldPositionString(false), Gruppe);
+			AddItem(Lang.ActualBirthtime, Client.OriginalBirthData.PlaceLocal.Date.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.FullTimeSeconds), Gruppe);
+			AddItem(Lang.DefaultBirthtime, Client.OriginalBirthData.DefaultTimeLocal.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.FullTimeSeconds), Gruppe);
+			AddItem(Lang.TimezoneLong + " / " + Lang.DSTLong, Client.OriginalBirthData.PlaceLocal.TimeZoneString + " / " + Client.OriginalBirthData.PlaceLocal.DST.ToString(), Gruppe);
+			AddItem(Lang.DashasWhenBirth, vedStrings.DashaItemsToString(dalvinorKundali.GetDashasRunning(Client.OriginalBirthData.PlaceLocal), "", true, false), Gruppe);
 			AddItem(Lang.DashasShiftShort1, string.Format(Lang.DashasShiftShort2, ds.DaysShiftLater), Gruppe);
-			AddItem(Lang.Age, TorraVex.Date.AstroDateFct.GetAgeEx(Client.OrigiginalBirthData.DefaultTimeLocal).ToString(), Gruppe);
+			AddItem(Lang.Age, TorraVex.Date.AstroDateFct.GetAgeEx(Client.OriginalBirthData.DefaultTimeLocal).ToString(), Gruppe);
 
 			Gruppe = Liste.Groups.Add("Zusatz", Lang.ExtendedInformations);
-			KundaliResults K = Client.OrigiginalBirthData.Kundali.Astro;
-			AddItem(Lang.Ishtakala, Client.OrigiginalBirthData.Kundali.Astro.IshtkalS, Gruppe);
+			KundaliResults K = Client.OriginalBirthData.Kundali.Astro;
+			AddItem(Lang.Ishtakala, Client.OriginalBirthData.Kundali.Astro.IshtkalS, Gruppe);
 			AddItem(Lang.Vara, vedStrings.VaraToString(K.Vara, true), Gruppe);
 			AddItem(Lang.HoraLord, vedStrings.GrahaToString(K.HoraLord, vedStrings.UseSanskrit), Gruppe);
 			AddItem(Lang.Tithi, vedStrings.TithiToString(K.Tithi), Gruppe);
@@ -336,7 +336,7 @@ namespace SYMEVIO.Parts
 			{
 				Gruppe = Liste.Groups.Add("Varshphal", Lang.Varshphal);
 				AddItem(Lang.Date, Client.VarshBirthData.PlaceLocal.Date.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.FullTimeSeconds), Gruppe);
-				AddItem(Lang.Age, TorraVex.Date.AstroDateFct.GetAgeEx(Client.OrigiginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal).ToString(), Gruppe);
+				AddItem(Lang.Age, TorraVex.Date.AstroDateFct.GetAgeEx(Client.OriginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal).ToString(), Gruppe);
 			}
 			Liste.EndUpdate();
 		}

@@ -151,7 +151,7 @@ namespace SYMEVIO.Parts
 			{
 				// In varshphal mode the age is taken from the original birth time up to the
 				// varshphal date, not up to now.
-				NameL.Text = Client.ToString() + " (Vph: " + TorraVex.Date.AstroDateFct.GetAgeEx(Client.OrigiginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal) + ")";
+				NameL.Text = Client.ToString() + " (Vph: " + TorraVex.Date.AstroDateFct.GetAgeEx(Client.OriginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal) + ")";
 			}
 			else
 			{

@@ -129,7 +129,7 @@ namespace SYMEVIO.Parts
                 // Reloading or switching the view always drops any end filter that the user set
                 // through mnuStartDate.
                 this._filterMaxDate = null;
-                this._dashas= new dalvinorDashas(startPos, this.Client.OrigiginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
+                this._dashas= new dalvinorDashas(startPos, this.Client.OriginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
             }
 
             // Zeitstrahl
@@ -784,7 +784,7 @@ namespace SYMEVIO.Parts
                 // Unlike Init, this always builds the model from the birth place data, even when
                 // in Varshphal view. The Repaint that follows keeps this model because Init only
                 // rebuilds it on load, date or view changes.
-                this._dashas = new dalvinorDashas(this.Client.BirthData.PlaceLocal, this.Client.OrigiginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
+                this._dashas = new dalvinorDashas(this.Client.BirthData.PlaceLocal, this.Client.OriginalBirthData.PlaceLocal, this._dmode, this._filterMinDate, this._filterMaxDate);
                 Init(PartUpdateMode.Repaint);
             }
         }

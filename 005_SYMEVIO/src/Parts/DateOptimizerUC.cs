@@ -480,7 +480,7 @@ namespace SYMEVIO.Parts
 
         private void DisplayDashasShift()
         {
-            SYMEVIOCore.dalvinorDashas d = new SYMEVIOCore.dalvinorDashas(Client.OrigiginalBirthData.PlaceLocal);
+            SYMEVIOCore.dalvinorDashas d = new SYMEVIOCore.dalvinorDashas(Client.OriginalBirthData.PlaceLocal);
             labDashasShift.Text = string.Format(Lang.DashasShiftLong, d.DaysShiftLater);
         }
 

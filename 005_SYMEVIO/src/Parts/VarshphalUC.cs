@@ -60,7 +60,7 @@ namespace SYMEVIO.Parts {
                 tbZeit.Value = Client.VarshphalDatesIndex;
                 labDatum.Text = Client.VarshphalDateLocal.ToDateTimeString(TorraVex.Date.AstroDate.AstroDateFormatLevel.MediumFormat);
                 // Age runs from the original birth time to the selected return date.
-                labAlter.Text = Lang.Age + ": " + TorraVex.Date.AstroDateFct.GetAgeEx(Client.OrigiginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal);
+                labAlter.Text = Lang.Age + ": " + TorraVex.Date.AstroDateFct.GetAgeEx(Client.OriginalBirthData.DefaultTimeLocal, Client.VarshphalDateLocal);
             }
         }
         private void YearE_ValueChanged(object sender, System.EventArgs e) {

@@ -984,7 +984,7 @@ namespace SYMEVIO.Parts
         {
             // Built from the original birth kundali, not from DataSource, so Radix and Gochar
             // parts show the same Hora table.
-            dalvinorTables.HoraTableEntry[] t = dalvinorTables.CalcHoraTable (Client.OrigiginalBirthData.Kundali);
+            dalvinorTables.HoraTableEntry[] t = dalvinorTables.CalcHoraTable (Client.OriginalBirthData.Kundali);
 
             winTab.Cols.Add (Lang.Graha).Tag = vedStrings.ListCaptionToString ((int)WhiteListTable.Graha);
             winTab.Cols.Add (Lang.Lord).Tag = vedStrings.ListCaptionToString ((int)WhiteListTable.Av12);
@@ -1019,7 +1019,7 @@ namespace SYMEVIO.Parts
         {
             // Like the Hora table, this is always built from the original birth kundali, whatever
             // DataSource is set.
-            dalvinorTables.TrimshamshTableEntry[] t = dalvinorTables.CalcTrimshamshTable (Client.OrigiginalBirthData.Kundali);
+            dalvinorTables.TrimshamshTableEntry[] t = dalvinorTables.CalcTrimshamshTable (Client.OriginalBirthData.Kundali);
 
             winTab.Cols.Add (Lang.Graha).Tag = vedStrings.ListCaptionToString ((int)WhiteListTable.Graha);
             winTab.Cols.Add (Lang.Lord).Tag = vedStrings.ListCaptionToString ((int)WhiteListTable.Av12);

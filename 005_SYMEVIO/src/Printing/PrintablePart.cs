@@ -143,7 +143,7 @@ namespace SYMEVIO.Printing
 			symevioClientDataItem CData;
 			DatePosition Res;
 	
-			CData = Printer.Client.OrigiginalBirthData;
+			CData = Printer.Client.OriginalBirthData;
 			Res = CData.PlaceLocal;
 
 			switch(e.Node.NodeId)
@@ -165,10 +165,10 @@ namespace SYMEVIO.Printing
 				case "Geschlecht": e.ReplaceElementByText(vedStrings.GenderToString(Printer.Client.Gender)); break;
 				case "Id": e.ReplaceElementByText(Printer.Client.ClientID.ToString()); break;
 				case "Geburtsdatum": e.ReplaceElementByText(Res.Date.ToDateTimeString()); break;
-				case "Ishtkal": e.ReplaceElementByText(Printer.Client.OrigiginalBirthData.Kundali.Astro.IshtkalS); break;
+				case "Ishtkal": e.ReplaceElementByText(Printer.Client.OriginalBirthData.Kundali.Astro.IshtkalS); break;
 				case "Zeitzone": e.ReplaceElementByText(TorraVex.DateTimeFct.HoursToFormattedText(Res.TimeZone,DateTimeFct.HoursToFormattedTextType.WithHours)); break;
 				case "Sommerzeit": e.ReplaceElementByText(TorraVex.DateTimeFct.HoursToFormattedText(Res.DST,DateTimeFct.HoursToFormattedTextType.WithHours)); break;
-				case "Geburtsort": e.ReplaceElementByText(Printer.Client.OrigiginalBirthData.Pos.Row.city + ", " + Printer.Client.OrigiginalBirthData.Pos.Row.country); break;
+				case "Geburtsort": e.ReplaceElementByText(Printer.Client.OriginalBirthData.Pos.Row.city + ", " + Printer.Client.OriginalBirthData.Pos.Row.country); break;
 				case "Laenge": e.ReplaceElementByText(Res.Position.Longitude.ToWorldPositionString(true)); break;
 				case "Breite": e.ReplaceElementByText(Res.Position.Latitude.ToWorldPositionString(false)); break;
 			}
@@ -178,7 +178,7 @@ namespace SYMEVIO.Printing
 		{
 			KundaliResults Res;
 
-			Res = Printer.Client.OrigiginalBirthData.Kundali.Astro;
+			Res = Printer.Client.OriginalBirthData.Kundali.Astro;
 
 			switch(e.Node.NodeId)
 			{
@@ -257,9 +257,9 @@ namespace SYMEVIO.Printing
 					else
 					{
 						if (CurrentNode.RepeatIndex == 0)
-                            Graha = Printer.Client.OrigiginalBirthData.Kundali.Lagna;
+                            Graha = Printer.Client.OriginalBirthData.Kundali.Lagna;
 						else
-                            Graha = Printer.Client.OrigiginalBirthData.Kundali.Grahas[CurrentNode.RepeatIndex];
+                            Graha = Printer.Client.OriginalBirthData.Kundali.Grahas[CurrentNode.RepeatIndex];
 					}
 
 					switch(e.Node.NodeId)
@@ -380,10 +380,10 @@ namespace SYMEVIO.Printing
                     switch (TagName)
                     {
                         case "Alter":
-                            e.ReplaceElementByText(Printer.Client.OrigiginalBirthData.PlaceLocal.Date.GetAgeEx(DNode.DisplayDate).ToString());
+                            e.ReplaceElementByText(Printer.Client.OriginalBirthData.PlaceLocal.Date.GetAgeEx(DNode.DisplayDate).ToString());
                             break;
                         case "Dasha":
-                            e.ReplaceElementByText(DNode.GetLords(Printer.Client.OrigiginalBirthData.PlaceLocal.Date));
+                            e.ReplaceElementByText(DNode.GetLords(Printer.Client.OriginalBirthData.PlaceLocal.Date));
                             break;
                         case "Start":
                             e.ReplaceElementByText(DNode.DisplayDate.ToDateTimeString());
@@ -526,11 +526,11 @@ namespace SYMEVIO.Printing
             {
                 FlowByRow = false;
 
-                var DasaMDasha = new dalvinorDashas(Printer.Client.OrigiginalBirthData.PlaceLocal);
+                var DasaMDasha = new dalvinorDashas(Printer.Client.OriginalBirthData.PlaceLocal);
                 var RootDashas = DasaMDasha.GetMahaDashas();
 
                 // Regulär
-                if (Printer.Client.OrigiginalBirthData.DefaultTimeLocal.AddYears(120) < Now)
+                if (Printer.Client.OriginalBirthData.DefaultTimeLocal.AddYears(120) < Now)
                     return RootDashas.Nodes.Pivot(2);
 
                 var RootDashas2 = DasaMDasha.GetMahaDashas();
@@ -603,8 +603,8 @@ namespace SYMEVIO.Printing
                     var EndDate = (AstroDate)Printer.Config[frmConfigDashas.CONF_ENDDATE];
                     var MaxLevel = Printer.Config.ReadInt32(frmConfigDashas.CONF_MAXLEVEL);
                     var DashaNavigator = new dalvinorDashas(
-                             Printer.Client.OrigiginalBirthData.PlaceLocal,
-                             Printer.Client.OrigiginalBirthData.PlaceLocal,
+                             Printer.Client.OriginalBirthData.PlaceLocal,
+                             Printer.Client.OriginalBirthData.PlaceLocal,
                              DashasVarshphalMode.Normal,
                              StartDate,
                              EndDate);
@@ -619,21 +619,21 @@ namespace SYMEVIO.Printing
 
         private static List<SYMEVIOCore.DashaNode> CalcVarshphalVarshaDashas(symevioPrinter Printer)
         {
-            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OrigiginalBirthData.PlaceLocal, DashasVarshphalMode.Varsha);
+            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OriginalBirthData.PlaceLocal, DashasVarshphalMode.Varsha);
             var RootDashas = DasaMDasha.GetMahaDashas();
             return RootDashas.FlattenTree(2, 2);
         }
 
         private static List<SYMEVIOCore.DashaNode> CalcVarshphalKalamritDashas(symevioPrinter Printer)
         {
-            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OrigiginalBirthData.PlaceLocal, DashasVarshphalMode.Kalamrit);
+            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OriginalBirthData.PlaceLocal, DashasVarshphalMode.Kalamrit);
             var RootDashas = DasaMDasha.GetMahaDashas();
             return RootDashas.FlattenTree(2, 2);
         }
 
         private static List<SYMEVIOCore.DashaNode> CalcVarshphalVimshottariDashas(symevioPrinter Printer)
         {
-            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OrigiginalBirthData.PlaceLocal, DashasVarshphalMode.Yearly);
+            var DasaMDasha = new dalvinorDashas(Printer.Client.FirstVarshphalDPosLocal, Printer.Client.OriginalBirthData.PlaceLocal, DashasVarshphalMode.Yearly);
             var RootDasaLine = DasaMDasha.GetMahaDashas();
             RootDasaLine.OpenLevel(2);
             return RootDasaLine.FlattenTree(1, 2);
@@ -759,7 +759,7 @@ namespace SYMEVIO.Printing
 						DPNode = UC.RootLine;
 					else
 					{
-                        var DN = new dalvinorDashas(Printer.Client.OrigiginalBirthData.PlaceLocal);
+                        var DN = new dalvinorDashas(Printer.Client.OriginalBirthData.PlaceLocal);
 						DPNode = DN.GetMahaDashas();
 					}
 
@@ -802,7 +802,7 @@ namespace SYMEVIO.Printing
 
 				var Text = Node.ToString();
 				if (PrintAge)
-					Text = Printer.Client.OrigiginalBirthData.PlaceLocal.Date.GetAgeEx(Node.DisplayDate) + " - " + Text;
+					Text = Printer.Client.OriginalBirthData.PlaceLocal.Date.GetAgeEx(Node.DisplayDate) + " - " + Text;
 
 				// Node text is inserted into the XML without escaping.
 				Content.AppendLine("<Node><Caption Width=\"" + 250 + "\"><Text Style=\"" + "stNormal" + "\">" + Text + "</Text></Caption>");
@@ -838,7 +838,7 @@ namespace SYMEVIO.Printing
 				case "Modus": e.ReplaceElementByText(vedStrings.VarshphalModeToString(Printer.Client.VarshphalUseLunarMode)); break;
 				// The cycle number is shown 1-based.
 				case "Jahr": e.ReplaceElementByText(Printer.Client.VarshphalYear.ToString() + ", " + Lang.Cycle + " " + (Printer.Client.VarshphalDatesIndex+1)); break;
-				case "Alter": e.ReplaceElementByText(Printer.Client.OrigiginalBirthData.DefaultTimeLocal.GetAgeEx(Printer.Client.VarshphalDateLocal) + " " + Lang.Years); break;
+				case "Alter": e.ReplaceElementByText(Printer.Client.OriginalBirthData.DefaultTimeLocal.GetAgeEx(Printer.Client.VarshphalDateLocal) + " " + Lang.Years); break;
 				case "Datum": e.ReplaceElementByText(Printer.Client.VarshphalDateLocal.ToDateTimeString()); break;
 			}
 		}

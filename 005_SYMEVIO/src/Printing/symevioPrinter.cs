@@ -224,7 +224,7 @@ namespace SYMEVIO.Printing
                         // Client must be non-null here, or this line throws. The birth time is
                         // shown in local time.
                         e.ReplaceElementByText(string.Format("{0}: {1}, {2}: {3}", Lang.Person, Client.ToString(), Lang.Birthdate, 
-                            Client.OrigiginalBirthData.DefaultTimeLocal.ToDateTimeString(AstroDateFormatLevel.NameDateTime)));
+                            Client.OriginalBirthData.DefaultTimeLocal.ToDateTimeString(AstroDateFormatLevel.NameDateTime)));
                         return true;
                 }
             }

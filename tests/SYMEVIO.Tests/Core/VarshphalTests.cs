@@ -52,7 +52,7 @@ namespace SYMEVIO.Tests.Core
         public void LunarReturns_FillTheYear_AndTheIndexWrapsAndSelectsTheChart()
         {
             symevioClientItem c = _client;
-            dalvinorKundali natal = c.OrigiginalBirthData.Kundali;
+            dalvinorKundali natal = c.OriginalBirthData.Kundali;
             c.VarshphalYear = 41;
             double solar = c.DatePositions[0].Date.JD;
             c.VarshphalUseLunarMode = true;
