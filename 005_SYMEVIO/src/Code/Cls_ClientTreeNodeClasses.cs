@@ -83,7 +83,7 @@ namespace SYMEVIO.Code
             get { return fTyp; }
         }
 
-        public symevioClientNodeSecurity Permissons
+        public symevioClientNodeSecurity Permissions
         {
             get { return fPermissons; }
         }
@@ -126,10 +126,10 @@ namespace SYMEVIO.Code
             return false;
         }
 
-        public symevioClientNode(symevioClientNodeType Typ, symevioClientNodeSecurity Permissons, int NodeID, symevioClientNode ParentNode, string Caption, string Description)
+        public symevioClientNode(symevioClientNodeType Typ, symevioClientNodeSecurity Permissions, int NodeID, symevioClientNode ParentNode, string Caption, string Description)
         {
             fTyp = Typ;
-            fPermissons = Permissons;
+            fPermissons = Permissions;
             fNodeID = NodeID;
             fParentNode = ParentNode;
             fCaption = Caption;

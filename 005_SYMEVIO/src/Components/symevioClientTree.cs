@@ -219,8 +219,8 @@ namespace SYMEVIO.Components
                 // Moving a folder needs EditFolderItem on the source and WriteFolder on the
                 // target.
                 if (DestNode != null && DestNode != SourceNode &&
-                    (SourceNodeItem.Permissons & symevioClientNodeSecurity.EditFolderItem) > 0 &&
-                    (_destitem.Permissons & symevioClientNodeSecurity.WriteFolder) > 0)
+                    (SourceNodeItem.Permissions & symevioClientNodeSecurity.EditFolderItem) > 0 &&
+                    (_destitem.Permissions & symevioClientNodeSecurity.WriteFolder) > 0)
                     return true;
                 else
                     return false;
@@ -237,7 +237,7 @@ namespace SYMEVIO.Components
                 // Dropping clients only needs EditFolder on the target folder. An empty list is
                 // rejected.
                 if (SourceListItems != null && DestNode != null && SourceListItems.Count > 0 &&
-                     (_destitem.Permissons & symevioClientNodeSecurity.EditFolder) > 0)
+                     (_destitem.Permissions & symevioClientNodeSecurity.EditFolder) > 0)
                     return true;
                 else
                     return false;
@@ -312,7 +312,7 @@ namespace SYMEVIO.Components
             {
                 Item = GetClientNode(e.Node);
                 // Renaming requires the DeleteFolder permission bit, not the edit bit.
-                if (Item == null || (Item.Permissons & symevioClientNodeSecurity.DeleteFolder) != symevioClientNodeSecurity.DeleteFolder)
+                if (Item == null || (Item.Permissions & symevioClientNodeSecurity.DeleteFolder) != symevioClientNodeSecurity.DeleteFolder)
                 {
                     e.CancelEdit = true;
                     return;
@@ -339,7 +339,7 @@ namespace SYMEVIO.Components
             if (NodeValid(e.Node))
             {
                 Item = GetClientNode(e.Node);
-                if (Item == null || (Item.Permissons & symevioClientNodeSecurity.DeleteFolder) != symevioClientNodeSecurity.DeleteFolder)
+                if (Item == null || (Item.Permissions & symevioClientNodeSecurity.DeleteFolder) != symevioClientNodeSecurity.DeleteFolder)
                 {
                     e.CancelEdit = true;
                     return;

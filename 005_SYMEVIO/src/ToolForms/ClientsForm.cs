@@ -144,12 +144,12 @@ namespace SYMEVIO.ToolForms
                 cmnRenameFolder.Enabled = false;
                 return;
             }
-            cmnNewFolder.Enabled = ((Tree.SelectedClientNode.Permissons & symevioClientNodeSecurity.EditChildFolders) > 0);
-            cmnDeleteFolder.Enabled = ((Tree.SelectedClientNode.Permissons & symevioClientNodeSecurity.DeleteFolder) > 0);
-            cmnNewClient.Enabled = ((Tree.SelectedClientNode.Permissons & symevioClientNodeSecurity.CreateClient) > 0);
+            cmnNewFolder.Enabled = ((Tree.SelectedClientNode.Permissions & symevioClientNodeSecurity.EditChildFolders) > 0);
+            cmnDeleteFolder.Enabled = ((Tree.SelectedClientNode.Permissions & symevioClientNodeSecurity.DeleteFolder) > 0);
+            cmnNewClient.Enabled = ((Tree.SelectedClientNode.Permissions & symevioClientNodeSecurity.CreateClient) > 0);
             // Renaming is tied to the DeleteFolder permission, since there is no separate rename
             // flag in this check.
-            cmnRenameFolder.Enabled = ((Tree.SelectedClientNode.Permissons & symevioClientNodeSecurity.DeleteFolder) > 0);
+            cmnRenameFolder.Enabled = ((Tree.SelectedClientNode.Permissions & symevioClientNodeSecurity.DeleteFolder) > 0);
 
 
             // Static, so the next instance of the dialog reopens in the last folder the user
