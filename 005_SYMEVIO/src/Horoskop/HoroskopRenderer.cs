@@ -194,7 +194,7 @@ namespace SYMEVIO.Horoskop
             if (_base.ShowRaashiRekhas)
             {
 
-                Graph.PrintAlignedText(View.Kundali.Raashis[Rashi].Rekhas.ToString(), Mask, rekhafont, markbrush, _uiProvider.RekhaAligments[i - 1]);
+                Graph.PrintAlignedText(View.Kundali.Raashis[Rashi].Rekhas.ToString(), Mask, rekhafont, markbrush, _uiProvider.RekhaAlignments[i - 1]);
             }
 
             Graph.PrintAlignedText(Rashi.ToString(), Mask, textfont, textbrush, ContentAlignment.MiddleCenter);

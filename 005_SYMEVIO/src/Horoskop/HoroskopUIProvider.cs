@@ -134,7 +134,7 @@ namespace SYMEVIO.Horoskop
             get { return _planetPlacements; }
         }
 
-        public ContentAlignment[] RekhaAligments
+        public ContentAlignment[] RekhaAlignments
         {
             get { return _rekhaAlignments; }
         }
