@@ -44,7 +44,7 @@ namespace SYMEVIO.BTR
         #endregion
     }
     /// <summary>
-    /// A marked time span; SelectedObectTyp tells subclasses apart without type tests.
+    /// A marked time span; SelectedObjectTyp tells subclasses apart without type tests.
     /// </summary>
     public abstract class BTRSelectedRange : AstroDateRange, IComparable
     {
@@ -56,7 +56,7 @@ namespace SYMEVIO.BTR
         }
 
         protected BTRSelectionObjectEnum _selectedObectTyp;
-        public BTRSelectionObjectEnum SelectedObectTyp { get { return _selectedObectTyp; } }
+        public BTRSelectionObjectEnum SelectedObjectTyp { get { return _selectedObectTyp; } }
 
         public BTRSelectedRange(AstroDateRange Range, BTRSelectionObjectEnum SelectedTyp, BTRItemSelectionEnum Selection)
             : base(Range.Begin, Range.End)

@@ -112,7 +112,7 @@ namespace SYMEVIO.BTR
             BTRSelectedAmshaRange o;
             foreach (BTRSelectedRange item in _selectedItems)
             {
-                if (item.SelectedObectTyp == BTRSelectionObjectEnum.Amsh)
+                if (item.SelectedObjectTyp == BTRSelectionObjectEnum.Amsh)
                 {
                     o = item as BTRSelectedAmshaRange;
                     if ((o.TotalAmshNr == TotalAmshSegmentNr) &&
@@ -127,7 +127,7 @@ namespace SYMEVIO.BTR
             BTRSelectedDashaRange o;
             foreach (BTRSelectedRange item in _selectedItems)
             {
-                if (item.SelectedObectTyp == BTRSelectionObjectEnum.Dasha)
+                if (item.SelectedObjectTyp == BTRSelectionObjectEnum.Dasha)
                 {
                     o = item as BTRSelectedDashaRange;
                     // Matches on event and signature only; IsSameAs matches on level, planet and
@@ -147,7 +147,7 @@ namespace SYMEVIO.BTR
             BTRTimeEventCombination comb;
             foreach (BTRSelectedRange Item in _selectedItems)
             {
-                if (Item.SelectedObectTyp == BTRSelectionObjectEnum.Dasha)
+                if (Item.SelectedObjectTyp == BTRSelectionObjectEnum.Dasha)
                 {
                     o = Item as BTRSelectedDashaRange;
                     // Scans every combination in the event's row; the item is added at most once,

@@ -346,7 +346,7 @@ namespace SYMEVIO.Parts
 					trbi.ColBrush = Color.FromArgb(60, trbi.ColBrush);
 				}
 
-				switch (r.SelectedObectTyp)
+				switch (r.SelectedObjectTyp)
 				{
 					case BTR.BTRSelectionObjectEnum.Amsh:
 						BTRSelectedAmshaRange a = r as BTRSelectedAmshaRange;
@@ -399,7 +399,7 @@ namespace SYMEVIO.Parts
 			{
 				BTRSelectedRange s = e.Ranges[i].Range as BTRSelectedRange;
 
-				switch (s.SelectedObectTyp)
+				switch (s.SelectedObjectTyp)
 				{
 					case BTR.BTRSelectionObjectEnum.Amsh:
 						BTRSelectedAmshaRange a = e.Ranges[i].Range as BTRSelectedAmshaRange;
