@@ -354,11 +354,11 @@ namespace SYMEVIO.Code
         /// <summary>
         /// Sets the current program language.
         /// </summary>
-        /// <param name="Lagnuage">1 -de, 2 - en</param>
-        public static void SetCurrentLanguage (int Lagnuage, bool SetUICultureOnly)
+        /// <param name="Language">1 -de, 2 - en</param>
+        public static void SetCurrentLanguage (int Language, bool SetUICultureOnly)
         {
             // Any value other than 1 selects English. Only the calling thread's cultures change.
-            if (Lagnuage == 1)
+            if (Language == 1)
             {
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo ("de-DE");
                 if (!SetUICultureOnly)
