@@ -132,7 +132,7 @@ namespace TorraVex.Xml
                 ParentNodes = new XmlParsedNodeCollection();
             }
             ParseAttributes(ElementRoot, ParentNodes, Filename);
-            XmlNodeList nodes = ElementRoot.SelectNodes(".//CO_Node");
+            XmlNodeList nodes = ElementRoot.SelectNodes(".//" + TagNode);
             for (int i = 0; i < nodes.Count; i++)
             {
                 if (nodes[i] is XmlElement)
@@ -357,7 +357,7 @@ namespace TorraVex.Xml
             XmlDocumentFragment fragment = _node.Element.OwnerDocument.CreateDocumentFragment();
             if (string.IsNullOrEmpty(XmlText))
             {
-                fragment.InnerXml = "&#20;";
+                fragment.InnerXml = XmlParser.Space;
             }
             else
             {
