@@ -288,7 +288,7 @@ namespace TorraVex
         {
             ExecQueryNoResult(string.Format(Sql, EscapeParams(Params)));
         }
-        private static object[] EscapeParams(object[] Params)
+        private object[] EscapeParams(object[] Params)
         {
             if (Params == null)
                 return Params;
@@ -296,7 +296,7 @@ namespace TorraVex
             for (int i = 0; i < Params.Length; i++)
             {
                 string s = Params[i] as string;
-                Escaped[i] = s != null ? s.Replace("'", "''") : Params[i];
+                Escaped[i] = s != null ? SqlTools.DBCompatible(s, _dbTyp) : Params[i];
             }
             return Escaped;
         }
