@@ -12,7 +12,7 @@ namespace TorraVex
 		{
 			foreach (Range<T> OtherItem in this)
 			{
-				if (OtherItem.IntersectsInner(Item)) return false;
+				if (OtherItem.Intersects(Item)) return false;
 			}
 
 			return true;

@@ -36,6 +36,7 @@ namespace SYMEVIO.Tests.TorraVex
         {
             Assert.True(new Range<int>(3, 5).Intersects(new Range<int>(1, 10)));
             Assert.False(new RangeCollection<int> { new Range<int>(90, 125) }.IsGap(new Range<int>(70, 165)));
+            Assert.False(new RangeCollection<int> { new Range<int>(90, 125) }.IsGap(new Range<int>(90, 125)));
         }
 
         [Fact]
