@@ -306,16 +306,17 @@ namespace VelteVo.Timeline
             _datesInRange = _timeRange.GetFrames(_intervalMinutes);
 
             // With the minimum frame width of 6, 5000 frames already need exactly the 30000 pixel
-            // limit, and 5001 frames exceed it.
+            // limit, and 5001 frames exceed it. A width cut below the minimum for an earlier range
+            // is raised to the minimum again first.
+            _minimalFrameWidth = Math.Max(TotalMinFrameWidth, _minimalFrameWidth);
             var reqWidth = _datesInRange.Count * _minimalFrameWidth;
 
             // Überprüfe bitmap-Breitenbegrenzung
             if (reqWidth > MaxTotalBitmapWidth)
             {
-                // On overflow only the frame width set by SetMinimalFrameWidth is dropped back to
-                // the minimum; the bitmap width is not capped, so a range with more than 5000
-                // frames still yields a bitmap wider than 30000 pixels.
-                _minimalFrameWidth = TotalMinFrameWidth;
+                // On overflow the frame width drops back to the minimum, or below it where more
+                // than 5000 frames would still exceed the limit: 15000 frames get 2 pixels each.
+                _minimalFrameWidth = Math.Min(TotalMinFrameWidth, MaxTotalBitmapWidth / _datesInRange.Count);
             }
 
             // Frames anlegen

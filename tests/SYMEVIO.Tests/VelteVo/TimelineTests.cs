@@ -97,6 +97,11 @@ namespace SYMEVIO.Tests.VelteVo
                 frm.ClientSize = tl.Size = new Size(900, 300);
                 tl.Refresh();
                 Assert.Equal(tl.DrawProvider.TotalBitmapWidth - tl.ClientSize.Width, tl.ScrollOffset);
+
+                // 14401 frames, which the time planner draws after asking, keep within the 30000 pixel limit.
+                tl.SetDateInterval(Begin, Begin.AddDays(10), 1, null, null);
+                tl.Refresh();
+                Assert.Equal(2, tl.DrawProvider.Frames[0].PixelWidth);
             }
         }
 
