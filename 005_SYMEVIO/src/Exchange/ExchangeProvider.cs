@@ -109,10 +109,9 @@ namespace SYMEVIO.Exchange {
 			byte m,s;
 			bool neg;
 			ConvertDecToHMS(ADeg,out d,out m,out s,out neg);
-			// Negative degrees carry the sign only on the whole degrees; minutes and seconds stay
-			// positive.
+			// The sign is applied to the whole value, so "-0,30" gives -0.5 degrees (359.5).
 			if (neg) {
-				d = -d;
+				return new Degree(-new Degree(d,m,s).FloatDeg);
 			}
 			return new Degree(d,m,s);
 		}
