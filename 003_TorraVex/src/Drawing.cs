@@ -175,8 +175,8 @@ namespace TorraVex
         /// <returns>Gibt das Ergebnis oder Nothing als <see cref="System.Drawing.Bitmap">Bitmap</see> wieder. Muss vom Aufrufer mit Dispose() wieder entsorgt werden.</returns>
         public static Bitmap DrawTextOnTexturedImage(string Text, Image BackImage, string FontName, int FontSize, int OffX, int OffY, Color Col)
         {
-            // Empty text or a missing background returns null without creating anything, and the
-            // background is not disposed in that case.
+            // Empty text or a missing background returns null without creating anything. The
+            // background is only borrowed and stays with the caller.
             if (Text == null || Text.Length == 0)
             {
                 return null;
@@ -206,10 +206,6 @@ namespace TorraVex
             Bitmap objImage = new Bitmap(Convert.ToInt32(SzF.Width + OffX), BackImage.Height);
             Gr = Graphics.FromImage(objImage);
             FillImageWithBackground(Gr, BackImage); // Hintergrund füllen
-            // The passed background image is disposed here, so a caller must not use it after this
-            // call, even though it was only borrowed. The file overload disposes it a second time,
-            // which Dispose tolerates.
-            BackImage.Dispose();
             Brush TextBrush = new SolidBrush(Col);
             Gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             Gr.TextContrast = 10; // 0 = Besser für kleine Schriften
