@@ -268,12 +268,9 @@ namespace TorraVex
 		#endregion
 
 		#region Force Methods
-		/// <summary>
-		/// The Default argument is not passed on.
-		/// </summary>
 		public bool ForceBool(string key, bool Default)
 		{
-			return Conv.ToBool(this[key]);
+			return Conv.ToNullBool(this[key]) ?? Default;
 		}
 
 		public short ForceInt16(string key, short Default)
