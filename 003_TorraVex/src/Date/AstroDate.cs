@@ -746,8 +746,9 @@ namespace TorraVex.Date
 
         public AstroDate GetUTCDate(double TimeZone, int DST)
         {
-            // Local to UTC subtracts the offset. TimeZone is in hours east, and DST in hours is
-            // removed first. For TimeZone 1 and DST 1, JD changes by 0.
+            // Local to UTC: TimeZone is in hours west (positive west, as the atlas stores it), so it
+            // is added, and DST in hours is removed. For TimeZone -1 and DST 1 (Berlin in summer), JD
+            // changes by -2 hours.
             return new AstroDate(this.JD + ((TimeZone - DST) / 24));
             }
 
