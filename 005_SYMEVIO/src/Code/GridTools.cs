@@ -188,9 +188,9 @@ namespace SYMEVIO.Code
                         if (col.MinWidth == 1)
                         {
                             // Width holds the percentage. Example: 300 px free and Width 40 gives
-                            // 120 px. Once resized, Width is in pixels, so this only holds if
-                            // Width is reset to a percentage before the next call, which happens
-                            // on every grid resize.
+                            // 120 px. Once resized, Width is in pixels, and nothing sets the
+                            // percentage again, so a later call (as on a grid resize) reads the
+                            // pixels as a percentage. No grid of the program uses this mode.
                             int NewColumnWidth = Convert.ToInt32(TotalFreeSpaceInPixel * col.Width / 100.0);
                             col.Width = NewColumnWidth;
                             TotalMinSizeInPixel += NewColumnWidth;
